@@ -1,0 +1,642 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using PlayFab;
+using PlayFab.ClientModels;
+using GoogleARCore;
+
+public partial class MainMenu : MonoBehaviour
+{
+	GUISkin gSkin;
+	public GameObject ChassisSetupHide;
+	public GameObject ChassisSetupShow;
+	Vector2 scrollPosition = Vector2.zero;
+	Vector2 touchDeltaPosition = Vector2.zero;
+	bool HaveCars = true;
+	float HaveCarsCount = 5;
+	/// <summary>
+	/// Two-character text form of a vehicle number.
+	/// </summary>
+	string VehicleID = "00";
+	/// <summary>
+	/// Starts at 1, not 0, as an index into the car lists.
+	/// </summary>
+	int NewCarArrayPosition = 1;
+	int CashPrice;
+	int GoldPrice;
+	float TouchScroll;
+	int k;
+	int kmax;
+	int ScrollHeight;
+	int SalePrice;
+	public static TouchScreenKeyboard keyboard;
+	float VehicleDescriptionCount;
+	int Class;
+
+	/// <summary>
+	/// Car lists hold vehicle numbers. A number can sit in several categories, for example 029 is
+	/// in both the modern and truck lists. C# has no octal literals, so the leading zeros do not
+	/// change the value and 010 is ten.
+	/// </summary>
+	int[] NewCarModern = new int[] {003, 007, 008, 011, 016, 029, 041, 042, 043, 073, 074, 076};
+	int[] NewCarTruck = new int[] {004, 015, 024, 029, 034, 066, 067};
+	int[] NewCarRealRacers = new int[] {065, 066, 068, 069, 070, 071, 072, 073, 074, 075, 076, 077};
+	int[] NewCarHotRods = new int[] {001, 004, 012, 014, 015, 020};
+	int[] NewCarMusclCars = new int[] {002, 005, 006, 007, 009, 010, 011, 013, 017, 019, 021, 022, 023, 024, 025, 026, 027, 028, 030, 040, 043, 044, 045, 046, 047, 048, 049, 050, 051, 060, 061, 062, 063, 066, 067, 068, 069, 070, 071, 072, 075, 077};
+	int[] NewCarImports = new int[] {003, 010, 016, 044, 045, 046, 068};
+	int[] NewCarClassics = new int[] {001, 009, 014, 015, 017, 018, 020, 040, 050, 063};
+	int[] NewCarProModified = new int[] {031, 032, 033, 034, 035, 036, 037, 038, 039, 064, 065};
+	int[] NewCarFuelAltereds = new int[] {053, 054, 055, 056, 057, 058, 059};
+	/// <summary>
+	/// The full list is not strictly ascending, since 067 comes before 065, so code that walks it
+	/// by position sees that order.
+	/// </summary>
+	int[] NewCarAll = new int[] {001, 002, 003, 004, 005, 006, 007, 008, 009, 010, 011, 012, 013, 014, 015, 016, 017, 018, 019, 020, 021, 022, 023, 024, 025, 026, 027, 028, 029, 030, 031, 032, 033, 034, 035, 036, 037, 038, 039, 040, 041, 042, 043, 044, 045, 046, 047, 048, 049, 050, 051, 052, 053, 054, 055, 056, 057, 058, 059, 060, 061, 062, 063, 064, 067, 065, 066, 068, 069, 070, 071, 072, 073, 074, 075, 076, 077};
+
+	int WhichList;
+
+	void Awake()
+	{
+		// Clears any loading message left from the previous scene.
+		Memory.LoadingText = string.Empty;
+	}
+
+	void OnDestroy()
+	{
+	}
+
+	/// <summary>
+	/// Called every ten seconds from Start. The sub-screen name picks which side of the ladder is
+	/// fetched: the left group uses the "QualifyLeft" and "RoundN" statistics, the right group uses
+	/// "Qualifying" and "RoundNLadder".
+	/// </summary>
+	void ReadLeaderBoard()
+	{
+		if (Memory.LoggedIn == 1)
+		{
+			if (Memory.GameSubScreen == "Bracket Qualifying" || Memory.GameSubScreen == "Index Qualifying" || Memory.GameSubScreen == "x275 Qualifying" || Memory.GameSubScreen == "Nitrous X Qualifying" || Memory.GameSubScreen == "Ultra Street Qualifying")
+			{
+				PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+				{
+					MaxResultsCount = 16,
+					StatisticName = "QualifyLeft"
+				}, ConstructQualifyLeftList, OnPlayFabError);
+			}
+		}
+		if (Memory.LoggedIn == 1)
+		{
+			if (Memory.GameSubScreen == "No Time Qualifying" || Memory.GameSubScreen == "ODR Qualifying" || Memory.GameSubScreen == "OPM Qualifying" || Memory.GameSubScreen == "IPM Qualifying" || Memory.GameSubScreen == "RvW Qualifying")
+			{
+				PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+				{
+					MaxResultsCount = 16,
+					StatisticName = "Qualifying"
+				}, ConstructQualifyRightList, OnPlayFabError);
+			}
+		}
+		// Elimination rounds are only fetched once a tournament round number is set; while it is 0
+		// only the qualifying screens get data.
+		if (Memory.LoggedIn == 1 && Memory.TournamentRoundNumber != 0)
+		{
+			if (Memory.GameSubScreen == "Bracket Race" || Memory.GameSubScreen == "Index Race" || Memory.GameSubScreen == "x275 Race" || Memory.GameSubScreen == "Nitrous X Race" || Memory.GameSubScreen == "Ultra Street Race")
+			{
+				// Requests are asynchronous and their replies may arrive in any order, so each
+				// handler owns its own table and clears only that one.
+				PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+				{
+					MaxResultsCount = 16,
+					StatisticName = "QualifyLeft"
+				}, ConstructQualifyLeftList, OnPlayFabError);
+				// Result sizes halve per round, 16, 8, 4, 2, 1, matching a sixteen-player knockout
+				// down to one winner.
+				PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+				{
+					MaxResultsCount = 8,
+					StatisticName = "Round2"
+				}, ConstructRound2Left, OnPlayFabError);
+				PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+				{
+					MaxResultsCount = 4,
+					StatisticName = "Round3"
+				}, ConstructRound3Left, OnPlayFabError);
+				PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+				{
+					MaxResultsCount = 2,
+					StatisticName = "Round4"
+				}, ConstructRound4Left, OnPlayFabError);
+				PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+				{
+					MaxResultsCount = 1,
+					StatisticName = "Round5"
+				}, ConstructRound5Left, OnPlayFabError);
+			}
+		}
+		if (Memory.LoggedIn == 1 && Memory.TournamentRoundNumber != 0)
+		{
+			if (Memory.GameSubScreen == "No Time Race" || Memory.GameSubScreen == "ODR Race" || Memory.GameSubScreen == "OPM Race" || Memory.GameSubScreen == "IPM Race" || Memory.GameSubScreen == "RvW Race")
+			{
+				PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+				{
+					MaxResultsCount = 16,
+					StatisticName = "Qualifying"
+				}, ConstructQualifyRightList, OnPlayFabError);
+				PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+				{
+					MaxResultsCount = 8,
+					StatisticName = "Round2Ladder"
+				}, ConstructRound2Right, OnPlayFabError);
+				PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+				{
+					MaxResultsCount = 4,
+					StatisticName = "Round3Ladder"
+				}, ConstructRound3Right, OnPlayFabError);
+				PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+				{
+					MaxResultsCount = 2,
+					StatisticName = "Round4Ladder"
+				}, ConstructRound4Right, OnPlayFabError);
+				PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+				{
+					MaxResultsCount = 1,
+					StatisticName = "Round5Ladder"
+				}, ConstructRound5Right, OnPlayFabError);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Fills the left qualifying table from a leaderboard result, keyed by display name or, when a
+	/// player has none, by their PlayFab ID. The player's own position is their 1-based row in the
+	/// returned order, not their stat value.
+	/// </summary>
+	void ConstructQualifyLeftList(GetLeaderboardResult result)
+	{
+		QualifyLeftPlacement.Clear();
+		// Rank counter starts at 1 so the first row returned is position 1; it advances on every
+		// row, including rows that are not the player.
+		int j = 1;
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				// StatValue is an int; casting a negative value to uint wraps it to a large
+				// number.
+				QualifyLeftPlacement.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				QualifyLeftPlacement.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+			// The player is matched by display name only, so a player with no display name never
+			// gets a position set here and keeps whatever value was stored before.
+			if (eachEntry.DisplayName == Memory.UserName)
+			{
+				Memory.Round1LeftPosition = j;
+			}
+			j++;
+		}
+	}
+	
+	/// <summary>
+	/// Same as the left list but for the "Qualifying" statistic, writing Round1RightPosition.
+	/// </summary>
+	void ConstructQualifyRightList(GetLeaderboardResult result)
+	{
+		QualifyRightPlacement.Clear();
+		int j = 1;
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				QualifyRightPlacement.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				QualifyRightPlacement.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue); 
+			}
+			if (eachEntry.DisplayName == Memory.UserName)
+			{
+				Memory.Round1RightPosition = j;
+			}
+			j++;
+		}
+	}
+	
+	/// <summary>
+	/// Unlike the qualifying lists, the rounds 2 to 5 handlers store the player's stat value as
+	/// their position, not their row number.
+	/// </summary>
+	void ConstructRound2Left(GetLeaderboardResult result)
+	{
+		Round2LeftPlacement.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				Round2LeftPlacement.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				Round2LeftPlacement.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+			if (eachEntry.DisplayName == Memory.UserName)
+			{
+				Memory.Round2LeftPosition = eachEntry.StatValue;
+			}
+		}
+	}
+	void ConstructRound2Right(GetLeaderboardResult result)
+	{
+		Round2RightPlacement.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				Round2RightPlacement.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				Round2RightPlacement.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+			if (eachEntry.DisplayName == Memory.UserName)
+			{
+				Memory.Round2RightPosition = eachEntry.StatValue;
+			}
+		}
+	}
+	void ConstructRound3Left(GetLeaderboardResult result)
+	{
+		Round3LeftPlacement.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				Round3LeftPlacement.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				Round3LeftPlacement.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+			if (eachEntry.DisplayName == Memory.UserName)
+			{
+				Memory.Round3LeftPosition = eachEntry.StatValue;
+			}
+		}
+	}
+	void ConstructRound3Right(GetLeaderboardResult result)
+	{
+		Round3RightPlacement.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				Round3RightPlacement.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				Round3RightPlacement.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+			if (eachEntry.DisplayName == Memory.UserName)
+			{
+				Memory.Round3RightPosition = eachEntry.StatValue;
+			}
+		}
+	}
+	void ConstructRound4Left(GetLeaderboardResult result)
+	{
+		Round4LeftPlacement.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				Round4LeftPlacement.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				Round4LeftPlacement.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+			if (eachEntry.DisplayName == Memory.UserName)
+			{
+				Memory.Round4LeftPosition = eachEntry.StatValue;
+			}
+		}
+	}
+	void ConstructRound4Right(GetLeaderboardResult result)
+	{
+		Round4RightPlacement.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				Round4RightPlacement.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				Round4RightPlacement.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+			if (eachEntry.DisplayName == Memory.UserName)
+			{
+				Memory.Round4RightPosition = eachEntry.StatValue;
+			}
+		}
+	}
+	void ConstructRound5Left(GetLeaderboardResult result)
+	{
+		Round5LeftPlacement.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				Round5LeftPlacement.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				Round5LeftPlacement.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+			if (eachEntry.DisplayName == Memory.UserName)
+			{
+				Memory.Round5LeftPosition = eachEntry.StatValue;
+			}
+		}
+	}
+	void ConstructRound5Right(GetLeaderboardResult result)
+	{
+		Round5RightPlacement.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				Round5RightPlacement.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				Round5RightPlacement.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+			if (eachEntry.DisplayName == Memory.UserName)
+			{
+				Memory.Round5RightPosition = eachEntry.StatValue;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Fetches the top ten of each class's season points, five classes per page. Nothing is
+	/// requested unless the Profile screen shows "Points1" or "Points2", so the tables keep their
+	/// last contents on other screens.
+	/// </summary>
+	void ReadPoints()
+	{
+		if (Memory.LoggedIn == 1)
+		{
+			if (Memory.GameScreen == "Profile")
+			{
+				if (Memory.GameSubScreen == "Points1")
+				{
+					PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+					{
+						MaxResultsCount = 10,
+						StatisticName = "BracketPoints"
+					}, ConstructPoints1, OnPlayFabError);
+					PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+					{
+						MaxResultsCount = 10,
+						StatisticName = "IndexPoints"
+					}, ConstructPoints2, OnPlayFabError);
+					PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+					{
+						MaxResultsCount = 10,
+						StatisticName = "x275Points"
+					}, ConstructPoints3, OnPlayFabError);
+					PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+					{
+						MaxResultsCount = 10,
+						StatisticName = "NitrousXPoints"
+					}, ConstructPoints4, OnPlayFabError);
+					PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+					{
+						MaxResultsCount = 10,
+						StatisticName = "USPoints"
+					}, ConstructPoints5, OnPlayFabError);
+				}
+				else if (Memory.GameSubScreen == "Points2")
+				{
+					PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+					{
+						MaxResultsCount = 10,
+						StatisticName = "NTPoints"
+					}, ConstructPoints6, OnPlayFabError);
+					PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+					{
+						MaxResultsCount = 10,
+						StatisticName = "ODRPoints"
+					}, ConstructPoints7, OnPlayFabError);
+					PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+					{
+						MaxResultsCount = 10,
+						StatisticName = "OPMPoints"
+					}, ConstructPoints8, OnPlayFabError);
+					PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+					{
+						MaxResultsCount = 10,
+						StatisticName = "IPMPoints"
+					}, ConstructPoints9, OnPlayFabError);
+					PlayFabClientAPI.GetLeaderboard(new GetLeaderboardRequest
+					{
+						MaxResultsCount = 10,
+						StatisticName = "RvWPoints"
+					}, ConstructPoints10, OnPlayFabError);
+				}
+			}
+		}
+	}
+	/// <summary>
+	/// Each points handler rebuilds one table from scratch, keyed by display name or PlayFab ID as
+	/// in the tournament lists; it does not track the player's own place.
+	/// </summary>
+	void ConstructPoints1(GetLeaderboardResult result)
+	{
+		BracketPoints.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				BracketPoints.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				BracketPoints.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+		}
+	}
+	void ConstructPoints2(GetLeaderboardResult result)
+	{
+		IndexPoints.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				IndexPoints.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				IndexPoints.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+		}
+	}
+	void ConstructPoints3(GetLeaderboardResult result)
+	{
+		x275Points.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				x275Points.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				x275Points.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+		}
+	}
+	void ConstructPoints4(GetLeaderboardResult result)
+	{
+		NXPoints.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				NXPoints.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				NXPoints.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+		}
+	}
+	void ConstructPoints5(GetLeaderboardResult result)
+	{
+		USPoints.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				USPoints.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				USPoints.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+		}
+	}
+	void ConstructPoints6(GetLeaderboardResult result)
+	{
+		NTPoints.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				NTPoints.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				NTPoints.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+		}
+	}
+	void ConstructPoints7(GetLeaderboardResult result)
+	{
+		ODRPoints.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				ODRPoints.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				ODRPoints.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+		}
+	}
+	void ConstructPoints8(GetLeaderboardResult result)
+	{
+		OPMPoints.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				OPMPoints.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				OPMPoints.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+		}
+	}
+	void ConstructPoints9(GetLeaderboardResult result)
+	{
+		IPMPoints.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				IPMPoints.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				IPMPoints.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+		}
+	}
+	void ConstructPoints10(GetLeaderboardResult result)
+	{
+		RvWPoints.Clear();
+		foreach (var eachEntry in result.Leaderboard)
+		{
+			if (eachEntry.DisplayName != null)
+			{
+				RvWPoints.Add(eachEntry.DisplayName, (uint)eachEntry.StatValue);
+			}
+			else
+			{
+				RvWPoints.Add(eachEntry.PlayFabId, (uint)eachEntry.StatValue);
+			}
+		}
+	}
+
+	static Action<WriteEventResponse> qk;
+	static Action<PlayFabError> ql;
+
+	/// <summary>
+	/// Both polls first run ten seconds after the menu starts and then every ten seconds, so the
+	/// tables stay empty for the first ten seconds.
+	/// </summary>
+	void Start()
+	{
+		// InvokeRepeating finds the method by name, so renaming ReadLeaderBoard or ReadPoints
+		// silently stops the polling.
+		InvokeRepeating("ReadLeaderBoard", 10f, 10f);
+		InvokeRepeating("ReadPoints", 10f, 10f);
+		// Unpauses audio that another screen may have left paused.
+		AudioListener.pause = false;
+	}
+
+	/// <summary>
+	/// Only the first touch drives scrolling, and only while it is moving; TouchScroll keeps its
+	/// last value when the finger stops or lifts.
+	/// </summary>
+	void Update()
+	{
+		if (Input.touchCount > 0)
+        {
+            if(Input.GetTouch(0).phase == TouchPhase.Moved)
+            {
+                touchDeltaPosition = Input.GetTouch(0).deltaPosition;
+				// Scales the vertical drag to screen width against a 1200-pixel reference and
+				// divides by 5. For example, a 600-pixel-wide screen and a 20-pixel drag give (600
+				// / 1200) * 20 / 5 = 2.
+				TouchScroll = (((float)Screen.width / (float)1200) * touchDeltaPosition.y) / 5;
+			}
+        }
+	}
+}
