@@ -4,7 +4,6 @@ public partial class EngineMenu : MonoBehaviour
 {			
 	GUISkin	gSkin;
 	public Texture2D bgImage, hpImage, tqImage, rpmImage;
-	public static int hpnew;
 	int tqnew = 350, rpmnew = 5000, hpold = 500, tqold = 380, GoldPrice = 5, CashPrice = 5000;
 	string PartName = string.Empty, PartDescription = string.Empty, PartTechnical = string.Empty, DynoID = string.Empty, DynoIDOld = string.Empty, VehicleIDOld = string.Empty, GameScreenOld = string.Empty;
 	

@@ -49,13 +49,6 @@ public partial class Header : MonoBehaviour
     private const string pattern = @"^([0-9a-zA-Z]([\+\-_\.][0-9a-zA-Z]+)*)+@(([0-9a-zA-Z][-\w]*[0-9a-zA-Z]*\.)+[a-zA-Z0-9]{2,17})$";
     const string GET_GAME_VERSION = "GetGameVersion";
     private static float onlineVersion;
-    class Popup
-    {
-        public string MSG;
-        public Vector2 Pos;
-        public Vector2 Size;
-        public float TTL;
-    }
     public static void PopupLoop()
     {
         float Now = Time.realtimeSinceStartup;

@@ -450,12 +450,12 @@ public partial class TimingSystem : MonoBehaviour
 			// For a locked car the red lamps of both lanes are overridden after the per-lane
 			// logic, tied to WinFlareCount; at exactly 0.75 neither branch runs and red keeps its
 			// per-lane value.
-			if (Memory.LockedCar && TimingSystem.WinFlareCount < 0.75f)
+			if (Memory.LockedCar && WinFlareCount < 0.75f)
 			{
 				RedL.brightness = 0f;
 				RedR.brightness = 0f;
 			}
-			else if (Memory.LockedCar && TimingSystem.WinFlareCount > 0.75f)
+			else if (Memory.LockedCar && WinFlareCount > 0.75f)
 			{
 				RedL.brightness = 1f;
 				RedR.brightness = 1f;

@@ -1,0 +1,25 @@
+// Stand-in for the Standard Assets car WheelEffects (the project's copy, with EmitTyreSmokeBig): tyre smoke and skid trails, with nothing drawn.
+using UnityEngine;
+
+namespace UnityStandardAssets.Vehicles.Car
+{
+	public class WheelEffects : MonoBehaviour
+	{
+		public bool skidding { get; private set; }
+
+		public void EmitTyreSmoke()
+		{
+			skidding = true;
+		}
+
+		public void EmitTyreSmokeBig()
+		{
+			skidding = true;
+		}
+
+		public void EndSkidTrail()
+		{
+			skidding = false;
+		}
+	}
+}
