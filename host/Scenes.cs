@@ -23,6 +23,8 @@ namespace Host
 		{
 			Scene(Intro, BuildIntro);
 			Scene(Garage, BuildGarage);
+			CarPrefabs();
+			Tracks();
 		}
 
 		public static void Scene(string name, Action build) => EngineHost.AddScene(name, () => { build(); FillAll(UnityEngine.Object.FindObjectsOfType<MonoBehaviour>(true)); });
@@ -36,16 +38,12 @@ namespace Host
 			AddIfBuilt(intro, "GameInBackground");
 		}
 
-		/// <summary>The garage, holding the scripts that are in the build so far.</summary>
+		/// <summary>The garage: the account parts (login, loading screen, leaderboards), the garage and its shops, and the store and AR.</summary>
 		static void BuildGarage()
 		{
-			GameObject camera = MainCamera("Main Camera", typeof(aspect));
-			AddIfBuilt(camera, "GarageCameraControl");
-			Obj("Directional Light", typeof(Light));
-			Obj("Welding", typeof(WeldingLights));
-			GameObject scripts = Obj("Scripts");
-			foreach (string s in new[] { "Header", "MainMenu", "Garage", "GarageSounds", "BodyMenu", "ColorPicker", "ChassisMenu", "EngineMenu", "TuneMenu", "ProfileMenu", "Leaderboards" })
-				AddIfBuilt(scripts, s);
+			GarageAccount();
+			GarageShops();
+			GarageStore();
 		}
 
 		// ---- helpers for builders ----

@@ -10,7 +10,7 @@ using UnityEngine;
 /// The garage save and the account data: the local save in PlayerPrefs, the PlayFab user data
 /// "Garage" of a logged-in player, and the copy between a garage car and Memory's current car.
 /// </summary>
-public class GoldMenu : MonoBehaviour
+public partial class GoldMenu : MonoBehaviour
 {
     [Serializable]
     public class VData

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class RacingMenu : MonoBehaviour
+{
+	public const string SceneNameMenu = "_Garage";
+}
