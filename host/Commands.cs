@@ -62,6 +62,7 @@ namespace Host
 				case "touch": EngineHost.Touch(float.Parse(head, CultureInfo.InvariantCulture), float.Parse(last, CultureInfo.InvariantCulture)); break;
 				case "press": if (!EngineHost.Press(rest)) output.WriteLine("(no button \"" + rest + "\")"); break;
 				case "screen": output.Write(Screen()); break;
+				case "pause": EngineHost.Pause(rest == "on"); break;
 				case "quit": return false;
 				default: output.WriteLine("unknown command: " + line); break;
 			}

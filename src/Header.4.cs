@@ -145,6 +145,92 @@ public partial class Header : MonoBehaviour
         isPassword = (passwordField == confirmPasswordField && emailField.Length > 0);
     }
 
+    // The account form, drawn while the player is not logged in: Register (the default), Login or
+    // ForgotPassword. Each button sends its own form, or switches to it from the others.
+    void OnGUI()
+    {
+        PopupLoop();
+        if (Memory.LoggedIn == 1 || Memory.FullScreen)
+        {
+            return;
+        }
+        bool registering = Register && !Login && !ForgotPassword;
+        float x = Screen.width * 0.35f, y = Screen.height * 0.25f, w = Screen.width * 0.3f, h = Screen.height * 0.07f;
+        GUI.Label(new Rect(x, y, w, h), errorLabel, "BodyText" + Memory.ScreenWidth);
+        if (!Login)
+        {
+            GUI.Label(new Rect(x - w / 2, y += h, w / 2, h), "Email", "BodyText" + Memory.ScreenWidth);
+            emailField = GUI.TextField(new Rect(x, y, w, h), emailField);
+        }
+        if (!ForgotPassword)
+        {
+            GUI.Label(new Rect(x - w / 2, y += h, w / 2, h), Login ? "Email or User Name" : "User Name", "BodyText" + Memory.ScreenWidth);
+            LoginName = GUI.TextField(new Rect(x, y, w, h), LoginName);
+            GUI.Label(new Rect(x - w / 2, y += h, w / 2, h), "Password", "BodyText" + Memory.ScreenWidth);
+            passwordField = GUI.PasswordField(new Rect(x, y, w, h), passwordField, '*');
+        }
+        if (registering)
+        {
+            GUI.Label(new Rect(x - w / 2, y += h, w / 2, h), "Confirm Password", "BodyText" + Memory.ScreenWidth);
+            confirmPasswordField = GUI.PasswordField(new Rect(x, y, w, h), confirmPasswordField, '*');
+        }
+        y += h * 1.5f;
+        if (GUI.Button(new Rect(x, y, w / 3, h), "Register", "BodyButton" + Memory.ScreenWidth))
+        {
+            validateEmail();
+            validatePassword();
+            if (registering && !isEmail)
+            {
+                errorLabel = invalidEmail;
+            }
+            else if (registering && !isPassword)
+            {
+                errorLabel = invalidPassword;
+            }
+            else if (registering)
+            {
+                PlayFabClientAPI.RegisterPlayFabUser(new RegisterPlayFabUserRequest { Email = emailField, Username = LoginName, Password = passwordField, TitleId = PlayFabSettings.TitleId }, OnRegisterResult, OnPlayFabError);
+            }
+            Register = true;
+            Login = ForgotPassword = false;
+        }
+        if (GUI.Button(new Rect(x + w / 3, y, w / 3, h), "Login", "BodyButton" + Memory.ScreenWidth))
+        {
+            if (Login)
+            {
+                if (userdatakeys.Count == 0)
+                {
+                    BuildKeyLists();
+                }
+                var info = new GetPlayerCombinedInfoRequestParams { GetUserAccountInfo = true, GetTitleData = true, GetUserData = true, GetUserInventory = true, GetUserVirtualCurrency = true, TitleDataKeys = titledatakeys, UserDataKeys = userdatakeys };
+                if (LoginName.Contains("@"))
+                {
+                    PlayFabClientAPI.LoginWithEmailAddress(new LoginWithEmailAddressRequest { Email = LoginName, Password = passwordField, InfoRequestParameters = info, TitleId = PlayFabSettings.TitleId }, OnLoginResult, OnPlayFabError);
+                }
+                else
+                {
+                    PlayFabClientAPI.LoginWithPlayFab(new LoginWithPlayFabRequest { Username = LoginName, Password = passwordField, InfoRequestParameters = info, TitleId = PlayFabSettings.TitleId }, OnLoginResult, OnPlayFabError);
+                }
+            }
+            Login = true;
+            Register = ForgotPassword = false;
+        }
+        if (GUI.Button(new Rect(x + 2 * w / 3, y, w / 3, h), "Forgot Password", "BodyButton" + Memory.ScreenWidth))
+        {
+            validateEmail();
+            if (ForgotPassword && !isEmail)
+            {
+                errorLabel = invalidEmail;
+            }
+            else if (ForgotPassword)
+            {
+                PlayFabClientAPI.SendAccountRecoveryEmail(new SendAccountRecoveryEmailRequest { Email = emailField, TitleId = PlayFabSettings.TitleId }, OnRecoveryResult, OnPlayFabError);
+            }
+            ForgotPassword = true;
+            Register = Login = false;
+        }
+    }
+
 
     
 
@@ -278,6 +364,7 @@ public partial class Header : MonoBehaviour
             if (b == true &&  Memory.GameVersion < OnlineVersion)
             {
                 invalidOnlineGameVersion = true;
+                updateDialog = Instantiate(UpdateDialogPrefab);
             }
 
             GooglePaymentManager.Purchaser.GetRealRacerTunes(result.InfoResultPayload.TitleData["RealRacerTunes"]);

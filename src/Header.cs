@@ -39,6 +39,7 @@ public partial class Header : MonoBehaviour
     public string usernameNotAvailable = "That username is already taken.";
     public string invalidPassword = "Password is incorrect or invalid (6-24 characters).";
     public string invalidUsername = "Username is invalid (3-24 characters).";
+    public string invalidEmail = "That email address is invalid.";
     private string errorLabel = string.Empty;
     private float HostRaceCounter;
     private float JoinRaceCounter;

@@ -213,7 +213,7 @@ namespace PlayFab.Internal
 
         static Dictionary<string, UserDataRecord> Records(Dictionary<string, string> data)
         {
-            return data.ToDictionary(pair => pair.Key, pair => new UserDataRecord { Value = pair.Value });
+            return data.OrderBy(pair => pair.Key, StringComparer.Ordinal).ToDictionary(pair => pair.Key, pair => new UserDataRecord { Value = pair.Value });
         }
 
         static List<ItemInstance> Items(Account account)
