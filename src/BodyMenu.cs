@@ -747,12 +747,11 @@ public class BodyMenu : MonoBehaviour
 			GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + this.CashPrice + " Cash", "CashLabel");
 			if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton"))
 			{
-				// The cash path charges cash first and only then calls PurchaseItem with
-				// GoldPrice. It returns early so nothing else is drawn this frame after the screen
-				// change.
+				// The cash path charges cash and writes the same ID as the gold path. It returns
+				// early so nothing else is drawn this frame after the screen change.
 				if (Memory.SubtractModCash(this.CashPrice))
 				{
-					Memory.PurchaseItem(Memory.VehicleID, Memory.VehicleID.Substring(0, 26) + "00" + Memory.VehicleID.Substring(28, 7) + "4" + Memory.VehicleID.Substring(36, Memory.VehicleID.Length - 36), this.GoldPrice, new string[0]);
+					Memory.VehicleID = Memory.VehicleID.Substring(0, 26) + "00" + Memory.VehicleID.Substring(28, 7) + "4" + Memory.VehicleID.Substring(36, Memory.VehicleID.Length - 36);
 					PaintCar.SavePaint();
 					BodyMenu.SelectedLettering = 1;
 					Memory.DestroyTheCar = true;
@@ -2620,6 +2619,10 @@ public class BodyMenu : MonoBehaviour
 					else if (BodyMenu.keyboard.text.ToLower().Contains("whore"))
 					{
 						BodyMenu.keyboard.text = "BANNED";
+					}
+					if (Memory.PlateID != BodyMenu.keyboard.text)
+					{
+						Memory.InstallPlate = true;
 					}
 					Memory.PlateID = BodyMenu.keyboard.text;
 				}

@@ -1543,9 +1543,9 @@ public partial class EngineMenu : MonoBehaviour
                         string[] vehicleIds = new string[]
                         {
                             Memory.VehicleID.Substring(0, 85) + level.ToString("0") + Memory.VehicleID.Substring(86, Memory.VehicleID.Length - 86),
-                            Memory.VehicleID = Memory.VehicleID.Substring(0, 87) + level.ToString("0") + Memory.VehicleID.Substring(88, Memory.VehicleID.Length - 88),
-                            Memory.VehicleID = Memory.VehicleID.Substring(0, 86) + level.ToString("0") + Memory.VehicleID.Substring(87, Memory.VehicleID.Length - 87),
-                            Memory.VehicleID = Memory.VehicleID.Substring(0, 88) + level.ToString("0") + Memory.VehicleID.Substring(89, Memory.VehicleID.Length - 89)
+                            Memory.VehicleID.Substring(0, 87) + level.ToString("0") + Memory.VehicleID.Substring(88, Memory.VehicleID.Length - 88),
+                            Memory.VehicleID.Substring(0, 86) + level.ToString("0") + Memory.VehicleID.Substring(87, Memory.VehicleID.Length - 87),
+                            Memory.VehicleID.Substring(0, 88) + level.ToString("0") + Memory.VehicleID.Substring(89, Memory.VehicleID.Length - 89)
                         };
                         // Slots 17 and 18 carry the per-group VehicleID table and PartIndex, so
                         // the array size must stay at 19.

@@ -619,6 +619,13 @@ public partial class MainMenu : MonoBehaviour
 		InvokeRepeating("ReadPoints", 10f, 10f);
 		// Unpauses audio that another screen may have left paused.
 		AudioListener.pause = false;
+		Memory.MusicChoice = PlayerPrefs.GetInt("MusicChoice", Memory.MusicChoice);
+		if (Memory.GameScreen == string.Empty)
+		{
+			Memory.GameScreen = "Main";
+		}
+		// The first new car shown gets its preset and plate too.
+		ConditionOld = string.Empty;
 	}
 
 	/// <summary>
@@ -638,5 +645,263 @@ public partial class MainMenu : MonoBehaviour
 				TouchScroll = (((float)Screen.width / (float)1200) * touchDeltaPosition.y) / 5;
 			}
         }
+		ChassisSetupShow.SetActive(Memory.GameScreen == "ChassisTrans");
+		ChassisSetupHide.SetActive(Memory.GameScreen != "ChassisTrans");
+		// A part the own car has held stays owned: each digit of the parts inventory keeps the
+		// highest value the car's code has had at the same place.
+		if (Memory.VehicleCount > 0 && !Memory.GameScreen.Contains("NewCar") && Memory.GameScreen != "GarageAllCars" && Memory.VehiclePartsInventory.Length == Memory.VehicleID.Length)
+		{
+			char[] owned = Memory.VehiclePartsInventory.ToCharArray();
+			for (k = 0; k < owned.Length; k++)
+			{
+				owned[k] = (char)Math.Max(owned[k], Memory.VehicleID[k]);
+			}
+			Memory.VehiclePartsInventory = new string(owned);
+		}
+	}
+
+	/// <summary>
+	/// The hub screens: Main, the own car, the new-car lists and the shop menus each lead to the
+	/// screens that Garage, the shops, the profile, the race menu and the store draw, and Back
+	/// returns to the hub above. Leaving a shop screen saves the car, leaving the new cars brings
+	/// the own car back.
+	/// </summary>
+	void OnGUI()
+	{
+		if (GoldMenu.loadingData || Memory.FullScreen)
+		{
+			return;
+		}
+		if (gSkin == null)
+		{
+			gSkin = Resources.Load("GUI_Garage") as GUISkin;
+			return;
+		}
+		GUI.skin = gSkin;
+		GUI.depth = 3;
+		string[] screens = new string[0];
+		string[] labels = new string[0];
+		int[] list = null;
+		string back = "Main";
+		if (Memory.GameScreen == "Main")
+		{
+			screens = new string[] { Memory.VehicleCount > 0 ? "GarageMyCar" : "GarageAllCars", "GarageNewCarMenu", "RaceMenu", "Profile", "Gold" };
+			labels = new string[] { "My Car", "New Car", "Race", "Profile", "Gold" };
+			back = string.Empty;
+			if (GUI.Button(new Rect(0.02f * Screen.width, 0.02f * Screen.height, 0.15f * Screen.width, 0.07f * Screen.height), "Camera " + Memory.CameraView, "PartsButton"))
+			{
+				Memory.CameraView = Memory.CameraView % 6 + 1;
+			}
+			if (GUI.Button(new Rect(0.18f * Screen.width, 0.02f * Screen.height, 0.15f * Screen.width, 0.07f * Screen.height), Memory.MusicChoice == 0 ? "Music Off" : "Music On", "PartsButton"))
+			{
+				Memory.MusicChoice = Memory.MusicChoice == 0 ? 1 : 0;
+				PlayerPrefs.SetInt("MusicChoice", Memory.MusicChoice);
+			}
+		}
+		else if (Memory.GameScreen == "GarageMyCar")
+		{
+			screens = new string[] { "EngineMenu1", "ChassisMenu", "PaintMenu" };
+			labels = new string[] { "Engine", "Chassis", "Paint" };
+			if (Memory.CarIndex > 0 && GUI.Button(new Rect(0.02f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "LeftArrow"))
+			{
+				SelectCar(Memory.CarIndex - 1);
+			}
+			if (Memory.CarIndex < Memory.VehicleCount - 1 && GUI.Button(new Rect(0.93f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "RightArrow"))
+			{
+				SelectCar(Memory.CarIndex + 1);
+			}
+		}
+		else if (Memory.GameScreen == "EngineMenu1" || Memory.GameScreen == "EngineMenu2")
+		{
+			screens = Memory.GameScreen == "EngineMenu1" ? new string[] { "EngineCrate", "EngineBlock", "EngineHeads", "EngineInternal", "EngineMenu2" } : new string[] { "EngineIntake", "EngineIgnition", "EngineExhaust", "EngineBoost" };
+			labels = Memory.GameScreen == "EngineMenu1" ? new string[] { "Crate Engines", "Block", "Heads", "Internals", "More" } : new string[] { "Intake", "Ignition", "Exhaust", "Power Adders" };
+			back = Memory.GameScreen == "EngineMenu1" ? "GarageMyCar" : "EngineMenu1";
+		}
+		else if (Memory.GameScreen == "ChassisMenu")
+		{
+			screens = new string[] { "ChassisCage", "ChassisSuspension", "ChassisBars", "ChassisBrakes", "ChassisTires", "ChassisTrans" };
+			labels = new string[] { "Roll Cage", "Suspension", "Wheelie Bars", "Chutes & Brakes", "Wheels & Tires", "Transmission" };
+			back = "GarageMyCar";
+		}
+		else if (Memory.GameScreen == "PaintMenu")
+		{
+			// Custom paint and graphics are bought once: digit 35 stays "0" until then.
+			bool custom = Memory.VehicleID.Substring(35, 1) != "0";
+			screens = new string[] { "PaintHood", "PaintWing", "PaintBody", "PaintWeight", custom ? "PaintSprayBody" : "PaintPurchasePaint", custom ? "PaintGraphics" : "PaintPurchaseGraphics" };
+			labels = new string[] { "Hood", "Wing", "Ride Height", "Weight", "Paint", "Graphics" };
+			back = "GarageMyCar";
+		}
+		else if (Memory.GameScreen == "GarageNewCarMenu")
+		{
+			screens = new string[] { "GarageNewCarModern", "GarageNewCarTrucks", "GarageNewCarRealRacers", "GarageNewCarHotRods", "GarageNewCarMuscleCars", "GarageNewCarImports", "GarageNewCarClassics", "GarageNewCarProModified", "GarageNewCarFuelAltereds", "GarageNewCarAll" };
+			labels = new string[] { "Modern", "Trucks", "Real Racers", "Hot Rods", "Muscle Cars", "Imports", "Classics", "Pro Modified", "Fuel Altereds", "All" };
+		}
+		else if (Memory.GameScreen.StartsWith("Engine"))
+		{
+			back = "EngineMenu1";
+		}
+		else if (Memory.GameScreen.StartsWith("Chassis"))
+		{
+			back = "ChassisMenu";
+		}
+		else if (Memory.GameScreen.StartsWith("Paint"))
+		{
+			back = "PaintMenu";
+		}
+		else if (Memory.GameScreen == "GarageAllCars" || Memory.GameScreen.StartsWith("GarageNewCar"))
+		{
+			list = NewCarList();
+			// Header keeps a player without a car on GarageAllCars.
+			back = Memory.GameScreen != "GarageAllCars" ? "GarageNewCarMenu" : Memory.VehicleCount > 0 ? "Main" : string.Empty;
+		}
+		else if (Memory.GameScreen != "Profile")
+		{
+			back = string.Empty;
+		}
+		for (int i = 0; i < screens.Length; i++)
+		{
+			if (GUI.Button(new Rect((0.02f + 0.16f * (i % 6)) * Screen.width, (0.8f + 0.09f * (i / 6)) * Screen.height, 0.15f * Screen.width, 0.075f * Screen.height), labels[i], "PartsButton"))
+			{
+				Go(screens[i]);
+			}
+		}
+		if (list != null)
+		{
+			NewCar(list);
+		}
+		if (PopUpText == "Loading" && GameObject.Find("Car"))
+		{
+			PopUpText = string.Empty;
+		}
+		if (PopUpText != string.Empty && Memory.GameScreen != "Gold" && Memory.GameScreen != "Cash" && GUI.Button(new Rect(0.3f * Screen.width, 0.7f * Screen.height, 0.4f * Screen.width, 0.075f * Screen.height), PopUpText, "PartsText"))
+		{
+			PopUpText = string.Empty;
+		}
+		if (back != string.Empty && GUI.Button(new Rect(Screen.width - Screen.height / 5 - 0.01f * Screen.width, 0.01f * Screen.height, Screen.height / 5, Screen.height / 5), string.Empty, "Back"))
+		{
+			Go(back);
+		}
+	}
+
+	/// <summary>
+	/// The new-car list of the screen: the arrows step through it and set the model, the condition
+	/// buttons pick the preset (models 69 and 70 pick theirs by PartIndex), and Purchase buys the
+	/// shown car for cash into a new garage slot. Real racers are sold in the store.
+	/// </summary>
+	void NewCar(int[] list)
+	{
+		if (NewCarArrayPosition > 1 && GUI.Button(new Rect(0.02f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "LeftArrow"))
+		{
+			NewCarArrayPosition--;
+			Memory.PartIndex = list[NewCarArrayPosition - 1];
+		}
+		if (NewCarArrayPosition < list.Length && GUI.Button(new Rect(0.93f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "RightArrow"))
+		{
+			NewCarArrayPosition++;
+			Memory.PartIndex = list[NewCarArrayPosition - 1];
+		}
+		bool realRacer = Array.IndexOf(NewCarRealRacers, Memory.PartIndex) >= 0;
+		string[] options = Memory.PartIndex == 69 || Memory.PartIndex == 70 ? new string[] { "Stock", "Tuned" } : realRacer ? new string[0] : new string[] { "Builder", "Restored", "Turn Key" };
+		for (int i = 0; i < options.Length; i++)
+		{
+			if (GUI.Button(new Rect(0.35f * Screen.width + 0.1f * i * Screen.width, 0.08f * Screen.height, 0.095f * Screen.width, 0.06f * Screen.height), options[i], "PartsButton"))
+			{
+				if (options.Length == 2)
+				{
+					PartIndex = i;
+				}
+				else
+				{
+					Condition = options[i];
+				}
+			}
+		}
+		CashPrice = Condition == "Turn Key" ? 50000 : Condition == "Restored" ? 25000 : 0;
+		VehicleID = Memory.PartIndex.ToString("00");
+		GUI.Label(new Rect(0.35f * Screen.width, 0.15f * Screen.height, 0.3f * Screen.width, 0.06f * Screen.height), "Car " + VehicleID + (realRacer ? string.Empty : " " + Condition + " $" + CashPrice + " Cash"), "PartsText");
+		if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && Memory.VehicleID.Substring(0, 2) == VehicleID)
+		{
+			if (realRacer)
+			{
+				Memory.GameScreen = "Gold";
+			}
+			else if (Memory.SubtractModCash(CashPrice))
+			{
+				// As the store gives a real racer: the car goes into the next garage slot and
+				// becomes the own car, saved by GoldMenu.
+				GoldMenu.VData v = new GoldMenu.VData();
+				v.VehicleID = Memory.VehicleID;
+				v.PaintID = Memory.PaintID;
+				v.PlateID = Memory.PlateID;
+				v.VehiclePartsInventory = Memory.VehicleID;
+				Memory.VehicleCount++;
+				Memory.CarIndex = Memory.VehicleCount - 1;
+				Memory.Garage.Vehicles[Memory.CarIndex] = v;
+				Memory.Garage.Count = Memory.VehicleCount.ToString();
+				Memory.Garage.SelectedVehicle = Memory.CarIndex.ToString();
+				Go("GarageMyCar");
+				GoldMenu.bNewCar = true;
+			}
+			else
+			{
+				PopUpText = "Not Enough Cash. Would You Like To Add Gold Coins?";
+			}
+		}
+	}
+
+	int[] NewCarList()
+	{
+		switch (Memory.GameScreen)
+		{
+			case "GarageNewCarModern": return NewCarModern;
+			case "GarageNewCarTrucks": return NewCarTruck;
+			case "GarageNewCarRealRacers": return NewCarRealRacers;
+			case "GarageNewCarHotRods": return NewCarHotRods;
+			case "GarageNewCarMuscleCars": return NewCarMusclCars;
+			case "GarageNewCarImports": return NewCarImports;
+			case "GarageNewCarClassics": return NewCarClassics;
+			case "GarageNewCarProModified": return NewCarProModified;
+			case "GarageNewCarFuelAltereds": return NewCarFuelAltereds;
+			default: return NewCarAll;
+		}
+	}
+
+	/// <summary>
+	/// Shows another screen. A shop screen left for its menu saves the car and rebuilds it without
+	/// the browsed parts; the own car comes back from the garage after the new cars; a shop screen
+	/// or a new-car list starts at its first item.
+	/// </summary>
+	void Go(string screen)
+	{
+		string from = Memory.GameScreen;
+		Memory.GameScreen = screen;
+		PopUpText = string.Empty;
+		if ((from.StartsWith("Engine") || from.StartsWith("Chassis") || from.StartsWith("Paint")) && Memory.VehicleCount > 0)
+		{
+			GoldMenu.UpdateVehicle(Memory.CarIndex);
+			Memory.DestroyTheCar = true;
+		}
+		else if ((from == "GarageAllCars" || from.StartsWith("GarageNewCar")) && !screen.StartsWith("GarageNewCar"))
+		{
+			GoldMenu.Loadvehicle();
+			Memory.DestroyTheCar = true;
+		}
+		Memory.PartIndex = 1;
+		if (screen == "GarageAllCars" || screen.StartsWith("GarageNewCar"))
+		{
+			// A changed condition makes Garage load the shown model's preset afresh.
+			ConditionOld = string.Empty;
+			NewCarArrayPosition = 1;
+			Memory.PartIndex = NewCarList()[0];
+		}
+	}
+
+	void SelectCar(int carIndex)
+	{
+		Memory.CarIndex = carIndex;
+		Memory.Garage.SelectedVehicle = carIndex.ToString();
+		GoldMenu.Loadvehicle();
+		GoldMenu.SaveData(true);
+		Memory.DestroyTheCar = true;
 	}
 }
