@@ -33,9 +33,7 @@ namespace Host
 		/// <summary>The scene the program starts in; Intro loads _Garage from it.</summary>
 		static void BuildIntro()
 		{
-			GameObject intro = Obj("Intro", typeof(Intro), typeof(Music));
-			// GameInBackground joins here once it is in the build.
-			AddIfBuilt(intro, "GameInBackground");
+			Obj("Intro", typeof(Intro), typeof(Music), typeof(GameInBackground));
 		}
 
 		/// <summary>The garage: the account parts (login, loading screen, leaderboards), the garage and its shops, and the store and AR.</summary>
@@ -44,6 +42,7 @@ namespace Host
 			GarageAccount();
 			GarageShops();
 			GarageStore();
+			GarageRacing();
 		}
 
 		// ---- helpers for builders ----

@@ -59,6 +59,12 @@ public class TimingSystemLights : MonoBehaviour {
 
 	void Update (){
 
+		// The street lamps' clock: a 2 s cycle, as the flashing lights run.
+		Memory.CityTimer += Time.deltaTime;
+		if (Memory.CityTimer > 2f) {
+			Memory.CityTimer = 0f;
+		}
+
 		// At CityTimer 1 or below, the yellow and extra red flares are dark. Above 1 they are
 		// fully on.
 		if (Memory.CityTimer <= 1f) {

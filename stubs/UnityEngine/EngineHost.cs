@@ -323,6 +323,13 @@ namespace UnityEngine
 				foreach (object e in l) n.Add(Remap(e, map));
 				return n;
 			}
+			// A serializable plain class is copied by value, its references remapped, as Unity's serializer does.
+			if (v != null && v.GetType().IsClass && !(v is string) && !(v is Delegate) && v.GetType().IsDefined(typeof(SerializableAttribute), false))
+			{
+				object n = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(v, null);
+				foreach (FieldInfo f in v.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)) f.SetValue(n, Remap(f.GetValue(n), map));
+				return n;
+			}
 			return v;
 		}
 

@@ -262,7 +262,8 @@ namespace UnityEngine
 	public class AsyncOperation : YieldInstruction
 	{
 		public bool isDone { get; private set; }
-		public float progress { get; private set; }
+		/// <summary>0.9 while loaded and waiting for activation at the end of the frame, as Unity reports it; 1 once done.</summary>
+		public float progress { get; private set; } = 0.9f;
 		public int priority { get; set; }
 		public bool allowSceneActivation { get; set; } = true;
 		public event Action<AsyncOperation> completed;

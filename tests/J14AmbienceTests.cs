@@ -1,0 +1,42 @@
+// J14: the city track's ambience: the street tree's lamps, the beacons and the crowd's camera flashes change as time runs.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Host;
+using UnityEngine;
+using Xunit;
+
+public class J14AmbienceTests : IDisposable
+{
+	readonly StringWriter output = new StringWriter();
+
+	public J14AmbienceTests() => Player.FreshStatics();
+
+	public void Dispose() => Racer.Leave();
+
+	[Fact]
+	public void CityLightsChangeOverTime()
+	{
+		Commands commands = Racer.Menu(output);
+		commands.Execute("click Track");
+		commands.Execute("frames 1");
+		commands.Execute("click Rockingham");
+		commands.Execute("frames 1");
+		Racer.Enter(commands, "Computer");
+		Assert.Equal("_City", EngineHost.SceneName);
+		TimingSystemLights street = UnityEngine.Object.FindObjectOfType<TimingSystemLights>();
+		FlashingLights beacon = UnityEngine.Object.FindObjectOfType<FlashingLights>();
+		CameraFlash flash = UnityEngine.Object.FindObjectOfType<CameraFlash>();
+		HashSet<float> amber = new HashSet<float>(), blink = new HashSet<float>(), flashes = new HashSet<float>();
+		for (int i = 0; i < 150; i++)
+		{
+			commands.Execute("frames 1");
+			amber.Add(street.YellowFlare1A.brightness);
+			blink.Add(beacon.flare.brightness);
+			flashes.Add(flash.lf.brightness);
+		}
+		Assert.Equal(new HashSet<float> { 0f, 1f }, amber);
+		Assert.Equal(new HashSet<float> { 0f, 1f }, blink);
+		Assert.Contains(1f, flashes);
+	}
+}
