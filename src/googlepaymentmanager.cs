@@ -310,6 +310,7 @@ public class GooglePaymentManager
 
 			Debug.LogWarning (string.Format ("OnPurchaseFailed: FAIL. Product: '{0}', PurchaseFailureReason: {1}",
 				product.definition.storeSpecificId, failureReason));
+			MainMenu.PopUpText = "Purchase Failed: " + failureReason;
 		}
 
 		public PurchaseProcessingResult ProcessPurchase (PurchaseEventArgs e)
