@@ -307,6 +307,22 @@ public partial class GoldMenu : MonoBehaviour
         {
             Memory.RearSticker = v.RearSticker;
         }
+        // The class series race the backup car picked for their class (Dashboard reads its id by
+        // class slot, 2 to 9), or this car where none is picked.
+        VBackup b = Memory.Garage.backupCarID;
+        Memory.VehicleIDBackupCar2 = BackupVehicleID(b.UltraStreet);
+        Memory.VehicleIDBackupCar3 = BackupVehicleID(b.NitrousX);
+        Memory.VehicleIDBackupCar4 = BackupVehicleID(b.X275);
+        Memory.VehicleIDBackupCar5 = BackupVehicleID(b.Odr);
+        Memory.VehicleIDBackupCar6 = BackupVehicleID(b.NoTime);
+        Memory.VehicleIDBackupCar7 = BackupVehicleID(b.Opm);
+        Memory.VehicleIDBackupCar8 = BackupVehicleID(b.Ipm);
+        Memory.VehicleIDBackupCar9 = BackupVehicleID(b.Rvw);
+    }
+
+    static string BackupVehicleID(int carIndex)
+    {
+        return carIndex >= 0 && carIndex < 199 && Memory.Garage.Vehicles[carIndex] != null ? Memory.Garage.Vehicles[carIndex].VehicleID : Memory.VehicleID;
     }
 
     public static void UpdateVehicle(int carIndex)

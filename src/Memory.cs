@@ -54,7 +54,7 @@ public static class Memory
     public static string GameScreen = string.Empty;
     public static string GameSubScreen = string.Empty;
     public static float GameVersion = 1.0f;
-    public static GoldMenu.VGarage Garage = new GoldMenu.VGarage();
+    public static GoldMenu.VGarage Garage;
     public static int GoldCash;
     public static int GoldCashOld;
     public static AssetBundle HiResBuilderTextureBundle;
