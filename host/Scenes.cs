@@ -58,13 +58,6 @@ namespace Host
 			return go;
 		}
 
-		/// <summary>Adds the game script of that name if it is in the build (for scripts still left out of it).</summary>
-		public static Component AddIfBuilt(GameObject go, string script)
-		{
-			Type t = Game.GetType(script);
-			return t == null ? null : go.AddComponent(t);
-		}
-
 		static void FillAll(IEnumerable<MonoBehaviour> scripts)
 		{
 			foreach (MonoBehaviour mb in scripts.ToArray()) if (mb.GetType().Assembly == Game) Fill(mb);
