@@ -26,12 +26,5 @@ namespace Host
 			Child(Child(root, "btnUpdate", typeof(Button)), "Text", typeof(Text)).GetComponent<Text>().text = "Update";
 			Child(root, "txtVersion", typeof(TextMeshProUGUI));
 		}
-
-		static GameObject Child(GameObject parent, string name, params System.Type[] components)
-		{
-			GameObject go = Obj(name, components);
-			go.transform.SetParent(parent.transform, false);
-			return go;
-		}
 	}
 }

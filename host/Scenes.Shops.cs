@@ -20,13 +20,10 @@ namespace Host
 			Garage garage = Obj("Garage", typeof(Garage)).GetComponent<Garage>();
 			garage.Spawn = Obj("Spawn").transform;
 			garage.Roof = Obj("Roof", typeof(MeshRenderer));
-			garage.Roof.transform.position = new Vector3(0f, 4.5f, 0f);
 			Obj("GarageSounds", typeof(GarageSounds));
 			GameObject menus = Obj("Menus", typeof(MainMenu), typeof(BodyMenu), typeof(ColorPicker), typeof(ChassisMenu), typeof(EngineMenu), typeof(TuneMenu));
 			// The transmission setup's module slots (MainMenu shows them on ChassisTrans): a drop goes up to ChassisMenu.
-			GameObject setup = Obj("ChassisSetupShow", typeof(DragDropSystem));
-			setup.transform.SetParent(menus.transform, false);
-			menus.GetComponent<MainMenu>().ChassisSetupShow = setup;
+			menus.GetComponent<MainMenu>().ChassisSetupShow = Child(menus, "ChassisSetupShow", typeof(DragDropSystem));
 			// The uGUI colour picker that ChangeColor reads; nothing in the game shows it.
 			GameObject picker = Obj("ColorPickerUI", typeof(ColorPickerUnityUI), typeof(ChangeColor));
 			picker.GetComponent<ChangeColor>().ColorPickerToUse = picker.GetComponent<ColorPickerUnityUI>();
@@ -45,7 +42,7 @@ namespace Host
 					Prefab(model.ToString("00") + prefab, Car);
 				// The headers' exhaust tips, which Vehicle takes by child index for the flames (art is blank).
 				foreach (string prefab in new[] { "/Headers0", "/Headers2", "/Headers3", "/Headers3Nitrous", "/Headers4", "/Headers5", "/HeadersFull0", "/HeadersFull2", "/HeadersFull3", "/HeadersFull4" })
-					Prefab(model.ToString("00") + prefab, root => { for (int i = 0; i < 10; i++) Obj("Tip" + i).transform.SetParent(root.transform, false); });
+					Prefab(model.ToString("00") + prefab, root => { for (int i = 0; i < 10; i++) Child(root, "Tip" + i); });
 			}
 		}
 
@@ -80,14 +77,12 @@ namespace Host
 			{
 				// The wheel hangs below its spring top: at rest the spring sits at a third of its travel.
 				Vector3 at = new Vector3(i % 2 == 0 ? -0.8f : 0.8f, 0.55f, i < 2 ? 1.4f : -1.4f);
-				GameObject wheel = Obj(names[i], typeof(WheelController));
-				wheel.transform.SetParent(root.transform, false);
+				GameObject wheel = Child(root, names[i], typeof(WheelController));
 				wheel.transform.localPosition = at;
 				vehicle.wheels.Add(new _WheelsX { wc = wheel.GetComponent<WheelController>(), steer = i < 2, power = i >= 2 });
 				if (i >= 2)
 					effects[i - 2] = wheel.AddComponent<WheelEffects>();
-				visual[i] = Obj("Visual" + names[i]).transform;
-				visual[i].SetParent(root.transform, false);
+				visual[i] = Child(root, "Visual" + names[i]).transform;
 				visual[i].localPosition = at - new Vector3(0f, 0.2f, 0f);
 			}
 			typeof(Vehicle).GetField("m_WheelEffects", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(vehicle, effects);
@@ -95,11 +90,8 @@ namespace Host
 			vehicle.VisualFrontRight = visual[1];
 			vehicle.VisualRearLeft = visual[2];
 			vehicle.VisualRearRight = visual[3];
-			GameObject hull = Obj("Body");
-			hull.transform.SetParent(root.transform, false);
-			GameObject stage = Obj("Stage", typeof(BoxCollider));
+			GameObject stage = Child(Child(root, "Body"), "Stage", typeof(BoxCollider));
 			stage.tag = "Stage";
-			stage.transform.SetParent(hull.transform, false);
 			stage.transform.localPosition = new Vector3(0f, 0.5f, 0f);
 			stage.GetComponent<BoxCollider>().size = new Vector3(1f, 0.5f, 0.1f);
 		}

@@ -19,7 +19,7 @@ namespace Host
 		public static GameObject ARRig()
 		{
 			GameObject rig = Obj("AR", typeof(ARController), typeof(ARPlaneVisualizer), typeof(ARMenu), typeof(AREnable));
-			Obj("ARPlane", typeof(MeshRenderer), typeof(DestroyARPlane)).transform.SetParent(rig.transform, false);
+			Child(rig, "ARPlane", typeof(MeshRenderer), typeof(DestroyARPlane));
 			return rig;
 		}
 	}

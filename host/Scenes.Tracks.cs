@@ -32,7 +32,7 @@ namespace Host
 					root.AddComponent<Animation>();
 					root.AddComponent<ChuteAnimation>();
 					foreach (string canopy in chute.StartsWith("ChuteDual") ? new[] { "CanopyLeft", "CanopyRight" } : new[] { "Canopy" })
-						Obj(canopy, typeof(ChuteSingle)).transform.SetParent(root.transform, false);
+						Child(root, canopy, typeof(ChuteSingle));
 				});
 		}
 
@@ -51,18 +51,18 @@ namespace Host
 
 			GameObject timing = Obj("TimingSystem", typeof(TimingSystem));
 			TimingSystem ts = timing.GetComponent<TimingSystem>();
-			ts.ETSignLeft = Board("ETSignLeft", timing, -12f, 6f, 440f);
-			ts.MPHSignLeft = Board("MPHSignLeft", timing, -12f, 4f, 440f);
-			ts.WinSignLeft = Board("WinSignLeft", timing, -12f, 8f, 440f);
-			ts.ETSignRight = Board("ETSignRight", timing, 12f, 6f, 440f);
-			ts.MPHSignRight = Board("MPHSignRight", timing, 12f, 4f, 440f);
-			ts.WinSignRight = Board("WinSignRight", timing, 12f, 8f, 440f);
-			ts.TimeTicketLeftLeft = Board("TimeTicketLeftLeft", timing, -1f, 1f, -40f);
-			ts.TimeTicketLeftCenter = Board("TimeTicketLeftCenter", timing, -0.5f, 1f, -40f);
-			ts.TimeTicketLeftRight = Board("TimeTicketLeftRight", timing, 0f, 1f, -40f);
-			ts.TimeTicketRightLeft = Board("TimeTicketRightLeft", timing, 0.5f, 1f, -40f);
-			ts.TimeTicketRightCenter = Board("TimeTicketRightCenter", timing, 1f, 1f, -40f);
-			ts.TimeTicketRightRight = Board("TimeTicketRightRight", timing, 1.5f, 1f, -40f);
+			ts.ETSignLeft = Child(timing, "ETSignLeft", typeof(TextMesh));
+			ts.MPHSignLeft = Child(timing, "MPHSignLeft", typeof(TextMesh));
+			ts.WinSignLeft = Child(timing, "WinSignLeft", typeof(TextMesh));
+			ts.ETSignRight = Child(timing, "ETSignRight", typeof(TextMesh));
+			ts.MPHSignRight = Child(timing, "MPHSignRight", typeof(TextMesh));
+			ts.WinSignRight = Child(timing, "WinSignRight", typeof(TextMesh));
+			ts.TimeTicketLeftLeft = Child(timing, "TimeTicketLeftLeft", typeof(TextMesh));
+			ts.TimeTicketLeftCenter = Child(timing, "TimeTicketLeftCenter", typeof(TextMesh));
+			ts.TimeTicketLeftRight = Child(timing, "TimeTicketLeftRight", typeof(TextMesh));
+			ts.TimeTicketRightLeft = Child(timing, "TimeTicketRightLeft", typeof(TextMesh));
+			ts.TimeTicketRightCenter = Child(timing, "TimeTicketRightCenter", typeof(TextMesh));
+			ts.TimeTicketRightRight = Child(timing, "TimeTicketRightRight", typeof(TextMesh));
 
 			// The beams and lane boxes, per lane; the car's "Stage" collider sets them off.
 			foreach (float side in new[] { -1f, 1f })
@@ -82,32 +82,25 @@ namespace Host
 			ARRig();
 
 			// Ambience: the crowd's camera flashes down the stands, marquee, beacons and the safety truck's sirens.
-			At("CameraFlashLeft", typeof(CameraFlash), -15f, 3f, 40f);
-			At("CameraFlashRight", typeof(CameraFlash), 15f, 3f, 40f);
-			At("Marquee", typeof(Marquee), 0f, 8f, -45f);
-			At("FlashingLights", typeof(FlashingLights), 0f, 6f, 430f);
-			At("Sirens", typeof(Sirens), 10f, 1f, 500f);
+			Obj("CameraFlashLeft", typeof(CameraFlash));
+			Obj("CameraFlashRight", typeof(CameraFlash));
+			Obj("Marquee", typeof(Marquee));
+			Obj("FlashingLights", typeof(FlashingLights));
+			Obj("Sirens", typeof(Sirens));
 			if (track == "_City")
 			{
 				// The street's tree lamps and traffic light.
-				At("TimingSystemLights", typeof(TimingSystemLights), 0f, 4f, 2f);
-				At("RedLight1", typeof(RedLight1), 0f, 5f, 300f);
+				Obj("TimingSystemLights", typeof(TimingSystemLights));
+				Obj("RedLight1", typeof(RedLight1));
 			}
 			else
-				At("WeldingLights", typeof(WeldingLights), -20f, 1f, -60f);
+				Obj("WeldingLights", typeof(WeldingLights));
 		}
 
 		static GameObject At(string name, System.Type script, float x, float y, float z)
 		{
 			GameObject go = script == null ? Obj(name) : Obj(name, script);
 			go.transform.position = new Vector3(x, y, z);
-			return go;
-		}
-
-		static GameObject Board(string name, GameObject parent, float x, float y, float z)
-		{
-			GameObject go = At(name, typeof(TextMesh), x, y, z);
-			go.transform.SetParent(parent.transform, true);
 			return go;
 		}
 

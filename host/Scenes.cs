@@ -50,6 +50,14 @@ namespace Host
 		/// <summary>A new object with the given components.</summary>
 		public static GameObject Obj(string name, params Type[] components) => new GameObject(name, components);
 
+		/// <summary>A new object with the given components, under parent.</summary>
+		static GameObject Child(GameObject parent, string name, params Type[] components)
+		{
+			GameObject go = Obj(name, components);
+			go.transform.SetParent(parent.transform, false);
+			return go;
+		}
+
 		/// <summary>A camera tagged MainCamera (what Camera.main finds), with a flare layer and the listener.</summary>
 		public static GameObject MainCamera(string name, params Type[] scripts)
 		{
@@ -73,7 +81,7 @@ namespace Host
 			for (Type t = script.GetType(); t != null && t.Assembly == Game; t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsNotSerialized || f.IsInitOnly || (!f.IsPublic && !f.IsDefined(typeof(SerializeField))) || f.GetValue(script) != null) continue;
+					if (f.IsDefined(typeof(NonSerializedAttribute)) || f.IsInitOnly || (!f.IsPublic && !f.IsDefined(typeof(SerializeField))) || f.GetValue(script) != null) continue;
 					object blank = Blank(f.FieldType, f.Name, script.transform);
 					if (blank != null) f.SetValue(script, blank);
 				}
@@ -94,8 +102,7 @@ namespace Host
 				Type comp = Concrete.TryGetValue(type, out Type c) ? c : type;
 				// Game scripts are not made up: only engine parts and stand-ins are.
 				if (comp.IsAbstract || comp.Assembly == Game || (typeof(MonoBehaviour).IsAssignableFrom(comp) && comp.Namespace?.StartsWith("UnityEngine") != true && comp.Namespace != "TMPro")) return null;
-				GameObject go = new GameObject(name);
-				go.transform.SetParent(parent, false);
+				GameObject go = Child(parent.gameObject, name);
 				if (type == typeof(GameObject)) return go;
 				return type == typeof(Transform) ? go.transform : go.AddComponent(comp);
 			}

@@ -769,10 +769,6 @@ public partial class MainMenu : MonoBehaviour
 		{
 			NewCar(list);
 		}
-		if (PopUpText == "Loading" && GameObject.Find("Car"))
-		{
-			PopUpText = string.Empty;
-		}
 		if (PopUpText != string.Empty && Memory.GameScreen != "Gold" && Memory.GameScreen != "Cash" && GUI.Button(new Rect(0.3f * Screen.width, 0.7f * Screen.height, 0.4f * Screen.width, 0.075f * Screen.height), PopUpText, "PartsText"))
 		{
 			PopUpText = string.Empty;

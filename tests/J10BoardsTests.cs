@@ -1,16 +1,11 @@
 // J10: on Main, a logged-in player's list standing, the news, the title data and the qualifying ladder are read from the backend.
-using System;
 using System.IO;
 using Host;
 using UnityEngine;
 using Xunit;
 
-public class J10BoardsTests : IDisposable
+public class J10BoardsTests : JobTest
 {
-	public J10BoardsTests() => Player.FreshStatics();
-
-	public void Dispose() => Player.FreshStatics();
-
 	[Fact]
 	public void MainReadsTheListNewsTitleDataAndLadder()
 	{

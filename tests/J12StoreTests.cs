@@ -1,5 +1,4 @@
 // J12: the store's products on the Gold screen; a purchase fails as unpaid, and only a test's own paid answer is validated, granted and kept.
-using System;
 using System.IO;
 using System.Text.Json;
 using Host;
@@ -7,16 +6,12 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
-public class J12StoreTests : IDisposable
+public class J12StoreTests : JobTest
 {
-	readonly StringWriter output = new StringWriter();
-
-	public J12StoreTests() => Player.FreshStatics();
-
-	public void Dispose()
+	public override void Dispose()
 	{
 		StoreStandIn.AnswerPaidForTest(false);
-		Player.FreshStatics();
+		base.Dispose();
 	}
 
 	// A registered player with a car, on the given screen of the hub.
@@ -38,10 +33,7 @@ public class J12StoreTests : IDisposable
 	{
 		Commands commands = In("Engine", "Crate Engines", "Add Gold");
 		int gold = Memory.GetGold(), cash = Memory.ModCash;
-		commands.Execute("click 500gold");
-		commands.Execute("frames 3");
-		commands.Execute("screen");
-		Assert.Contains("Label \"Purchase Failed: PaymentDeclined\"", output.ToString());
+		Assert.Contains("Label \"Purchase Failed: PaymentDeclined\"", Run(commands, "click 500gold", "frames 3", "screen"));
 		Assert.Equal(gold, Memory.GetGold());
 		Assert.Equal(cash, Memory.ModCash);
 		commands.Execute("click Back");
@@ -56,13 +48,11 @@ public class J12StoreTests : IDisposable
 		// The next start logs in from PlayerPrefs, which brings the real racers' tunes.
 		Player.FreshStatics();
 		Commands commands = Player.Start(output, EngineHost.DataPath);
-		foreach (string line in new[] { "frames 2", "click Back", "frames 2", "click Gold", "frames 2" })
-			commands.Execute(line);
+		Run(commands, "frames 2", "click Back", "frames 2", "click Gold", "frames 2");
 		// An Android phone's store, answering paid for this test alone.
 		GoldMenu.isAndroid = true;
 		StoreStandIn.AnswerPaidForTest(true);
-		foreach (string line in new[] { "click 500gold", "frames 10", "click 999_farmtruck", "frames 10" })
-			commands.Execute(line);
+		Run(commands, "click 500gold", "frames 10", "click 999_farmtruck", "frames 10");
 		Assert.Equal(500, Memory.GetGold());
 		Assert.Equal("GarageMyCar", Memory.GameScreen);
 		Assert.Equal(2, Memory.VehicleCount);

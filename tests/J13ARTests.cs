@@ -1,43 +1,34 @@
 // J13: camera view 6 sets up AR on the track; AREnable switches the AR parts, ARMenu's sliders and tap turn, scale and place on the stand-in and keep PlayerPrefs.
-using System;
-using System.IO;
 using Host;
 using UnityARInterface;
 using UnityEngine;
 using Xunit;
 
-public class J13ARTests : IDisposable
+public class J13ARTests : JobTest
 {
-	public J13ARTests() => Player.FreshStatics();
-
-	public void Dispose() => Player.FreshStatics();
-
 	static T Find<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectOfType<T>();
 
 	[Fact]
 	public void ViewSixSetsUpARWhoseControlsTurnScaleAndPlace()
 	{
-		Commands commands = Player.Start(new StringWriter());
+		Commands commands = Player.Start(output);
 		Player.Register(commands, "racer@example.com", "racer");
 		Player.BuyCar(commands);
 		// An AR device's answer to AREnable's check.
 		Memory.ARSupported = true;
 		commands.Execute("click Back");
 		for (int view = 0; view < 6; view++)
-			foreach (string line in new[] { "frames 1", "click Camera " + view })
-				commands.Execute(line);
+			Run(commands, "frames 1", "click Camera " + view);
 		commands.Execute("frames 2");
 		Assert.False(Find<ARController>().enabled || Find<ARMenu>().enabled);
-		foreach (string line in new[] { "click Race", "frames 2", "click Computer", "frames 70" })
-			commands.Execute(line);
+		Run(commands, "click Race", "frames 2", "click Computer", "frames 70");
 		Assert.Equal("_Track", EngineHost.SceneName);
 		Assert.True(Memory.ARSetup && Memory.AREnabled);
 		ARController ar = Find<ARController>();
 		Assert.True(ar.enabled && Find<ARPlaneVisualizer>().enabled && Find<ARMenu>().enabled);
 
 		// The rotation bar at mid-screen, the scale bar halfway down, then a tap on the ground ahead.
-		foreach (string line in new[] { "touch 640 100", "click Black", "frames 2", "touch 50 360", "click Black#2", "frames 2", "touch 640 300", "frames 2" })
-			commands.Execute(line);
+		Run(commands, "touch 640 100", "click Black", "frames 2", "touch 50 360", "click Black#2", "frames 2", "touch 640 300", "frames 2");
 		Assert.Equal(340f, ar.rotation.eulerAngles.y, 2);
 		Assert.Equal(15f, ar.scale);
 		Assert.Equal(-20f, PlayerPrefs.GetFloat("ARRotationTrack"));

@@ -1,19 +1,11 @@
 // J14: the city track's ambience: the street tree's lamps, the beacons and the crowd's camera flashes change as time runs.
-using System;
 using System.Collections.Generic;
-using System.IO;
 using Host;
 using UnityEngine;
 using Xunit;
 
-public class J14AmbienceTests : IDisposable
+public class J14AmbienceTests : JobTest
 {
-	readonly StringWriter output = new StringWriter();
-
-	public J14AmbienceTests() => Player.FreshStatics();
-
-	public void Dispose() => Racer.Leave();
-
 	[Fact]
 	public void CityLightsChangeOverTime()
 	{

@@ -1,52 +1,23 @@
 // J3: from the start, the new-car list browsed by arrow and condition, the car bought into the garage and there at the next start; a car beyond the cash is refused.
-using System;
-using System.IO;
 using Host;
 using PELLANOR.WheelController3D;
 using UnityEngine;
 using Xunit;
 
-/// <summary>A player with cash who has bought the first car of the list and stands in the own car's garage.</summary>
-static class Shop
+public class J3GarageTests : JobTest
 {
-	internal static Commands Open(StringWriter output, int cash)
-	{
-		Player.FreshStatics();
-		Memory.ModCash = cash;
-		Commands commands = Player.Start(output);
-		Player.BuyCar(commands);
-		return commands;
-	}
-
-	internal static string Run(Commands commands, StringWriter output, params string[] lines)
-	{
-		output.GetStringBuilder().Clear();
-		foreach (string line in lines)
-			commands.Execute(line);
-		return output.ToString();
-	}
-}
-
-public class J3GarageTests : IDisposable
-{
-	readonly StringWriter output = new StringWriter();
-
-	public J3GarageTests() => Player.FreshStatics();
-
-	public void Dispose() => Player.FreshStatics();
-
 	[Fact]
 	public void NewCarBrowsedByListAndConditionIsBoughtAndKept()
 	{
 		Memory.ModCash = 60000;
 		Commands commands = Player.Start(output);
-		string screen = Shop.Run(commands, output, "click RightArrow", "frames 2", "click Turn Key", "frames 6", "screen");
+		string screen = Run(commands, "click RightArrow", "frames 2", "click Turn Key", "frames 6", "screen");
 		Assert.Contains("Label \"Car 02 Turn Key $50000 Cash\"", screen);
 		Vehicle shown = GameObject.Find("Car").GetComponent<Vehicle>();
 		Assert.Equal(Memory.VehicleID, shown.VehicleID);
 		Assert.StartsWith("02", shown.VehicleID);
 		Assert.Equal("3", shown.VehicleID.Substring(35, 1));
-		Assert.Contains("world:\n  LicensePlate: " + Memory.PlateID, screen.Replace("\r", ""));
+		Assert.Contains("world:\n  LicensePlate: " + Memory.PlateID, screen);
 
 		Player.BuyCar(commands);
 		Assert.Equal(10000, Memory.ModCash);
@@ -64,7 +35,7 @@ public class J3GarageTests : IDisposable
 	{
 		Memory.ModCash = 100;
 		Commands commands = Player.Start(output);
-		string screen = Shop.Run(commands, output, "click Restored", "frames 3", "click Purchase", "frames 2", "screen");
+		string screen = Run(commands, "click Restored", "frames 3", "click Purchase", "frames 2", "screen");
 		Assert.Contains("Button \"Not Enough Cash. Would You Like To Add Gold Coins?\"", screen);
 		Assert.Equal(0, Memory.VehicleCount);
 		Assert.Equal(100, Memory.ModCash);

@@ -1,21 +1,15 @@
 // J5: the chassis shop: a transmission bought with cash, its gear modules dropped into the code through DragDropSystem's message, and saved on the way out.
-using System;
-using System.IO;
 using Host;
 using UnityEngine;
 using Xunit;
 
-public class J5ChassisTests : IDisposable
+public class J5ChassisTests : JobTest
 {
-	readonly StringWriter output = new StringWriter();
-
-	public void Dispose() => Player.FreshStatics();
-
 	[Fact]
 	public void TransmissionBoughtTakesDroppedGearModules()
 	{
 		Commands commands = Shop.Open(output, 20000);
-		Shop.Run(commands, output, "click Chassis", "frames 2", "click Transmission", "frames 2", "click Purchase", "frames 2");
+		Run(commands, "click Chassis", "frames 2", "click Transmission", "frames 2", "click Purchase", "frames 2");
 		Assert.Equal("1", Memory.VehicleID.Substring(51, 1));
 		Assert.Equal(18500, Memory.ModCash);
 		DragDropSystem slots = UnityEngine.Object.FindObjectOfType<DragDropSystem>();
@@ -24,7 +18,7 @@ public class J5ChassisTests : IDisposable
 		slots.Drop(3, 1.5f);
 		Assert.Equal("297", Memory.VehicleID.Substring(53, 3));
 		Assert.Equal("100", Memory.VehicleID.Substring(62, 3));
-		Shop.Run(commands, output, "click Back", "frames 2");
+		Run(commands, "click Back", "frames 2");
 		Assert.False(slots.gameObject.activeSelf);
 		Assert.Contains(Memory.VehicleID, PlayerPrefs.GetString("Garage"));
 	}

@@ -1,89 +1,11 @@
 // J7: from the garage's race menu a race against the computer, driven by keys: staging, the tree, the run, ET and MPH, the winner and the boards; then the rules the result rests on.
-using System;
-using System.IO;
-using System.Linq;
 using Host;
 using PELLANOR.WheelController3D;
 using UnityEngine;
 using Xunit;
 
-/// <summary>A player with a car at the race menu, who drives a mode's run with the keys.</summary>
-static class Racer
+public class J7RaceTests : JobTest
 {
-	/// <summary>The race menu of a player who has bought a car, by the hub's Race button.</summary>
-	internal static Commands Menu(StringWriter output)
-	{
-		// A new process: no room left from an earlier run.
-		PhotonNetwork.Disconnect();
-		Memory.ModCash = 60000;
-		Commands commands = Player.Start(output);
-		Player.BuyCar(commands);
-		foreach (string line in new[] { "click Back", "frames 2", "click Race", "frames 2" })
-			commands.Execute(line);
-		Assert.Equal("RaceMenu", Memory.GameScreen);
-		return commands;
-	}
-
-	/// <summary>Clicks the mode; the room is made, the track loads and the cars stand in their lanes; the player's own car.</summary>
-	internal static Vehicle Enter(Commands commands, string mode)
-	{
-		commands.Execute("click " + mode);
-		Assert.True(Until(() => TreeOnLeft.TreeOnL, 10));
-		return UnityEngine.Object.FindObjectsOfType<Vehicle>().Single(v => v.CompType == 0);
-	}
-
-	/// <summary>No room is left behind for the next run's menu.</summary>
-	internal static void Leave()
-	{
-		PhotonNetwork.Disconnect();
-		Player.FreshStatics();
-	}
-
-	internal static bool Until(Func<bool> done, int frames)
-	{
-		for (int i = 0; i < frames && !done(); i++) EngineHost.Frame();
-		return done();
-	}
-
-	/// <summary>First gear, a creep up to the stage beam, the brake held there; off on the given tree light, full throttle, shifts on the shift light; past the finish the chute and brake to a stop.</summary>
-	internal static void Run(Commands commands, Vehicle car, int launchLight, int frames = 4000)
-	{
-		commands.Execute("key Z down");
-		commands.Execute("frames 1");
-		commands.Execute("key Z up");
-		Assert.True(Until(() => StageLeft.StageL, frames));
-		commands.Execute("key Space down");
-		Assert.True(Until(() => TimingSystem.lightIndexL >= launchLight, frames));
-		commands.Execute("key Space up");
-		commands.Execute("key UpArrow down");
-		while (car.transform.position.z < TimingSystem.RaceDistance && frames-- > 0)
-		{
-			commands.Execute(car.ShiftLightOn && car.Gear < 6 ? "key Z down" : "key Z up");
-			EngineHost.Frame();
-		}
-		foreach (string line in new[] { "key Z up", "key UpArrow up", "key W down", "frames 1", "key W up", "key Space down" })
-			commands.Execute(line);
-		Assert.True(Until(() => car.GetComponent<Rigidbody>().velocity.magnitude < 0.5f, 1000));
-		commands.Execute("key Space up");
-		commands.Execute("frames 1");
-	}
-
-	internal static string Screen(Commands commands, StringWriter output)
-	{
-		output.GetStringBuilder().Clear();
-		commands.Execute("screen");
-		return output.ToString().Replace("\r", "");
-	}
-}
-
-public class J7RaceTests : IDisposable
-{
-	readonly StringWriter output = new StringWriter();
-
-	public J7RaceTests() => Player.FreshStatics();
-
-	public void Dispose() => Racer.Leave();
-
 	[Fact]
 	public void ComputerRaceGivesTimesAndWinner()
 	{
@@ -98,7 +20,7 @@ public class J7RaceTests : IDisposable
 		Assert.True(Memory.SixtyFootLeftTime > 0 && Memory.ETLeftEight > Memory.SixtyFootLeftTime && Memory.ETLeft > Memory.ETLeftEight);
 		Assert.True(Memory.MPHLeft > Memory.MPHLeftEight && Memory.MPHLeftEight > 0);
 		Assert.True(Memory.ETRight > 0 && Memory.MPHRight > 0);
-		string screen = Racer.Screen(commands, output);
+		string screen = Run(commands, "screen");
 		Assert.Contains("ETSignLeft: " + Memory.ETLeft.ToString("0.0000"), screen);
 		Assert.Contains("MPHSignLeft: " + Memory.MPHLeft.ToString("0.00"), screen);
 		Assert.Contains("WinSign" + Memory.Winner + ": W", screen);
@@ -131,6 +53,6 @@ public class J7RaceTests : IDisposable
 		Memory.ETRight = etRight; Memory.DialRight = dialRight; Memory.ReactionRight = rtRight;
 		commands.Execute("frames 2");
 		Assert.Equal(result, Memory.WinnerText);
-		Assert.Contains("WinSign" + Memory.Winner + ": W", Racer.Screen(commands, output));
+		Assert.Contains("WinSign" + Memory.Winner + ": W", Run(commands, "screen"));
 	}
 }

@@ -1,19 +1,11 @@
 // J8: after a test-and-tune pass, Back on the track pays the round's items, keeps the run's stats, leaves the room and returns to the garage's time ticket.
-using System;
-using System.IO;
 using Host;
 using PELLANOR.WheelController3D;
 using UnityEngine;
 using Xunit;
 
-public class J8PayoutTests : IDisposable
+public class J8PayoutTests : JobTest
 {
-	readonly StringWriter output = new StringWriter();
-
-	public J8PayoutTests() => Player.FreshStatics();
-
-	public void Dispose() => Racer.Leave();
-
 	[Fact]
 	public void BackPaysTheRoundAndReturnsToTheGarage()
 	{
@@ -22,7 +14,7 @@ public class J8PayoutTests : IDisposable
 		Vehicle car = Racer.Enter(commands, "TandT");
 		Racer.Run(commands, car, 4);
 		Assert.Equal("Left", Memory.Winner);
-		Assert.Contains("Button \"\" [Back]", Racer.Screen(commands, output));
+		Assert.Contains("Button \"\" [Back]", Run(commands, "screen"));
 
 		commands.Execute("click Back");
 		commands.Execute("frames 3");
@@ -37,6 +29,6 @@ public class J8PayoutTests : IDisposable
 		Assert.False(PhotonNetwork.inRoom);
 		Assert.Equal(Scenes.Garage, EngineHost.SceneName);
 		Assert.Equal("TimeTicket", Memory.GameScreen);
-		Assert.Contains("Button \"Replay\"", Racer.Screen(commands, output));
+		Assert.Contains("Button \"Replay\"", Run(commands, "screen"));
 	}
 }

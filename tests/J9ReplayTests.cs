@@ -1,20 +1,12 @@
 // J9: the time ticket's Replay plays the recorded run back on the track, with the replay controls, and their Back returns to the garage's race menu.
-using System;
-using System.IO;
 using System.Linq;
 using Host;
 using PELLANOR.WheelController3D;
 using UnityEngine;
 using Xunit;
 
-public class J9ReplayTests : IDisposable
+public class J9ReplayTests : JobTest
 {
-	readonly StringWriter output = new StringWriter();
-
-	public J9ReplayTests() => Player.FreshStatics();
-
-	public void Dispose() => Racer.Leave();
-
 	[Fact]
 	public void ReplayPlaysTheRecordedRun()
 	{
@@ -33,7 +25,7 @@ public class J9ReplayTests : IDisposable
 		Assert.True(Memory.Replay);
 		Vehicle car = UnityEngine.Object.FindObjectsOfType<Vehicle>().Single();
 		Assert.False(car.GetComponent<DriverInput>().enabled);
-		Assert.Contains("Button \"\" [Restart]", Racer.Screen(commands, output));
+		Assert.Contains("Button \"\" [Restart]", Run(commands, "screen"));
 		// The car goes where the record has it and crosses the finish again.
 		Assert.True(Racer.Until(() => car.transform.position.z > TimingSystem.RaceDistance, recorded));
 		Assert.InRange(Memory.iReplay, 1, recorded);

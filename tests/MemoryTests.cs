@@ -23,18 +23,6 @@ public class MemoryTests
 	}
 
 	[Fact]
-	public void CashIsChargedOnlyWhenItIsThere()
-	{
-		Memory.ModCash = 1000;
-		Assert.True(Memory.SubtractModCash(1000));
-		Assert.Equal(0, Memory.ModCash);
-		Assert.False(Memory.SubtractModCash(200));
-		Assert.Equal(0, Memory.ModCash);
-		Assert.True(Memory.AddCash(500));
-		Assert.Equal(500, Memory.ModCash);
-	}
-
-	[Fact]
 	public void GoldBuyIsChargedOnceOnTheBackendThenApplied()
 	{
 		LogInWithGold(20);

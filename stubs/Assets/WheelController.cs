@@ -66,8 +66,6 @@ namespace PELLANOR.WheelController3D
 
 		public bool springOverExtended { get; private set; }
 
-		public float rpm { get; private set; }
-
 		private Rigidbody body;
 
 		private int wheelCount;
@@ -97,7 +95,6 @@ namespace PELLANOR.WheelController3D
 			wheel.worldPosition = transform.position - up * springTravel;
 			Vector3 velocity = body.velocity;
 			float forwardSpeed = Vector3.Dot(velocity, forward);
-			rpm = forwardSpeed / (2f * Mathf.PI * radius) * 60f;
 			if (!isGrounded)
 			{
 				return;

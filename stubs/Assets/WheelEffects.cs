@@ -5,21 +5,16 @@ namespace UnityStandardAssets.Vehicles.Car
 {
 	public class WheelEffects : MonoBehaviour
 	{
-		public bool skidding { get; private set; }
-
 		public void EmitTyreSmoke()
 		{
-			skidding = true;
 		}
 
 		public void EmitTyreSmokeBig()
 		{
-			skidding = true;
 		}
 
 		public void EndSkidTrail()
 		{
-			skidding = false;
 		}
 	}
 }

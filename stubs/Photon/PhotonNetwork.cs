@@ -6,9 +6,6 @@ using UnityEngine;
 
 public static class PhotonNetwork
 {
-	/// The error code a random join answers with when no room is open.
-	private const short NoRandomMatchFound = 32760;
-
 	/// Serialize calls a second, as PUN sends them by default.
 	private const int SendRateOnSerialize = 10;
 
@@ -17,8 +14,6 @@ public static class PhotonNetwork
 	private static bool connecting;
 
 	private static bool busy;
-
-	private static bool lobby;
 
 	private static bool offline;
 
@@ -39,26 +34,33 @@ public static class PhotonNetwork
 	/// Set while PhotonNetwork.Instantiate makes an object: gives a view its id, owner and data.
 	internal static Action<PhotonView> instantiating;
 
-	public static bool autoJoinLobby = true;
-
 	public static bool isMessageQueueRunning { get; set; } = true;
 
 	public static AuthenticationValues AuthValues { get; set; }
 
 	public static NetworkingPeer networkingPeer { get; } = new NetworkingPeer();
 
-	public static PhotonPlayer player { get; } = new PhotonPlayer(-1, string.Empty);
+	public static PhotonPlayer player { get; } = new PhotonPlayer(-1);
 
 	public static bool connected
 	{
-		get { return offline || online; }
+		get
+		{
+			Fresh();
+			return offline || online;
+		}
 	}
 
 	public static bool offlineMode
 	{
-		get { return offline; }
+		get
+		{
+			Fresh();
+			return offline;
+		}
 		set
 		{
+			Fresh();
 			if (value == offline)
 			{
 				return;
@@ -77,24 +79,23 @@ public static class PhotonNetwork
 		}
 	}
 
-	public static bool insideLobby
-	{
-		get { return lobby && online; }
-	}
-
 	public static bool inRoom
 	{
-		get { return currentRoom != null; }
+		get { return room != null; }
 	}
 
 	public static Room room
 	{
-		get { return currentRoom; }
+		get
+		{
+			Fresh();
+			return currentRoom;
+		}
 	}
 
 	public static bool isMasterClient
 	{
-		get { return offline || inRoom; }
+		get { return offlineMode || inRoom; }
 	}
 
 	public static PhotonPlayer[] playerList
@@ -116,6 +117,7 @@ public static class PhotonNetwork
 
 	public static bool ConnectUsingSettings(string gameVersion)
 	{
+		Fresh();
 		if (online || connecting)
 		{
 			Debug.LogWarning("ConnectUsingSettings() failed: already connected or connecting.");
@@ -152,6 +154,7 @@ public static class PhotonNetwork
 
 	public static void Disconnect()
 	{
+		Fresh();
 		if (!offline && !online && !connecting)
 		{
 			return;
@@ -161,37 +164,26 @@ public static class PhotonNetwork
 		online = false;
 		connecting = false;
 		busy = false;
-		lobby = false;
 		ClearRoom();
 		Enqueue(() => Broadcast("OnDisconnectedFromPhoton"));
 	}
 
 	public static bool CreateRoom(string roomName, RoomOptions roomOptions = null, TypedLobby typedLobby = null)
 	{
-		return EnterRoom("CreateRoom", roomName, roomOptions, true);
-	}
-
-	/// Rooms live while someone is in them and nobody else is in this cloud, so the room is always made.
-	public static bool JoinOrCreateRoom(string roomName, RoomOptions roomOptions, TypedLobby typedLobby)
-	{
-		return EnterRoom("JoinOrCreateRoom", roomName, roomOptions, true);
-	}
-
-	public static bool JoinRandomRoom()
-	{
-		if (offline)
+		if (!connected || connecting || busy || inRoom)
 		{
-			return EnterRoom("JoinRandomRoom", "offline room", null, false);
-		}
-		if (!Ready("JoinRandomRoom"))
-		{
+			Debug.LogError("CreateRoom failed. Client is not on the master server or in the lobby, or is busy.");
 			return false;
 		}
 		busy = true;
 		Enqueue(() =>
 		{
 			busy = false;
-			Broadcast("OnPhotonRandomJoinFailed", new object[] { new object[] { NoRandomMatchFound, "No match found" } });
+			currentRoom = new Room(roomOptions ?? new RoomOptions());
+			player.ID = 1;
+			lastViewId = player.ID * 1000;
+			Broadcast("OnCreatedRoom");
+			Broadcast("OnJoinedRoom");
 		});
 		return true;
 	}
@@ -285,48 +277,7 @@ public static class PhotonNetwork
 		{
 			return;
 		}
-		if (autoJoinLobby)
-		{
-			lobby = true;
-			Broadcast("OnJoinedLobby");
-		}
-		else
-		{
-			Broadcast("OnConnectedToMaster");
-		}
-	}
-
-	private static bool Ready(string operation)
-	{
-		if (!connected || connecting || busy || inRoom)
-		{
-			Debug.LogError(operation + " failed. Client is not on the master server or in the lobby, or is busy.");
-			return false;
-		}
-		return true;
-	}
-
-	private static bool EnterRoom(string operation, string roomName, RoomOptions options, bool create)
-	{
-		if (!Ready(operation))
-		{
-			return false;
-		}
-		busy = true;
-		Enqueue(() =>
-		{
-			busy = false;
-			lobby = false;
-			currentRoom = new Room(roomName ?? Guid.NewGuid().ToString(), options ?? new RoomOptions());
-			player.ID = 1;
-			lastViewId = player.ID * 1000;
-			if (create)
-			{
-				Broadcast("OnCreatedRoom");
-			}
-			Broadcast("OnJoinedRoom");
-		});
-		return true;
+		Broadcast("OnJoinedLobby");
 	}
 
 	private static void ClearRoom()
@@ -336,13 +287,25 @@ public static class PhotonNetwork
 		instantiated.Clear();
 	}
 
+	/// EngineHost.Reset destroys the hidden pump: the world it served is gone, and the cloud starts anew.
+	private static void Fresh()
+	{
+		if (ReferenceEquals(handler, null) || handler != null)
+		{
+			return;
+		}
+		handler = null;
+		queue.Clear();
+		offline = online = connecting = busy = false;
+		nextSerialize = 0;
+		ClearRoom();
+	}
+
 	/// Answers on a later frame, as the cloud's replies do.
 	private static void Enqueue(Action action)
 	{
 		if (handler == null)
 		{
-			// Answers waiting for a pump that is gone belong to a world that is gone.
-			queue.Clear();
 			GameObject go = new GameObject("PhotonMono");
 			go.hideFlags = HideFlags.HideInHierarchy;
 			UnityEngine.Object.DontDestroyOnLoad(go);
@@ -381,7 +344,7 @@ public static class PhotonNetwork
 				{
 					continue;
 				}
-				object[] args = new object[] { new PhotonStream(true, null), new PhotonMessageInfo(player, time) };
+				object[] args = new object[] { new PhotonStream(true), new PhotonMessageInfo(player, time) };
 				foreach (MonoBehaviour script in view.GetComponents<MonoBehaviour>())
 				{
 					if (script.enabled)

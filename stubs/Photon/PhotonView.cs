@@ -38,13 +38,9 @@ public class PhotonStream
 
 	private int readIndex;
 
-	public PhotonStream(bool write, object[] incoming)
+	public PhotonStream(bool write)
 	{
 		isWriting = write;
-		if (incoming != null)
-		{
-			data.AddRange(incoming);
-		}
 	}
 
 	public bool isWriting { get; private set; }
@@ -114,18 +110,15 @@ public struct PhotonMessageInfo
 
 public class PhotonPlayer
 {
-	public PhotonPlayer(int actorID, string name)
+	public PhotonPlayer(int actorID)
 	{
 		ID = actorID;
-		NickName = name;
 	}
 
 	public int ID { get; internal set; }
 
-	public string NickName { get; set; }
-
 	public override string ToString()
 	{
-		return "#" + ID + " '" + NickName + "'";
+		return "#" + ID;
 	}
 }

@@ -1,14 +1,11 @@
 // Stand-in for Photon PUN classic's Room, RoomOptions, TypedLobby, AuthenticationValues, NetworkingPeer, DisconnectCause and CloudRegionCode.
 public class Room
 {
-	public Room(string roomName, RoomOptions options)
+	public Room(RoomOptions options)
 	{
-		Name = roomName;
 		MaxPlayers = options.MaxPlayers;
 		IsOpen = true;
 	}
-
-	public string Name { get; private set; }
 
 	/// 0 means no limit.
 	public int MaxPlayers { get; set; }
@@ -47,9 +44,4 @@ public enum DisconnectCause
 
 public enum CloudRegionCode
 {
-	eu = 0,
-	us = 1,
-	asia = 2,
-	jp = 3,
-	none = 4
 }

@@ -19,14 +19,11 @@ namespace PlayFab.ClientModels
         public UserAccountInfo AccountInfo;
         public Dictionary<string, string> TitleData;
         public Dictionary<string, UserDataRecord> UserData;
-        public List<ItemInstance> UserInventory;
         public Dictionary<string, int> UserVirtualCurrency;
     }
 
     public class UserAccountInfo
     {
-        public string PlayFabId;
-        public string Username;
         public UserTitleInfo TitleInfo;
         public UserPrivateAccountInfo PrivateInfo;
     }
@@ -50,7 +47,6 @@ namespace PlayFab.ClientModels
     {
         public string ItemId;
         public string ItemInstanceId;
-        public int? RemainingUses;
     }
 
     public class LoginWithEmailAddressRequest
@@ -72,7 +68,6 @@ namespace PlayFab.ClientModels
     public class LoginResult
     {
         public string PlayFabId;
-        public bool NewlyCreated;
         public GetPlayerCombinedInfoResultPayload InfoResultPayload;
     }
 
@@ -152,8 +147,6 @@ namespace PlayFab.ClientModels
 
     public class TitleNewsItem
     {
-        public string NewsId;
-        public string Title;
         public string Body;
     }
 
@@ -226,9 +219,6 @@ namespace PlayFab.ClientModels
 
     public class ModifyUserVirtualCurrencyResult
     {
-        public string PlayFabId;
-        public string VirtualCurrency;
-        public int BalanceChange;
         public int Balance;
     }
 
@@ -241,7 +231,6 @@ namespace PlayFab.ClientModels
     public class ConsumeItemResult
     {
         public string ItemInstanceId;
-        public int RemainingUses;
     }
 
     public class ExecuteCloudScriptRequest
@@ -253,7 +242,6 @@ namespace PlayFab.ClientModels
 
     public class ExecuteCloudScriptResult
     {
-        public string FunctionName;
         public object FunctionResult;
     }
 

@@ -216,11 +216,6 @@ namespace PlayFab.Internal
             return data.OrderBy(pair => pair.Key, StringComparer.Ordinal).ToDictionary(pair => pair.Key, pair => new UserDataRecord { Value = pair.Value });
         }
 
-        static List<ItemInstance> Items(Account account)
-        {
-            return account.Inventory.Select(i => new ItemInstance { ItemId = i.ItemId, ItemInstanceId = i.ItemInstanceId, RemainingUses = i.RemainingUses }).ToList();
-        }
-
         static LoginResult Login(Account account, string password, GetPlayerCombinedInfoRequestParams info)
         {
             if (account == null)
@@ -240,8 +235,6 @@ namespace PlayFab.Internal
                 {
                     payload.AccountInfo = new UserAccountInfo
                     {
-                        PlayFabId = account.PlayFabId,
-                        Username = account.Username,
                         TitleInfo = new UserTitleInfo { DisplayName = account.DisplayName },
                         PrivateInfo = new UserPrivateAccountInfo { Email = account.Email }
                     };
@@ -253,10 +246,6 @@ namespace PlayFab.Internal
                 if (info.GetUserData)
                 {
                     payload.UserData = Records(Pick(account.UserData, info.UserDataKeys));
-                }
-                if (info.GetUserInventory)
-                {
-                    payload.UserInventory = Items(account);
                 }
                 if (info.GetUserVirtualCurrency)
                 {
@@ -418,7 +407,7 @@ namespace PlayFab.Internal
         internal static GetUserInventoryResult GetUserInventory(GetUserInventoryRequest request)
         {
             Account account = Player;
-            return new GetUserInventoryResult { Inventory = Items(account), VirtualCurrency = new Dictionary<string, int>(account.VirtualCurrency) };
+            return new GetUserInventoryResult { Inventory = account.Inventory.Select(i => new ItemInstance { ItemId = i.ItemId, ItemInstanceId = i.ItemInstanceId }).ToList(), VirtualCurrency = new Dictionary<string, int>(account.VirtualCurrency) };
         }
 
         static ModifyUserVirtualCurrencyResult ModifyUserVirtualCurrency(string currency, int change)
@@ -434,13 +423,7 @@ namespace PlayFab.Internal
             }
             account.VirtualCurrency[currency] += change;
             Save();
-            return new ModifyUserVirtualCurrencyResult
-            {
-                PlayFabId = account.PlayFabId,
-                VirtualCurrency = currency,
-                BalanceChange = change,
-                Balance = account.VirtualCurrency[currency]
-            };
+            return new ModifyUserVirtualCurrencyResult { Balance = account.VirtualCurrency[currency] };
         }
 
         internal static ModifyUserVirtualCurrencyResult AddUserVirtualCurrency(AddUserVirtualCurrencyRequest request)
@@ -473,7 +456,7 @@ namespace PlayFab.Internal
                 account.Consumed.Add(item.ItemId);
             }
             Save();
-            return new ConsumeItemResult { ItemInstanceId = item.ItemInstanceId, RemainingUses = item.RemainingUses };
+            return new ConsumeItemResult { ItemInstanceId = item.ItemInstanceId };
         }
 
         static JsonElement Parse(string field, string json)
@@ -532,7 +515,7 @@ namespace PlayFab.Internal
                 throw Fail(PlayFabErrorCode.CloudScriptNotFound, "Cloud Script function not found: " + request.FunctionName);
             }
             Save();
-            return new ExecuteCloudScriptResult { FunctionName = request.FunctionName, FunctionResult = functionResult };
+            return new ExecuteCloudScriptResult { FunctionResult = functionResult };
         }
 
         static void Redeem(Account account, bool paid, JsonElement receipt)

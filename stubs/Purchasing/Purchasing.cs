@@ -80,7 +80,7 @@ namespace UnityEngine.Purchasing
 
 		public ConfigurationBuilder AddProduct(string id, ProductType type)
 		{
-			products.Add(new ProductDefinition(id, id, type));
+			products.Add(new ProductDefinition(id, id));
 			return this;
 		}
 	}
@@ -106,18 +106,15 @@ namespace UnityEngine.Purchasing
 
 	public class ProductDefinition
 	{
-		public ProductDefinition(string id, string storeSpecificId, ProductType type)
+		public ProductDefinition(string id, string storeSpecificId)
 		{
 			this.id = id;
 			this.storeSpecificId = storeSpecificId;
-			this.type = type;
 		}
 
 		public string id { get; private set; }
 
 		public string storeSpecificId { get; private set; }
-
-		public ProductType type { get; private set; }
 	}
 
 	public class ProductMetadata

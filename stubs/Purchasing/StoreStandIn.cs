@@ -15,7 +15,7 @@ namespace UnityEngine.Purchasing
 
 		private static int orders;
 
-		/// Each paid receipt this store issued (whole, its purchase json, its payload) with its signature.
+		/// What each paid purchase this store issued hands to receipt validation (the Google Play purchase json, or the App Store payload), with its signature (none on the App Store).
 		private static readonly Dictionary<string, string> issued = new Dictionary<string, string>();
 
 		private static readonly List<KeyValuePair<int, Action>> queue = new List<KeyValuePair<int, Action>>();
@@ -40,11 +40,11 @@ namespace UnityEngine.Purchasing
 			answerPaid = paid;
 		}
 
-		/// True when this store issued the receipt (the whole receipt, its Google Play purchase json or its App Store payload) for a paid purchase, and the signature, if given, is the one issued with it.
+		/// True when this store issued the receipt (the Google Play purchase json or the App Store payload) for a paid purchase with this signature.
 		public static bool IssuedPaid(string receipt, string signature = null)
 		{
 			string issuedSignature;
-			return receipt != null && issued.TryGetValue(receipt, out issuedSignature) && (signature == null || signature == issuedSignature);
+			return receipt != null && issued.TryGetValue(receipt, out issuedSignature) && signature == issuedSignature;
 		}
 
 		public void InitiatePurchase(Product product)
@@ -82,7 +82,6 @@ namespace UnityEngine.Purchasing
 		{
 			orders++;
 			string transactionID = Mark + orders + "." + Guid.NewGuid().ToString("N");
-			string signature = Mark + Guid.NewGuid().ToString("N");
 			string purchaseJson = JsonSerializer.Serialize(new Dictionary<string, object>
 			{
 				{ "orderId", transactionID },
@@ -98,17 +97,17 @@ namespace UnityEngine.Purchasing
 			{
 				store = "AppleAppStore";
 				payload = Convert.ToBase64String(Encoding.UTF8.GetBytes(purchaseJson));
+				issued[payload] = null;
 			}
 			else
 			{
 				store = "GooglePlay";
+				string signature = Mark + Guid.NewGuid().ToString("N");
 				payload = JsonSerializer.Serialize(new Dictionary<string, string> { { "json", purchaseJson }, { "signature", signature } });
+				issued[purchaseJson] = signature;
 			}
 			product.transactionID = transactionID;
 			product.receipt = JsonSerializer.Serialize(new Dictionary<string, string> { { "Store", store }, { "TransactionID", transactionID }, { "Payload", payload } });
-			issued[product.receipt] = signature;
-			issued[purchaseJson] = signature;
-			issued[payload] = signature;
 		}
 
 		/// Answers on a later frame, as the store's replies do.

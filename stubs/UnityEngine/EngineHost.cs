@@ -31,11 +31,7 @@ namespace UnityEngine
 		public static readonly Dictionary<string, Action<GameObject>> PrefabBuilders = new Dictionary<string, Action<GameObject>>();
 		/// <summary>The folder Application.persistentDataPath names (PlayerPrefs live there).</summary>
 		public static string DataPath = Path.Combine(Directory.GetCurrentDirectory(), "data");
-		public static RuntimePlatform Platform = RuntimePlatform.LinuxPlayer;
-		public static bool TouchSupported;
 		public static TextWriter Log = Console.Error;
-		/// <summary>Exceptions thrown by scripts (Unity logs them and carries on).</summary>
-		public static readonly List<Exception> Errors = new List<Exception>();
 		public static string SceneName { get; private set; } = "";
 		public static bool QuitRequested { get; internal set; }
 
@@ -48,7 +44,7 @@ namespace UnityEngine
 			foreach (GameObject go in s_Objects.ToArray()) { go.m_Destroyed = true; foreach (Component c in go.m_Components) c.m_Destroyed = true; }
 			s_Objects.Clear(); s_Behaviours.Clear(); s_PendingAwake.Clear(); s_DestroyQueue.Clear(); s_DelayedDestroy.Clear();
 			s_Invokes.Clear(); s_Coroutines.Clear(); s_PendingScene = null; s_PendingOp = null; s_Defer = 0; s_BuildingAsset = false;
-			Errors.Clear(); SceneName = ""; QuitRequested = false;
+			SceneName = ""; QuitRequested = false;
 			Time.Reset(); Input.Reset(); Physics.Reset(); GUI.Reset(); PlayerPrefs.Reset(); Resources.Reset(); Random.InitState(1);
 			AudioListener.pause = false; AudioListener.volume = 1f; TouchScreenKeyboard.s_Current = null;
 		}
@@ -127,7 +123,6 @@ namespace UnityEngine
 
 		internal static void Report(Exception e)
 		{
-			Errors.Add(e);
 			Log.WriteLine(e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace);
 		}
 
@@ -272,7 +267,7 @@ namespace UnityEngine
 		static GameObject CloneTree(GameObject src, Dictionary<Object, Object> map, List<(Component, Component)> pairs)
 		{
 			GameObject go = src.m_Transform is RectTransform ? new GameObject(src.m_Name, typeof(RectTransform)) : new GameObject(src.m_Name);
-			go.m_Active = src.m_Active; go.m_Tag = src.m_Tag; go.layer = src.layer;
+			go.m_Active = src.m_Active; go.m_Tag = src.m_Tag;
 			map[src] = go;
 			map[src.m_Transform] = go.m_Transform;
 			pairs.Add((src.m_Transform, go.m_Transform));
@@ -301,7 +296,7 @@ namespace UnityEngine
 				bool engine = t.Assembly == typeof(Object).Assembly;
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsNotSerialized || (!engine && !f.IsPublic && !f.IsDefined(typeof(SerializeField)))) continue;
+					if (f.IsDefined(typeof(NonSerializedAttribute)) || (!engine && !f.IsPublic && !f.IsDefined(typeof(SerializeField)))) continue;
 					f.SetValue(dst, Remap(f.GetValue(src), map));
 				}
 			}
@@ -380,8 +375,7 @@ namespace UnityEngine
 		sealed class Inv { public MonoBehaviour Owner; public string Name; public float Time, Rate; }
 
 		internal static void AddInvoke(MonoBehaviour mb, string name, float delay, float rate) => s_Invokes.Add(new Inv { Owner = mb, Name = name, Time = UnityEngine.Time.time + Math.Max(0f, delay), Rate = rate });
-		internal static void CancelInvoke(MonoBehaviour mb, string name) => s_Invokes.RemoveAll(i => i.Owner == mb && (name == null || i.Name == name));
-		internal static bool IsInvoking(MonoBehaviour mb, string name) => s_Invokes.Any(i => i.Owner == mb && (name == null || i.Name == name));
+		internal static void CancelInvoke(MonoBehaviour mb, string name) => s_Invokes.RemoveAll(i => i.Owner == mb && i.Name == name);
 
 		static void RunInvokes()
 		{
@@ -401,16 +395,11 @@ namespace UnityEngine
 		internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine)
 		{
 			if (routine == null) return null;
-			Coroutine c = new Coroutine { m_Owner = mb, m_Root = routine, m_Method = routine.GetType().Name };
+			Coroutine c = new Coroutine { m_Owner = mb };
 			c.m_Stack.Push(routine);
 			s_Coroutines.Add(c);
 			Step(c);
 			return c;
-		}
-
-		internal static void StopCoroutines(MonoBehaviour mb, Func<Coroutine, bool> which)
-		{
-			foreach (Coroutine c in s_Coroutines.Where(c => c.m_Owner == mb && which(c)).ToArray()) { c.m_Done = true; s_Coroutines.Remove(c); }
 		}
 
 		static void Step(Coroutine c)
@@ -426,13 +415,10 @@ namespace UnityEngine
 					object y = top.Current;
 					if (y is IEnumerator e) { c.m_Stack.Push(e); continue; }
 					c.m_Wait = y;
-					if (y is WaitForSeconds w) c.m_Until = Time.time + w.m_Seconds;
-					if (y is WaitForSecondsRealtime wr) c.m_Until = Time.realtimeSinceStartup + wr.waitTime;
 					return;
 				}
 			}
 			catch (Exception e) { Report(e); }
-			c.m_Done = true;
 			s_Coroutines.Remove(c);
 		}
 
@@ -440,19 +426,11 @@ namespace UnityEngine
 		{
 			foreach (Coroutine c in s_Coroutines.ToArray())
 			{
-				if (c.m_Done || !s_Coroutines.Contains(c)) continue;
+				if (!s_Coroutines.Contains(c)) continue;
 				if (c.m_Owner.m_Destroyed || !c.m_Owner.m_GameObject.activeInHierarchy) { s_Coroutines.Remove(c); continue; }
-				object w = c.m_Wait;
-				bool ready;
-				if (endOfFrame) ready = w is WaitForEndOfFrame;
-				else if (w is WaitForEndOfFrame || c.m_Frame == Time.frameCount) ready = false;
-				else if (w is WaitForSeconds) ready = Time.time >= c.m_Until;
-				else if (w is WaitForSecondsRealtime) ready = Time.realtimeSinceStartup >= c.m_Until;
-				else if (w is CustomYieldInstruction cy) ready = !cy.keepWaiting;
-				else if (w is AsyncOperation op) ready = op.isDone;
-				else if (w is Coroutine other) ready = other.m_Done;
-				else ready = true;
-				if (ready) Step(c);
+				// The scripts yield null, a nested routine (WaitUntil) or WaitForEndOfFrame.
+				bool atEnd = c.m_Wait is WaitForEndOfFrame;
+				if (endOfFrame ? atEnd : !atEnd && c.m_Frame != Time.frameCount) Step(c);
 			}
 		}
 
@@ -468,7 +446,6 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in s_Objects.ToArray()) if (!go.m_Destroyed && go.m_Transform.m_Parent == null && !go.m_DontDestroy) DestroyNow(go);
 			SceneName = name;
-			Time.s_LevelLoadTime = Time.time;
 			if (SceneBuilders.TryGetValue(name, out Action build)) Deferred(build);
 			else Log.WriteLine("Scene '" + name + "' couldn't be loaded: the host has no builder for it.");
 			op?.Finish();
@@ -494,7 +471,7 @@ namespace UnityEngine
 			return list;
 		}
 
-		/// <summary>Queues a click on the k-th (1-based) button, repeat button or toggle whose text, else style name, is target; it is answered in the next frame's OnGUI. False when the last frame drew no such control.</summary>
+		/// <summary>Queues a click on the k-th (1-based) button or repeat button whose text, else style name, is target; it is answered in the next frame's OnGUI. False when the last frame drew no such control.</summary>
 		public static bool Click(string target, int k = 1) => GUI.Queue(target, k, 1);
 		/// <summary>Holds a repeat button (found as Click finds it) for the next n frames.</summary>
 		public static bool Hold(string target, int frames) => GUI.Queue(target, 1, frames);
@@ -505,8 +482,6 @@ namespace UnityEngine
 			if (kb != null && kb.active) { kb.text = text; kb.done = true; kb.active = false; return; }
 			GUI.s_Typed[k] = text;
 		}
-		/// <summary>Sets the k-th (1-based) GUI slider of the next frame to value.</summary>
-		public static void Slide(int k, float value) => GUI.s_Slid[k] = value;
 		/// <summary>Presses a uGUI Button, found by its GameObject name or its label, at the start of the next frame.</summary>
 		public static bool Press(string name) => UI.Button.Queue(name);
 	}

@@ -1,14 +1,9 @@
 // Stands in for Unity's Input, Screen and touch keyboard: keys, mouse and touches are what the host says is held this frame.
-using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-	public enum TouchType { Direct, Indirect, Stylus }
-	public enum DeviceOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, FaceUp, FaceDown }
-	public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5, Landscape = 3 }
 	public enum TouchScreenKeyboardType { Default, ASCIICapable, NumbersAndPunctuation, URL, NumberPad, PhonePad, NamePhonePad, EmailAddress, Social = 9, Search = 10 }
 
 	public enum KeyCode
@@ -25,15 +20,10 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId { get; set; }
 		public Vector2 position { get; set; }
-		public Vector2 rawPosition { get; set; }
 		public Vector2 deltaPosition { get; set; }
 		public float deltaTime { get; set; }
-		public int tapCount { get; set; }
 		public TouchPhase phase { get; set; }
-		public float pressure { get; set; }
-		public TouchType type { get; set; }
 	}
 
 	public sealed class Input
@@ -43,12 +33,12 @@ namespace UnityEngine
 		static Touch[] s_Touches = new Touch[0];
 		static Vector3 s_Mouse;
 
-		internal static void Reset() { s_Held.Clear(); s_Now.Clear(); s_Before.Clear(); s_TouchFrames.Clear(); s_Touches = new Touch[0]; s_Mouse = Vector3.zero; acceleration = Vector3.zero; }
+		internal static void Reset() { s_Held.Clear(); s_Now.Clear(); s_Before.Clear(); s_TouchFrames.Clear(); s_Touches = new Touch[0]; s_Mouse = Vector3.zero; }
 		internal static void SetKey(KeyCode key, bool down) { if (down) s_Held.Add(key); else s_Held.Remove(key); }
 		internal static void Tap(Vector2 at)
 		{
-			s_TouchFrames.Enqueue(new[] { new Touch { position = at, rawPosition = at, phase = TouchPhase.Began, tapCount = 1, deltaTime = Time.unscaledDeltaTime } });
-			s_TouchFrames.Enqueue(new[] { new Touch { position = at, rawPosition = at, phase = TouchPhase.Ended, tapCount = 1, deltaTime = Time.unscaledDeltaTime } });
+			s_TouchFrames.Enqueue(new[] { new Touch { position = at, phase = TouchPhase.Began, deltaTime = Time.unscaledDeltaTime } });
+			s_TouchFrames.Enqueue(new[] { new Touch { position = at, phase = TouchPhase.Ended, deltaTime = Time.unscaledDeltaTime } });
 		}
 		internal static void BeginFrame()
 		{
@@ -65,91 +55,37 @@ namespace UnityEngine
 		public static bool GetKey(KeyCode key) => s_Now.Contains(key);
 		public static bool GetKeyDown(KeyCode key) => s_Now.Contains(key) && !s_Before.Contains(key);
 		public static bool GetKeyUp(KeyCode key) => !s_Now.Contains(key) && s_Before.Contains(key);
-		static KeyCode Parse(string name)
-		{
-			name = name.Replace(" ", "");
-			if (name.Length == 1 && char.IsDigit(name[0])) name = "Alpha" + name;
-			name = name.ToLowerInvariant() switch { "up" => "UpArrow", "down" => "DownArrow", "left" => "LeftArrow", "right" => "RightArrow", "enter" => "Return", "leftctrl" => "LeftControl", "rightctrl" => "RightControl", var n => n };
-			return Enum.TryParse(name, true, out KeyCode k) ? k : KeyCode.None;
-		}
-		public static bool GetKey(string name) => GetKey(Parse(name));
-		public static bool GetKeyDown(string name) => GetKeyDown(Parse(name));
-		public static bool GetKeyUp(string name) => GetKeyUp(Parse(name));
 		public static bool GetMouseButton(int button) => GetKey(KeyCode.Mouse0 + button);
-		public static bool GetMouseButtonDown(int button) => GetKeyDown(KeyCode.Mouse0 + button);
-		public static bool GetMouseButtonUp(int button) => GetKeyUp(KeyCode.Mouse0 + button);
-		public static bool anyKey => s_Now.Count > 0;
-		public static bool anyKeyDown => s_Now.Any(k => !s_Before.Contains(k));
-		public static string inputString => "";
 		public static Vector3 mousePosition => s_Mouse;
-		public static Vector2 mouseScrollDelta => Vector2.zero;
-		public static bool mousePresent => true;
 		public static int touchCount => s_Touches.Length;
-		public static Touch[] touches => (Touch[])s_Touches.Clone();
 		public static Touch GetTouch(int index) => s_Touches[index];
-		public static bool touchSupported => EngineHost.TouchSupported;
+		public static bool touchSupported => false;
 		public static bool multiTouchEnabled { get; set; } = true;
-		public static bool simulateMouseWithTouches { get; set; } = true;
-		public static Vector3 acceleration { get; internal set; }
-		public static DeviceOrientation deviceOrientation => DeviceOrientation.LandscapeLeft;
-		public static bool GetButton(string buttonName) => false;
-		public static bool GetButtonDown(string buttonName) => false;
-		public static bool GetButtonUp(string buttonName) => false;
-		public static float GetAxisRaw(string axisName) => axisName switch
+		public static Vector3 acceleration => Vector3.zero;
+		public static float GetAxis(string axisName) => axisName switch
 		{
 			"Horizontal" => (GetKey(KeyCode.RightArrow) || GetKey(KeyCode.D) ? 1f : 0f) - (GetKey(KeyCode.LeftArrow) || GetKey(KeyCode.A) ? 1f : 0f),
 			"Vertical" => (GetKey(KeyCode.UpArrow) || GetKey(KeyCode.W) ? 1f : 0f) - (GetKey(KeyCode.DownArrow) || GetKey(KeyCode.S) ? 1f : 0f),
 			_ => 0f,
 		};
-		public static float GetAxis(string axisName) => GetAxisRaw(axisName);
-		public static void ResetInputAxes() { }
-	}
-
-	public struct Resolution
-	{
-		public int width { get; set; }
-		public int height { get; set; }
-		public int refreshRate { get; set; }
 	}
 
 	public sealed class Screen
 	{
-		static int s_Width = 1280, s_Height = 720;
-		public static int width => s_Width;
-		public static int height => s_Height;
-		public static float dpi => 160f;
-		public static bool fullScreen { get; set; } = true;
-		public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
-		public static bool autorotateToPortrait { get; set; }
-		public static bool autorotateToPortraitUpsideDown { get; set; }
-		public static bool autorotateToLandscapeLeft { get; set; } = true;
-		public static bool autorotateToLandscapeRight { get; set; } = true;
-		public static int sleepTimeout { get; set; }
-		public static Resolution currentResolution => new Resolution { width = s_Width, height = s_Height, refreshRate = 60 };
-		public static Rect safeArea => new Rect(0, 0, s_Width, s_Height);
-		public static void SetResolution(int width, int height, bool fullscreen) { s_Width = width; s_Height = height; fullScreen = fullscreen; }
+		public static int width => 1280;
+		public static int height => 720;
 	}
-
-	public sealed class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
 
 	/// <summary>The on-screen keyboard: the host types into the open one (EngineHost.Type).</summary>
 	public class TouchScreenKeyboard
 	{
 		internal static TouchScreenKeyboard s_Current;
-		public enum Status { Visible, Done, Canceled, LostFocus }
 		public string text { get; set; }
 		public bool active { get; set; }
 		public bool done { get; internal set; }
 		public bool wasCanceled { get; internal set; }
-		public Status status => done ? Status.Done : wasCanceled ? Status.Canceled : Status.Visible;
-		public int characterLimit { get; set; }
-		public static bool hideInput { get; set; }
-		public static bool isSupported => true;
-		public static bool visible => s_Current != null && s_Current.active;
-		public static Rect area => Rect.zero;
-		public TouchScreenKeyboard(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure, bool alert, string textPlaceholder, int characterLimit) { this.text = text; active = true; this.characterLimit = characterLimit; }
-		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType = TouchScreenKeyboardType.Default, bool autocorrection = true, bool multiline = false, bool secure = false, bool alert = false, string textPlaceholder = "", int characterLimit = 0)
-			=> s_Current = new TouchScreenKeyboard(text, keyboardType, autocorrection, multiline, secure, alert, textPlaceholder, characterLimit);
+		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType = TouchScreenKeyboardType.Default, bool autocorrection = true, bool multiline = false)
+			=> s_Current = new TouchScreenKeyboard { text = text, active = true };
 	}
 
 	public static partial class EngineHost
@@ -158,6 +94,5 @@ namespace UnityEngine
 		public static void SetKey(KeyCode key, bool down) => Input.SetKey(key, down);
 		/// <summary>A tap at screen point (x, y), origin bottom-left as Unity's: Began on the next frame, Ended on the one after.</summary>
 		public static void Touch(float x, float y) => Input.Tap(new Vector2(x, y));
-		public static void SetAcceleration(Vector3 a) => Input.acceleration = a;
 	}
 }
