@@ -63,7 +63,19 @@ namespace Host
 				case "press": if (!EngineHost.Press(rest)) output.WriteLine("(no button \"" + rest + "\")"); break;
 				case "screen": output.Write(Screen()); break;
 				case "pause": EngineHost.Pause(rest == "on"); break;
-				case "quit": return false;
+				case "drop":
+					{
+						// A drag of a module onto a slot of the drop slots on show (the transmission's, under ChassisSetupShow).
+						DragDropSystem slots = UnityEngine.Object.FindObjectOfType<DragDropSystem>();
+						if (slots == null) output.WriteLine("(no drop slots on show)");
+						else slots.Drop(int.Parse(head), float.Parse(last, CultureInfo.InvariantCulture));
+						break;
+					}
+				case "quit":
+					// As a phone closes an app: to the background first, where the game saves on its next frame.
+					EngineHost.Pause(true);
+					EngineHost.Frame();
+					return false;
 				default: output.WriteLine("unknown command: " + line); break;
 			}
 			return true;

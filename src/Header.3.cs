@@ -20,8 +20,10 @@ public partial class Header : MonoBehaviour
 
         if (Memory.Dyno == true)
         {
-            // The flag is cleared after the call, so one request produces one Dyno() run.
+            // The flag is cleared after the call, so one request produces one Dyno() run. The car
+            // is saved with the figure.
             Dyno();
+            GoldMenu.UpdateVehicle(Memory.CarIndex);
             Memory.Dyno = false;
         }
 

@@ -145,12 +145,13 @@ public partial class Header : MonoBehaviour
         isPassword = (passwordField == confirmPasswordField && emailField.Length > 0);
     }
 
-    // The account form, drawn while the player is not logged in: Register (the default), Login or
-    // ForgotPassword. Each button sends its own form, or switches to it from the others.
+    // The account form, drawn on Main and on the car list a player without a car lands on while
+    // the player is not logged in: Register (the default), Login or ForgotPassword. Each button
+    // sends its own form, or switches to it from the others.
     void OnGUI()
     {
         PopupLoop();
-        if (Memory.LoggedIn == 1 || Memory.FullScreen)
+        if (Memory.LoggedIn == 1 || Memory.FullScreen || (Memory.GameScreen != "Main" && Memory.GameScreen != "GarageAllCars"))
         {
             return;
         }

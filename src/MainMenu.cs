@@ -738,7 +738,8 @@ public partial class MainMenu : MonoBehaviour
 		}
 		else if (Memory.GameScreen.StartsWith("Engine"))
 		{
-			back = "EngineMenu1";
+			// Intake, ignition, exhaust and power adders hang off the second engine menu.
+			back = Memory.GameScreen == "EngineIntake" || Memory.GameScreen == "EngineIgnition" || Memory.GameScreen == "EngineExhaust" || Memory.GameScreen == "EngineBoost" ? "EngineMenu2" : "EngineMenu1";
 		}
 		else if (Memory.GameScreen.StartsWith("Chassis"))
 		{
@@ -771,6 +772,11 @@ public partial class MainMenu : MonoBehaviour
 		}
 		if (PopUpText != string.Empty && Memory.GameScreen != "Gold" && Memory.GameScreen != "Cash" && GUI.Button(new Rect(0.3f * Screen.width, 0.7f * Screen.height, 0.4f * Screen.width, 0.075f * Screen.height), PopUpText, "PartsText"))
 		{
+			// Clicking the offer to add gold answers yes, as the shops' Add Gold buttons do.
+			if (PopUpText == "Not Enough Cash. Would You Like To Add Gold Coins?")
+			{
+				Memory.GameScreen = "Gold";
+			}
 			PopUpText = string.Empty;
 		}
 		if (back != string.Empty && GUI.Button(new Rect(Screen.width - Screen.height / 5 - 0.01f * Screen.width, 0.01f * Screen.height, Screen.height / 5, Screen.height / 5), string.Empty, "Back"))
@@ -874,7 +880,16 @@ public partial class MainMenu : MonoBehaviour
 		PopUpText = string.Empty;
 		if ((from.StartsWith("Engine") || from.StartsWith("Chassis") || from.StartsWith("Paint")) && Memory.VehicleCount > 0)
 		{
-			GoldMenu.UpdateVehicle(Memory.CarIndex);
+			// An engine screen leaves the last dyno preview in Horsepower: Header's Dyno figures
+			// the installed parts' horsepower first and saves the car then.
+			if (from.StartsWith("Engine"))
+			{
+				Memory.Dyno = true;
+			}
+			else
+			{
+				GoldMenu.UpdateVehicle(Memory.CarIndex);
+			}
 			Memory.DestroyTheCar = true;
 		}
 		else if ((from == "GarageAllCars" || from.StartsWith("GarageNewCar")) && !screen.StartsWith("GarageNewCar"))

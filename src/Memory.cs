@@ -21,7 +21,7 @@ public static class Memory
     public static bool bLoadPurchase;
     public static int BracketPoints;
     public static int BracketPointsOld;
-    public static int CameraView;
+    public static int CameraView = 1;
     public static int CarIndex;
     public static float CityTimer;
     public static int Class;

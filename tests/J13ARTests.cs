@@ -17,7 +17,7 @@ public class J13ARTests : JobTest
 		// An AR device's answer to AREnable's check.
 		Memory.ARSupported = true;
 		commands.Execute("click Back");
-		for (int view = 0; view < 6; view++)
+		for (int view = 1; view < 6; view++)
 			Run(commands, "frames 1", "click Camera " + view);
 		commands.Execute("frames 2");
 		Assert.False(Find<ARController>().enabled || Find<ARMenu>().enabled);

@@ -23,11 +23,27 @@ public class J3GarageTests : JobTest
 		Assert.Equal(10000, Memory.ModCash);
 		string car = Memory.VehicleID;
 		Player.FreshStatics();
-		Player.Start(output, EngineHost.DataPath);
+		commands = Player.Start(output, EngineHost.DataPath);
 		Assert.Equal(1, Memory.VehicleCount);
 		Assert.Equal(car, Memory.VehicleID);
 		Assert.Equal(10000, Memory.ModCash);
 		Assert.Equal("Main", Memory.GameScreen);
+		Assert.Contains("Button \"Camera 1\"", Run(commands, "screen"));
+	}
+
+	[Fact]
+	public void TapsOnTheOwnCarOpenTheFullScreenViewAndBackCloses()
+	{
+		Commands commands = Player.Start(output);
+		Player.Register(commands, "racer@example.com", "racer");
+		Player.BuyCar(commands);
+		Assert.DoesNotContain("Button \"Engine\"", Run(commands, "touch 640 360", "frames 3", "screen"));
+		Assert.True(Memory.FullScreen && TBOrbit.FullScreen);
+		Assert.DoesNotContain("Button \"\" [Back]", Run(commands, "screen"));
+		Assert.Contains("Button \"\" [Back]", Run(commands, "touch 640 360", "frames 3", "screen"));
+		Assert.Contains("Button \"Engine\"", Run(commands, "click Back", "frames 2", "screen"));
+		Assert.False(Memory.FullScreen || TBOrbit.FullScreen);
+		Assert.Equal("GarageMyCar", Memory.GameScreen);
 	}
 
 	[Fact]

@@ -14,6 +14,8 @@ public class J4EngineTests : JobTest
 		Assert.Equal(19500, Memory.ModCash);
 		Assert.Equal(300, Memory.Horsepower);
 		Assert.Contains("Label \"300 HP (+50)\"", screen);
+		// The account form stays off the shop screens.
+		Assert.DoesNotContain("Button \"Register\"", screen);
 		Run(commands, "click Back", "frames 2");
 
 		Player.FreshStatics();
@@ -37,13 +39,31 @@ public class J4EngineTests : JobTest
 	}
 
 	[Fact]
-	public void GoldPurchaseOfInternalsInstallsNothingBeforeTheBackendCharges()
+	public void ShortCashOffersGoldAndTheOfferOpensTheGoldScreen()
 	{
 		Commands commands = Shop.Open(output, 0);
-		Memory.CipherGold(5);
-		string car = Memory.VehicleID;
-		Run(commands, "click Engine", "frames 2", "click Internals", "frames 2", "click RightArrow", "frames 2", "click Purchase", "frames 3");
-		Assert.Equal(car, Memory.VehicleID);
-		Assert.Equal(5, Memory.GetGold());
+		Run(commands, "click Engine", "frames 2", "click Heads", "frames 2", "click Purchase", "frames 2", "click Not Enough Cash. Would You Like To Add Gold Coins?", "frames 2");
+		Assert.Equal("Gold", Memory.GameScreen);
+	}
+
+	[Fact]
+	public void GoldPowerAdderInstallsOnceTheBackendChargesAndSavesTheInstalledHorsepower()
+	{
+		Commands commands = Player.Start(output);
+		Player.Register(commands, "racer@example.com", "racer");
+		Player.BuyCar(commands);
+		Memory.AddGold(10);
+		Run(commands, "frames 2", "click Engine", "frames 2", "click More", "frames 2", "click Power Adders", "frames 2", "click Purchase", "frames 1");
+		Assert.Equal("000000000", Memory.PowerAdder);
+		Assert.Equal(10, Memory.GetGold());
+		Run(commands, "frames 2");
+		Assert.Equal("100000000", Memory.PowerAdder);
+		Assert.Equal(0, Memory.GetGold());
+
+		// Back from a screen of the second engine menu returns there; the car is saved with the installed parts' figure, not the dyno's preview.
+		string screen = Run(commands, "click Back", "frames 3", "screen");
+		Assert.Contains("Button \"Power Adders\"", screen);
+		Assert.Contains("Horsepower: 390 HP", screen);
+		Assert.Contains("\"Horsepower\":\"390\"", PlayerPrefs.GetString("Garage"));
 	}
 }

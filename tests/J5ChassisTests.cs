@@ -1,4 +1,4 @@
-// J5: the chassis shop: a transmission bought with cash, its gear modules dropped into the code through DragDropSystem's message, and saved on the way out.
+// J5: the chassis shop: a transmission bought with cash, its gear modules dropped by the host's drop command, and saved on the way out.
 using Host;
 using UnityEngine;
 using Xunit;
@@ -13,9 +13,8 @@ public class J5ChassisTests : JobTest
 		Assert.Equal("1", Memory.VehicleID.Substring(51, 1));
 		Assert.Equal(18500, Memory.ModCash);
 		DragDropSystem slots = UnityEngine.Object.FindObjectOfType<DragDropSystem>();
-		slots.Drop(0, 2.97f);
 		// A three-speed has no fourth gear slot.
-		slots.Drop(3, 1.5f);
+		Run(commands, "drop 0 2.97", "drop 3 1.5");
 		Assert.Equal("297", Memory.VehicleID.Substring(53, 3));
 		Assert.Equal("100", Memory.VehicleID.Substring(62, 3));
 		Run(commands, "click Back", "frames 2");

@@ -1,4 +1,4 @@
-// J8: after a test-and-tune pass, Back on the track pays the round's items, keeps the run's stats, leaves the room and returns to the garage's time ticket.
+// J8: after a test-and-tune pass, Back on the track pays the round's items, keeps the run's stats, leaves the room and returns to the garage's time ticket; quitting keeps the cash.
 using Host;
 using PELLANOR.WheelController3D;
 using UnityEngine;
@@ -30,5 +30,12 @@ public class J8PayoutTests : JobTest
 		Assert.Equal(Scenes.Garage, EngineHost.SceneName);
 		Assert.Equal("TimeTicket", Memory.GameScreen);
 		Assert.Contains("Button \"Replay\"", Run(commands, "screen"));
+
+		// Quitting sends the game to the background first, where it saves what was earned.
+		int earned = Memory.ModCash;
+		commands.Execute("quit");
+		Player.FreshStatics();
+		Player.Start(output, EngineHost.DataPath);
+		Assert.Equal(earned, Memory.ModCash);
 	}
 }

@@ -59,7 +59,7 @@ namespace UnityEngine
 		public static Vector3 mousePosition => s_Mouse;
 		public static int touchCount => s_Touches.Length;
 		public static Touch GetTouch(int index) => s_Touches[index];
-		public static bool touchSupported => false;
+		public static bool touchSupported => true;
 		public static bool multiTouchEnabled { get; set; } = true;
 		public static Vector3 acceleration => Vector3.zero;
 		public static float GetAxis(string axisName) => axisName switch
