@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using PlayFab;
@@ -697,6 +699,40 @@ public partial class MainMenu : MonoBehaviour
 				Memory.MusicChoice = Memory.MusicChoice == 0 ? 1 : 0;
 				PlayerPrefs.SetInt("MusicChoice", Memory.MusicChoice);
 			}
+			// Header's reads: the news, the list's top ten by position and the player's own place.
+			GUI.Label(new Rect(0.02f * Screen.width, 0.12f * Screen.height, 0.45f * Screen.width, 0.6f * Screen.height), Memory.News ?? string.Empty, "PartsText");
+			float y = 0.12f;
+			foreach (KeyValuePair<string, uint> entry in Header.TheListHighScores.OrderBy(e => e.Value))
+			{
+				GUI.Label(new Rect(0.55f * Screen.width, y * Screen.height, 0.4f * Screen.width, 0.05f * Screen.height), (entry.Value + 1) + ". " + entry.Key, "PartsText");
+				y += 0.05f;
+			}
+			uint place;
+			if (Memory.UserName != null && Header.TheListMyScores.TryGetValue(Memory.UserName, out place))
+			{
+				GUI.Label(new Rect(0.55f * Screen.width, (y + 0.02f) * Screen.height, 0.4f * Screen.width, 0.05f * Screen.height), "Your Place: " + (place + 1), "PartsText");
+			}
+		}
+		else if (Memory.GameScreen == "Profile")
+		{
+			// The card, or a page of the class points tables that ReadPoints fetches.
+			string[] pages = new string[] { string.Empty, "Points1", "Points2" };
+			string[] pageLabels = new string[] { "Card", "Points 1", "Points 2" };
+			for (int i = 0; i < pages.Length; i++)
+			{
+				if (GUI.Button(new Rect((0.02f + 0.16f * i) * Screen.width, 0.8f * Screen.height, 0.15f * Screen.width, 0.075f * Screen.height), pageLabels[i], "PartsButton"))
+				{
+					Memory.GameSubScreen = pages[i];
+				}
+			}
+			if (Memory.GameSubScreen == "Points1")
+			{
+				DrawPoints(new string[] { "Bracket", "Index", "x275", "Nitrous X", "Ultra Street" }, new Dictionary<string, uint>[] { BracketPoints, IndexPoints, x275Points, NXPoints, USPoints });
+			}
+			else if (Memory.GameSubScreen == "Points2")
+			{
+				DrawPoints(new string[] { "No Time", "ODR", "OPM", "IPM", "RvW" }, new Dictionary<string, uint>[] { NTPoints, ODRPoints, OPMPoints, IPMPoints, RvWPoints });
+			}
 		}
 		else if (Memory.GameScreen == "GarageMyCar")
 		{
@@ -755,7 +791,7 @@ public partial class MainMenu : MonoBehaviour
 			// Header keeps a player without a car on GarageAllCars.
 			back = Memory.GameScreen != "GarageAllCars" ? "GarageNewCarMenu" : Memory.VehicleCount > 0 ? "Main" : string.Empty;
 		}
-		else if (Memory.GameScreen != "Profile")
+		else
 		{
 			back = string.Empty;
 		}
@@ -847,6 +883,21 @@ public partial class MainMenu : MonoBehaviour
 			else
 			{
 				PopUpText = "Not Enough Cash. Would You Like To Add Gold Coins?";
+			}
+		}
+	}
+
+	// One column a class: its name, then the names with their points, highest first.
+	void DrawPoints(string[] classes, Dictionary<string, uint>[] tables)
+	{
+		for (int i = 0; i < classes.Length; i++)
+		{
+			float y = 0.05f;
+			GUI.Label(new Rect((0.02f + 0.17f * i) * Screen.width, y * Screen.height, 0.16f * Screen.width, 0.05f * Screen.height), classes[i], "PartsText");
+			foreach (KeyValuePair<string, uint> entry in tables[i].OrderByDescending(e => e.Value))
+			{
+				y += 0.05f;
+				GUI.Label(new Rect((0.02f + 0.17f * i) * Screen.width, y * Screen.height, 0.16f * Screen.width, 0.05f * Screen.height), entry.Key + " " + entry.Value, "PartsText");
 			}
 		}
 	}

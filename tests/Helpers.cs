@@ -67,6 +67,32 @@ static class Player
 			commands.Execute(line);
 	}
 
+	/// <summary>Two players registered in turn on one backend, as on two phones, each with a car and their list standing and bracket points
+	/// saved by Header: "first" 13950 and 120, then "second" 13750 and 40, who stays logged in on Main.</summary>
+	internal static Commands TwoRacers(StringWriter output)
+	{
+		Commands commands = null;
+		foreach ((string name, int list, int points) in new[] { ("first", 13950, 120), ("second", 13750, 40) })
+		{
+			if (commands != null)
+			{
+				FreshStatics();
+				File.Delete(Path.Combine(EngineHost.DataPath, "PlayerPrefs.json"));
+			}
+			commands = Start(output, commands == null ? null : EngineHost.DataPath);
+			Register(commands, name + "@example.com", name);
+			BuyCar(commands);
+			Memory.ListRacing = true;
+			Memory.TheListNumber = list;
+			Memory.BracketPoints = points;
+			commands.Execute("frames 2");
+		}
+		commands.Execute("click Back");
+		commands.Execute("frames 2");
+		Assert.Equal("Main", Memory.GameScreen);
+		return commands;
+	}
+
 	/// <summary>The first car of the new-car list bought (the list a garage without cars shows); GoldMenu saves it.</summary>
 	internal static string BuyCar(Commands commands)
 	{

@@ -1,4 +1,4 @@
-// J10: on Main, a logged-in player's list standing, the news, the title data and the qualifying ladder are read from the backend.
+// J10: on Main, a logged-in player sees the news and the list in order with the own place; the title data and the qualifying ladder are read from the backend.
 using System.IO;
 using Host;
 using UnityEngine;
@@ -7,28 +7,22 @@ using Xunit;
 public class J10BoardsTests : JobTest
 {
 	[Fact]
-	public void MainReadsTheListNewsTitleDataAndLadder()
+	public void MainShowsNewsAndTheListAndReadsTitleDataAndLadder()
 	{
-		Commands commands = Player.Start(new StringWriter());
-		Player.Register(commands, "racer@example.com", "racer");
-		Player.BuyCar(commands);
-		Memory.ListRacing = true;
-		Memory.TheListNumber = 13950;
+		Commands commands = Player.TwoRacers(output);
 		// A bracket qualifying pass (as the race menu's mode leaves it).
 		Memory.GameSubScreen = "Bracket Qualifying";
 		Memory.QualifyingNumber = 5;
-		// On Main (as the hub's Main button leaves it), Header's next ten-second read.
-		Memory.GameScreen = "Main";
-		commands.Execute("frames 600");
-		Assert.Equal(0u, Header.TheListHighScores["racer"]);
-		Assert.Contains("racer", Header.TheListMyScores.Keys);
-		Assert.StartsWith("Welcome to the strip!", Memory.News);
+		// Header's and MainMenu's next ten-second reads.
+		string screen = Run(commands, "frames 600", "screen");
+		Assert.Contains("Label \"Welcome to the strip!", screen);
+		Assert.Matches("Label \"1. first\".*\n  Label \"2. second\".*\n  Label \"Your Place: 2\"", screen);
 		Assert.Equal("BracketNTQualifying", Memory.RaceStatus);
-		Assert.Equal(5u, MainMenu.QualifyLeftPlacement["racer"]);
+		Assert.Equal(5u, MainMenu.QualifyLeftPlacement["second"]);
 		Assert.Equal(1, Memory.Round1LeftPosition);
 		// The next start reads the list's top hundred into the groups.
 		Player.FreshStatics();
 		Player.Start(new StringWriter(), EngineHost.DataPath).Execute("frames 2");
-		Assert.Equal(13950, Leaderboards.MonzaLeaders["racer"]);
+		Assert.Equal(13950, Leaderboards.MonzaLeaders["first"]);
 	}
 }
