@@ -49,8 +49,8 @@ namespace Host
 		/// <summary>
 		/// A car: the scripts Vehicle gets from its own object, a 1500 kg body on four sprung wheels
 		/// (a 2.8 m wheelbase, 1.6 m track) that stands on y = 0 with its origin on the ground, the
-		/// visual wheels where the wheel controllers hold them, and the "Stage" collider two levels down
-		/// at the origin, as the lane beams expect.
+		/// visual wheels where the wheel controllers hold them, the body's hood ornament (Butterflies), and
+		/// the "Stage" collider two levels down at the origin, as the lane beams expect.
 		/// </summary>
 		static void Car(GameObject root)
 		{
@@ -90,7 +90,10 @@ namespace Host
 			vehicle.VisualFrontRight = visual[1];
 			vehicle.VisualRearLeft = visual[2];
 			vehicle.VisualRearRight = visual[3];
-			GameObject stage = Child(Child(root, "Body"), "Stage", typeof(BoxCollider));
+			GameObject body = Child(root, "Body");
+			// The hood ornament, which tilts up on throttle.
+			Child(body, "Ornament", typeof(Butterflies));
+			GameObject stage = Child(body, "Stage", typeof(BoxCollider));
 			stage.tag = "Stage";
 			stage.transform.localPosition = new Vector3(0f, 0.5f, 0f);
 			stage.GetComponent<BoxCollider>().size = new Vector3(1f, 0.5f, 0.1f);

@@ -1265,8 +1265,9 @@ public class Dashboard : MonoBehaviour
             else if (!Memory.LockedCar)
             {
                 // A loss with an unlocked car zeroes the slot for the next round. A zero slot
-                // means this player did not advance.
+                // means this player did not advance. It also ends the win streak.
                 Memory.RaceEffortMade = 1;
+                Memory.WinStreak = 0;
                 if ((Memory.GameSubScreen == "Bracket Race" || Memory.GameSubScreen == "Index Race" ||
                      Memory.GameSubScreen == "x275 Race" || Memory.GameSubScreen == "Nitrous X Race" ||
                      Memory.GameSubScreen == "Ultra Street Race") && Memory.RoundEntered == 1)

@@ -27,10 +27,21 @@ public class DriverInput : MonoBehaviour
 		Vehicle = GetComponent<PELLANOR.WheelController3D.Vehicle>();
 	}
 	
+	// Re-enabled after Start (as after the AR setup), the poll starts again.
+	void OnEnable ()
+	{
+		if (Vehicle != null)
+		{
+			CancelInvoke("DriverControlInput");
+			InvokeRepeating("DriverControlInput", 0.0f, 0.015f);
+		}
+	}
+
 	// Control the car with Keyboard, Gamepad or Touch inputs.
 	void DriverControlInput() {
 
-		// A disabled component stops the repeating poll, which would otherwise keep running.
+		// A disabled component stops the repeating poll, which would otherwise keep running;
+		// OnEnable starts it again.
 		if(!enabled){
 			CancelInvoke("DriverControlInput");
 			return;

@@ -40,6 +40,7 @@ public partial class GoldMenu
         if (GUI.Button(new Rect(0.1f * Screen.width, 0.15f * Screen.height, 0.18f * Screen.width, 0.075f * Screen.height), Memory.GameScreen == "Gold" ? "Cash" : "Gold", "PartsButton"))
         {
             Memory.GameScreen = Memory.GameScreen == "Gold" ? "Cash" : "Gold";
+            MainMenu.PopUpText = string.Empty;
         }
         if (MainMenu.PopUpText != string.Empty)
         {

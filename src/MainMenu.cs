@@ -746,6 +746,17 @@ public partial class MainMenu : MonoBehaviour
 			{
 				SelectCar(Memory.CarIndex + 1);
 			}
+			// Camera view 6 places the car by AR in the garage, as CarCamera does on a track;
+			// Dashboard's Back leaves it.
+			if (Memory.CameraView == 6 && !Memory.AREnabled && GUI.Button(new Rect(0.02f * Screen.width, 0.02f * Screen.height, 0.15f * Screen.width, 0.07f * Screen.height), "AR", "PartsButton"))
+			{
+				Memory.AREnabled = true;
+				Memory.ARSetup = true;
+			}
+			if (Memory.AREnabled)
+			{
+				back = string.Empty;
+			}
 		}
 		else if (Memory.GameScreen == "EngineMenu1" || Memory.GameScreen == "EngineMenu2")
 		{

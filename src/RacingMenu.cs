@@ -14,8 +14,9 @@ public class RacingMenu : MonoBehaviour
 		"x275 Qualifying", "x275 Race", "Nitrous X Qualifying", "Nitrous X Race", "Ultra Street Qualifying", "Ultra Street Race", "No Time Qualifying", "No Time Race", "ODR Qualifying", "ODR Race", "OPM Qualifying", "OPM Race", "IPM Qualifying", "IPM Race", "RvW Qualifying", "RvW Race",
 		"StreetTournament", "ProTournament", "SuperProTournament", "RadialTournament", "OutlawTournament", "QuickTournament" };
 
-	// Tournament rivals in RacingInGame's order, one a round.
-	private static readonly string[] Rivals = { "Moose", "Hollywood", "Disco", "The Farmer", "Magic" };
+	// Tournament rivals in RacingInGame's order, one a round. A win in the fourth round is the
+	// final that Dashboard pays; a new entry after it starts again at round 1.
+	private static readonly string[] Rivals = { "Moose", "Hollywood", "Disco", "The Farmer" };
 
 	private static readonly string[] Tracks = { "_Track", "_Rockingham", "_City" };
 
@@ -84,6 +85,11 @@ public class RacingMenu : MonoBehaviour
 			if (GUI.Button(new Rect(Screen.width - Screen.height / 5 - 0.01f * Screen.width, 0.01f * Screen.height, Screen.height / 5, Screen.height / 5), string.Empty, "Back"))
 			{
 				Memory.GameScreen = "RaceMenu";
+				// As the replay's Back: a lost tournament round ends the tournament.
+				if (Memory.GameSubScreen.Contains("Tournament") && ((Memory.Lane == "Left" && Memory.Winner == "Right") || (Memory.Lane == "Right" && Memory.Winner == "Left")))
+				{
+					Memory.GameSubScreen = "TournamentLose";
+				}
 			}
 		}
 	}

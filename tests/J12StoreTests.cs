@@ -1,4 +1,4 @@
-// J12: the store's products on the Gold screen; a purchase fails as unpaid, and only a test's own paid answer is validated, granted and kept.
+// J12: the store's products on the Gold screen; a purchase fails as unpaid (the message cleared by switching screens), and only a test's own paid answer is validated, granted and kept.
 using System.IO;
 using System.Text.Json;
 using Host;
@@ -36,6 +36,7 @@ public class J12StoreTests : JobTest
 		Assert.Contains("Label \"Purchase Failed: PaymentDeclined\"", Run(commands, "click 500gold", "frames 3", "screen"));
 		Assert.Equal(gold, Memory.GetGold());
 		Assert.Equal(cash, Memory.ModCash);
+		Assert.DoesNotContain("Purchase Failed", Run(commands, "click Cash", "frames 2", "screen"));
 		commands.Execute("click Back");
 		commands.Execute("frames 1");
 		Assert.Equal("EngineCrate", Memory.GameScreen);
@@ -56,6 +57,8 @@ public class J12StoreTests : JobTest
 		Assert.Equal(500, Memory.GetGold());
 		Assert.Equal("GarageMyCar", Memory.GameScreen);
 		Assert.Equal(2, Memory.VehicleCount);
+		Assert.Equal("6616217400000010001000100000075050132970800930100089627421217314513010857780799892403333333218091438", Memory.VehicleID);
+		Assert.Contains(Memory.VehicleID, PlayerPrefs.GetString("Garage"));
 		Assert.Contains("\"Count\":\"2\"", PlayerPrefs.GetString("Garage"));
 		JsonElement account = JsonDocument.Parse(File.ReadAllText(Path.Combine(EngineHost.DataPath, "playfab.json"))).RootElement.GetProperty("Accounts")[0];
 		Assert.Equal(500, account.GetProperty("VirtualCurrency").GetProperty("GO").GetInt32());

@@ -1,5 +1,7 @@
-// J13: camera view 6 sets up AR on the track; AREnable switches the AR parts, ARMenu's sliders and tap turn, scale and place on the stand-in and keep PlayerPrefs.
+// J13: camera view 6 sets up AR on the track; AREnable switches the AR parts, ARMenu's sliders and tap turn, scale and place on the stand-in and keep PlayerPrefs, and the placed car races; in the garage My Car's AR button places the car and Dashboard's Back leaves it.
+using System.Linq;
 using Host;
+using PELLANOR.WheelController3D;
 using UnityARInterface;
 using UnityEngine;
 using Xunit;
@@ -8,18 +10,24 @@ public class J13ARTests : JobTest
 {
 	static T Find<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectOfType<T>();
 
-	[Fact]
-	public void ViewSixSetsUpARWhoseControlsTurnScaleAndPlace()
+	// A registered player with a car, on Main with camera view 6 and an AR device's answer to AREnable's check.
+	Commands ViewSix()
 	{
 		Commands commands = Player.Start(output);
 		Player.Register(commands, "racer@example.com", "racer");
 		Player.BuyCar(commands);
-		// An AR device's answer to AREnable's check.
 		Memory.ARSupported = true;
 		commands.Execute("click Back");
 		for (int view = 1; view < 6; view++)
 			Run(commands, "frames 1", "click Camera " + view);
 		commands.Execute("frames 2");
+		return commands;
+	}
+
+	[Fact]
+	public void ViewSixSetsUpARWhoseControlsTurnScaleAndPlaceThenRaces()
+	{
+		Commands commands = ViewSix();
 		Assert.False(Find<ARController>().enabled || Find<ARMenu>().enabled);
 		Run(commands, "click Race", "frames 2", "click Computer", "frames 70");
 		Assert.Equal("_Track", EngineHost.SceneName);
@@ -39,5 +47,24 @@ public class J13ARTests : JobTest
 		commands.Execute("frames 2");
 		Assert.False(Memory.ARSetup);
 		Assert.False(GameObject.Find("ARPlane").GetComponent<Renderer>().enabled);
+		// The setup's disabled driver input polls again: the car races to a result.
+		Racer.Run(commands, UnityEngine.Object.FindObjectsOfType<Vehicle>().Single(v => v.CompType == 0), 4);
+		Assert.True(Memory.ETLeft > 0);
+		Assert.Contains("ETSignLeft: " + Memory.ETLeft.ToString("0.0000"), Run(commands, "screen"));
+	}
+
+	[Fact]
+	public void MyCarsARButtonPlacesTheCarInTheGarage()
+	{
+		Commands commands = ViewSix();
+		string screen = Run(commands, "click My Car", "frames 2", "click AR", "frames 70", "screen");
+		Assert.True(Memory.AREnabled && Memory.ARSetup && Find<ARMenu>().enabled);
+		Assert.Contains("Button \"Test Drive >>\"", screen);
+		// After the placement only Dashboard's Back is drawn.
+		screen = Run(commands, "click Test Drive >>", "frames 3", "screen");
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(screen, "\\[Back\\]"));
+		Run(commands, "click Back", "frames 3");
+		Assert.False(Memory.AREnabled || Memory.ARSetup);
+		Assert.Equal("GarageMyCar", Memory.GameScreen);
 	}
 }

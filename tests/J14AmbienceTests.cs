@@ -1,6 +1,7 @@
-// J14: the city track's ambience: the street tree's lamps, the beacons and the crowd's camera flashes change as time runs.
+// J14: the city track's ambience: the street tree's lamps, the beacons and the crowd's camera flashes change as time runs; the car's ornament tilts on throttle.
 using System.Collections.Generic;
 using Host;
+using PELLANOR.WheelController3D;
 using UnityEngine;
 using Xunit;
 
@@ -14,7 +15,7 @@ public class J14AmbienceTests : JobTest
 		commands.Execute("frames 1");
 		commands.Execute("click Rockingham");
 		commands.Execute("frames 1");
-		Racer.Enter(commands, "Computer");
+		Vehicle car = Racer.Enter(commands, "Computer");
 		Assert.Equal("_City", EngineHost.SceneName);
 		TimingSystemLights street = UnityEngine.Object.FindObjectOfType<TimingSystemLights>();
 		FlashingLights beacon = UnityEngine.Object.FindObjectOfType<FlashingLights>();
@@ -30,5 +31,12 @@ public class J14AmbienceTests : JobTest
 		Assert.Equal(new HashSet<float> { 0f, 1f }, amber);
 		Assert.Equal(new HashSet<float> { 0f, 1f }, blink);
 		Assert.Contains(1f, flashes);
+
+		// The car's hood ornament tilts up on throttle.
+		Transform ornament = car.GetComponentInChildren<Butterflies>().transform;
+		Assert.Equal(0f, ornament.localEulerAngles.x, 2);
+		Run(commands, "key UpArrow down", "frames 20");
+		Assert.True(car.Throttle);
+		Assert.InRange(ornament.localEulerAngles.x, 80f, 90f);
 	}
 }

@@ -1,4 +1,4 @@
-// J8: after a test-and-tune pass, Back on the track pays the round's items, keeps the run's stats, leaves the room and returns to the garage's time ticket; quitting keeps the cash.
+// J8: after a test-and-tune pass, Back on the track pays the round's items, keeps the run's stats, leaves the room and returns to the garage's time ticket; quitting keeps the cash; a loss ends the streak, a lost round the tournament.
 using Host;
 using PELLANOR.WheelController3D;
 using UnityEngine;
@@ -37,5 +37,29 @@ public class J8PayoutTests : JobTest
 		Player.FreshStatics();
 		Player.Start(output, EngineHost.DataPath);
 		Assert.Equal(earned, Memory.ModCash);
+	}
+
+	[Fact]
+	public void LossesEndTheStreakAndTheTournament()
+	{
+		Commands commands = Racer.Menu(output);
+		// A streak of two wins.
+		Memory.WinStreak = 2;
+		Racer.Run(commands, Racer.Enter(commands, "Computer"), 3);
+		Run(commands, "click Back", "frames 3");
+		Assert.Equal(0, Memory.WinStreak);
+
+		// A lost first round ends the tournament at the ticket's Back; the next entry starts at round 1.
+		Run(commands, "click Back", "frames 2");
+		Racer.Run(commands, Racer.Enter(commands, "StreetTournament"), 3);
+		Assert.Equal("Right", Memory.Winner);
+		Run(commands, "click Back", "frames 3", "click Back", "frames 2");
+		Assert.Equal("TournamentLose", Memory.GameSubScreen);
+		// Past the final (a win in round 4, which Dashboard pays), a new entry starts again too.
+		Memory.GameSubScreen = "StreetTournament";
+		Memory.RoundNumber = 5;
+		Run(commands, "click StreetTournament", "frames 1");
+		Assert.Equal(1, Memory.RoundNumber);
+		Assert.Equal("Moose", Memory.CompetitorName);
 	}
 }
