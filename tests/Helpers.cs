@@ -135,8 +135,11 @@ static class Racer
 	{
 		commands.Execute("click " + mode);
 		Assert.True(Until(() => TreeOnLeft.TreeOnL, 10));
-		return UnityEngine.Object.FindObjectsOfType<Vehicle>().Single(v => v.CompType == 0);
+		return Own();
 	}
+
+	/// <summary>The player's own car on the track.</summary>
+	internal static Vehicle Own() => UnityEngine.Object.FindObjectsOfType<Vehicle>().Single(v => v.CompType == 0);
 
 	internal static bool Until(Func<bool> done, int frames)
 	{

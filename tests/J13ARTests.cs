@@ -1,7 +1,5 @@
 // J13: camera view 6 sets up AR on the track; AREnable switches the AR parts, ARMenu's sliders and tap turn, scale and place on the stand-in and keep PlayerPrefs, and the placed car races; in the garage My Car's AR button places the car and Dashboard's Back leaves it.
-using System.Linq;
 using Host;
-using PELLANOR.WheelController3D;
 using UnityARInterface;
 using UnityEngine;
 using Xunit;
@@ -48,7 +46,7 @@ public class J13ARTests : JobTest
 		Assert.False(Memory.ARSetup);
 		Assert.False(GameObject.Find("ARPlane").GetComponent<Renderer>().enabled);
 		// The setup's disabled driver input polls again: the car races to a result.
-		Racer.Run(commands, UnityEngine.Object.FindObjectsOfType<Vehicle>().Single(v => v.CompType == 0), 4);
+		Racer.Run(commands, Racer.Own(), 4);
 		Assert.True(Memory.ETLeft > 0);
 		Assert.Contains("ETSignLeft: " + Memory.ETLeft.ToString("0.0000"), Run(commands, "screen"));
 	}
