@@ -14,9 +14,12 @@ public class RacingMenu : MonoBehaviour
 		"x275 Qualifying", "x275 Race", "Nitrous X Qualifying", "Nitrous X Race", "Ultra Street Qualifying", "Ultra Street Race", "No Time Qualifying", "No Time Race", "ODR Qualifying", "ODR Race", "OPM Qualifying", "OPM Race", "IPM Qualifying", "IPM Race", "RvW Qualifying", "RvW Race",
 		"StreetTournament", "ProTournament", "SuperProTournament", "RadialTournament", "OutlawTournament", "QuickTournament" };
 
-	// Tournament rivals in RacingInGame's order, one a round. A win in the fourth round is the
-	// final that Dashboard pays; a new entry after it starts again at round 1.
-	private static readonly string[] Rivals = { "Moose", "Hollywood", "Disco", "The Farmer" };
+	// Tournament rivals in RacingInGame's numbering, four to a class in the tournaments' order
+	// (Street first), one a round. A win in the fourth round is the final that Dashboard pays; a
+	// new entry after it starts again at round 1.
+	private static readonly string[][] Rivals = { new[] { "Moose", "Hollywood", "Disco", "The Farmer" }, new[] { "Magic", "Plum Crazy", "Rooster", "The Outlaw" },
+		new[] { "Rocky", "Roxy", "The Surgeon", "Wild Willy" }, new[] { "Assassin", "Mad Jack", "The General", "Reckless Op" },
+		new[] { "Hammer", "The Kid", "Animal", "Ice" }, new[] { "Smoke", "Boss", "Wolf", "Slash" } };
 
 	private static readonly string[] Tracks = { "_Track", "_Rockingham", "_City" };
 
@@ -57,13 +60,18 @@ public class RacingMenu : MonoBehaviour
 			{
 				if (GUI.Button(new Rect((0.02f + 0.2f * (i / 12)) * (float)Screen.width, (0.12f + 0.07f * (i % 12)) * (float)Screen.height, 0.19f * (float)Screen.width, 0.06f * (float)Screen.height), Modes[i]))
 				{
-					if (Modes[i].Contains("Tournament") && (Memory.GameSubScreen != Modes[i] || Memory.RoundNumber < 1 || Memory.RoundNumber > Rivals.Length))
+					if (Modes[i].Contains("Tournament") && (Memory.GameSubScreen != Modes[i] || Memory.RoundNumber < 1 || Memory.RoundNumber > 4))
 					{
 						Memory.RoundNumber = 1;
 					}
+					if (Modes[i].Contains("Tournament"))
+					{
+						// The class Dashboard pays by: the tournament's place in the order, Street 1 to Quick 6.
+						Header.ClassIndex = i - System.Array.IndexOf(Modes, "StreetTournament") + 1;
+					}
 					Memory.GameSubScreen = Modes[i];
 					Memory.RaceTypeEntered = Modes[i];
-					Memory.CompetitorName = Modes[i].Contains("Tournament") ? Rivals[Memory.RoundNumber - 1] : string.Empty;
+					Memory.CompetitorName = Modes[i].Contains("Tournament") ? Rivals[Header.ClassIndex - 1][Memory.RoundNumber - 1] : string.Empty;
 					Memory.BattleSetup = "00010000";
 					if (Memory.TreeIndex == 0)
 					{

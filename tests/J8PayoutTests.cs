@@ -1,4 +1,4 @@
-// J8: after a test-and-tune pass, Back on the track pays the round's items, keeps the run's stats, leaves the room and returns to the garage's time ticket; quitting keeps the cash; a loss ends the streak, a lost round the tournament.
+// J8: after a test-and-tune pass, Back on the track pays the round's items, keeps the run's stats, leaves the room and returns to the garage's time ticket; quitting keeps the cash; a loss ends the streak, a lost round the tournament; each tournament pays its class and meets its rivals.
 using Host;
 using PELLANOR.WheelController3D;
 using UnityEngine;
@@ -55,11 +55,17 @@ public class J8PayoutTests : JobTest
 		Assert.Equal("Right", Memory.Winner);
 		Run(commands, "click Back", "frames 3", "click Back", "frames 2");
 		Assert.Equal("TournamentLose", Memory.GameSubScreen);
-		// Past the final (a win in round 4, which Dashboard pays), a new entry starts again too.
-		Memory.GameSubScreen = "StreetTournament";
-		Memory.RoundNumber = 5;
-		Run(commands, "click StreetTournament", "frames 1");
+		// ProTournament's final (round 4), won on a dial-in under the car's 11.5 pays class 2's final; a new entry after it starts again
+		// at round 1, against the class's first rival.
+		Memory.GameSubScreen = "ProTournament";
+		Memory.RoundNumber = 4;
+		Run(commands, "type 1 11.30", "frames 2");
+		Racer.Run(commands, Racer.Enter(commands, "ProTournament"), 4);
+		Assert.Equal("Left", Memory.Winner);
+		Run(commands, "click Back", "frames 3");
+		Assert.Equal(1500, TimingSystem.RoundMoneyRoundWin);
+		Run(commands, "click Back", "frames 2", "click ProTournament", "frames 1");
 		Assert.Equal(1, Memory.RoundNumber);
-		Assert.Equal("Moose", Memory.CompetitorName);
+		Assert.Equal("Magic", Memory.CompetitorName);
 	}
 }
