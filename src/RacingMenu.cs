@@ -60,14 +60,14 @@ public class RacingMenu : MonoBehaviour
 			{
 				if (GUI.Button(new Rect((0.02f + 0.2f * (i / 12)) * (float)Screen.width, (0.12f + 0.07f * (i % 12)) * (float)Screen.height, 0.19f * (float)Screen.width, 0.06f * (float)Screen.height), Modes[i]))
 				{
-					if (Modes[i].Contains("Tournament") && (Memory.GameSubScreen != Modes[i] || Memory.RoundNumber < 1 || Memory.RoundNumber > 4))
-					{
-						Memory.RoundNumber = 1;
-					}
 					if (Modes[i].Contains("Tournament"))
 					{
 						// The class Dashboard pays by: the tournament's place in the order, Street 1 to Quick 6.
 						Header.ClassIndex = i - System.Array.IndexOf(Modes, "StreetTournament") + 1;
+						if (Memory.GameSubScreen != Modes[i] || Memory.RoundNumber < 1 || Memory.RoundNumber > Rivals[0].Length)
+						{
+							Memory.RoundNumber = 1;
+						}
 					}
 					Memory.GameSubScreen = Modes[i];
 					Memory.RaceTypeEntered = Modes[i];
