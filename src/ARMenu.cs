@@ -195,8 +195,8 @@ public class ARMenu : UnityARInterface.ARBase {
 				PlayerPrefs.GetFloat ("ARZHitGarage", 0.0f)));
 
 			m_ARController.scale = PlayerPrefs.GetFloat ("ARScaleGarage", 10.0f);
-			// The restored angle goes into m_RotationAngle and the slider position, but the
-			// controller rotation is set only once the rotation slider changes in Update.
+			// The restored angle goes into m_RotationAngle, the slider position and the
+			// controller rotation.
 			m_RotationAngle = PlayerPrefs.GetFloat ("ARRotationGarage", 0.0f);
 
 		} else {
@@ -218,6 +218,7 @@ public class ARMenu : UnityARInterface.ARBase {
 		// drawn where the restored angle sits; e.g. a stored 0 degrees puts it at 0.45 of the
 		// screen width.
 		mouseX = (180.0f - m_RotationAngle) / (400.0f);
+		m_ARController.rotation = Quaternion.AngleAxis (m_RotationAngle, Vector3.up);
 		// Inverts scale = mouseY * 30, so the default scale of 10 places the vertical thumb about
 		// a third of the way down.
 		mouseY = m_ARController.scale / (30.0f);
