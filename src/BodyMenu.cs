@@ -915,7 +915,7 @@ public class BodyMenu : MonoBehaviour
 					// Edits are committed only once per distinct result. Comparing against
 					// keyboardTextOld stops the same finished text from being re-applied and
 					// rebuilding the car on every frame.
-					if (BodyMenu.keyboard != null && BodyMenu.keyboard.done && !BodyMenu.keyboard.wasCanceled && BodyMenu.keyboard.text != this.keyboardTextOld)
+					if (BodyMenu.keyboard != null && this.StickerEditChoice != 0 && BodyMenu.keyboard.done && !BodyMenu.keyboard.wasCanceled && BodyMenu.keyboard.text != this.keyboardTextOld)
 					{
 						// Sticker text is capped at 256 characters, both on commit here and while
 						// typing below.
@@ -2556,6 +2556,7 @@ public class BodyMenu : MonoBehaviour
 				if (GUI.Button(new Rect(0.82f * (float)Screen.width, 0.58f * (float)Screen.height, 0.14f * (float)Screen.width, 0.12f * (float)Screen.height), Memory.PlateID, "LicensePlatesText"))
 				{
 					BodyMenu.keyboard = TouchScreenKeyboard.Open(Memory.PlateID, TouchScreenKeyboardType.ASCIICapable, false);
+					this.StickerEditChoice = 0;
 				}
 				if (BodyMenu.keyboard != null && BodyMenu.keyboard.done && !BodyMenu.keyboard.wasCanceled)
 				{
