@@ -984,8 +984,8 @@ public class ColorPicker : MonoBehaviour
 
                         // Swaps every field of slot 1 with slot 2: the part ids, colours, scales
                         // and positions. The slot-1 values are copied first because slot 1 is
-                        // overwritten before slot 2 is written. Setting colorTouchAvailable
-                        // triggers the repaint and also reapplies colorGraphics to the selected
+                        // overwritten before slot 2 is written. Setting changeOccurred
+                        // triggers the repaint without reapplying colorGraphics to the selected
                         // part below.
                         if (GUI.Button(new Rect(0.71F * Screen.width, 0.09F * Screen.height, 0.065F * Screen.width, 0.045F * Screen.width), "", "Swap"))
                         {
@@ -1064,7 +1064,7 @@ public class ColorPicker : MonoBehaviour
                             PaintCar.Wing2ScaleY = wing1ScaleY;
                             PaintCar.Wing2PositionY = wing1PositionY;
 
-                            colorTouchAvailable = true;
+                            changeOccurred = true;
                         }
                         // Memory.PartIndex 5 has no sliders. This block draws both bars from the
                         // values read back above.
