@@ -44,9 +44,8 @@ public class Garage : MonoBehaviour
         // Camera.main must exist, or this line throws every frame.
         if (Camera.main.transform.position.y > 4.0f)//Camera is raised, hide roof so car can be seen better
         {
-            // This branch calls GetComponent without a null check, so the roof must carry a
-            // Renderer whenever the camera can go above 4.0.
-            Roof.GetComponent<Renderer>().enabled = false;
+            // A roof without a Renderer is left as it is when the camera goes above 4.0.
+            if (Roof.GetComponent<Renderer>() != null) Roof.GetComponent<Renderer>().enabled = false;
         }
         else if(Roof.GetComponent<Renderer>() != null)//Some roofs have no renderer
         {
