@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Globalization;
 using UnityEngine;
 using TMPro;
 
@@ -339,8 +340,8 @@ namespace PELLANOR.WheelController3D
 
                             // Otherwise steering is damped by speed. At 15 m/s the factor is 10/16
                             // = 0.625 (kept between 0.1 and SteeringSensitivity) times tilt plus
-                            // the dead zone. At 40 m/s the factor is 10/41 ≈ 0.24.
-                            steerInput = Mathf.Clamp(10 / (RigidBodyVelocity.magnitude + 1), 0.1f, SteeringSensitivity) * (Input.acceleration.x + SteerDeadZone);
+                            // the dead zone on the tilt's side. At 40 m/s the factor is 10/41 ≈ 0.24.
+                            steerInput = Mathf.Clamp(10 / (RigidBodyVelocity.magnitude + 1), 0.1f, SteeringSensitivity) * (Input.acceleration.x + Mathf.Sign(Input.acceleration.x) * SteerDeadZone);
                         }
                     }
                     else
@@ -385,11 +386,11 @@ namespace PELLANOR.WheelController3D
                     // euler x/y/z, light index and speed. Replay reads them back by position (0 to
                     // 15), so the field order must not change without changing the reader. Speed
                     // at index 16 is written but never read back.
-                    Memory.RecordLeft[Memory.iReplay] = (Throttle == true ? 1 : 0) + "," + (Brake == true ? 1 : 0) + "," + (TransBrake == true ? 1 : 0) + "," + (LostTraction == true ? 1 : 0) + "," + steerInput + "," + (Purge == true ? 1 : 0) + "," + (Reverse == true ? 1 : 0) + "," + (DeployChute == true ? 1 : 0) + "," + Gear + "," + transform.position.x + "," + transform.position.y + "," + transform.position.z + "," + transform.eulerAngles.x + "," + transform.eulerAngles.y + "," + transform.eulerAngles.z + "," + TimingSystem.lightIndexL + "," + RigidBodyVelocity.magnitude;
+                    Memory.RecordLeft[Memory.iReplay] = (Throttle == true ? 1 : 0) + "," + (Brake == true ? 1 : 0) + "," + (TransBrake == true ? 1 : 0) + "," + (LostTraction == true ? 1 : 0) + "," + steerInput.ToString(CultureInfo.InvariantCulture) + "," + (Purge == true ? 1 : 0) + "," + (Reverse == true ? 1 : 0) + "," + (DeployChute == true ? 1 : 0) + "," + Gear + "," + transform.position.x.ToString(CultureInfo.InvariantCulture) + "," + transform.position.y.ToString(CultureInfo.InvariantCulture) + "," + transform.position.z.ToString(CultureInfo.InvariantCulture) + "," + transform.eulerAngles.x.ToString(CultureInfo.InvariantCulture) + "," + transform.eulerAngles.y.ToString(CultureInfo.InvariantCulture) + "," + transform.eulerAngles.z.ToString(CultureInfo.InvariantCulture) + "," + TimingSystem.lightIndexL + "," + RigidBodyVelocity.magnitude.ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    Memory.RecordRight[Memory.iReplay] = (Throttle == true ? 1 : 0) + "," + (Brake == true ? 1 : 0) + "," + (TransBrake == true ? 1 : 0) + "," + (LostTraction == true ? 1 : 0) + "," + steerInput + "," + (Purge == true ? 1 : 0) + "," + (Reverse == true ? 1 : 0) + "," + (DeployChute == true ? 1 : 0) + "," + Gear + "," + transform.position.x + "," + transform.position.y + "," + transform.position.z + "," + transform.eulerAngles.x + "," + transform.eulerAngles.y + "," + transform.eulerAngles.z + "," + TimingSystem.lightIndexR + "," + RigidBodyVelocity.magnitude;
+                    Memory.RecordRight[Memory.iReplay] = (Throttle == true ? 1 : 0) + "," + (Brake == true ? 1 : 0) + "," + (TransBrake == true ? 1 : 0) + "," + (LostTraction == true ? 1 : 0) + "," + steerInput.ToString(CultureInfo.InvariantCulture) + "," + (Purge == true ? 1 : 0) + "," + (Reverse == true ? 1 : 0) + "," + (DeployChute == true ? 1 : 0) + "," + Gear + "," + transform.position.x.ToString(CultureInfo.InvariantCulture) + "," + transform.position.y.ToString(CultureInfo.InvariantCulture) + "," + transform.position.z.ToString(CultureInfo.InvariantCulture) + "," + transform.eulerAngles.x.ToString(CultureInfo.InvariantCulture) + "," + transform.eulerAngles.y.ToString(CultureInfo.InvariantCulture) + "," + transform.eulerAngles.z.ToString(CultureInfo.InvariantCulture) + "," + TimingSystem.lightIndexR + "," + RigidBodyVelocity.magnitude.ToString(CultureInfo.InvariantCulture);
                 }
 
                 Memory.iReplay++;
@@ -460,7 +461,7 @@ namespace PELLANOR.WheelController3D
                     LocalLostTraction = false;
                 }
 
-                steerInput = float.Parse(ReadLine[4]);
+                steerInput = float.Parse(ReadLine[4], CultureInfo.InvariantCulture);
                 if (ReadLine[5] == "1")
                 {
                     Purge = true;
@@ -488,7 +489,7 @@ namespace PELLANOR.WheelController3D
 
                 Gear = int.Parse(ReadLine[8]);
 
-                Vector3 NewPosition = new Vector3(float.Parse(ReadLine[9]), float.Parse(ReadLine[10]), float.Parse(ReadLine[11]));      //Lerp to the target ...
+                Vector3 NewPosition = new Vector3(float.Parse(ReadLine[9], CultureInfo.InvariantCulture), float.Parse(ReadLine[10], CultureInfo.InvariantCulture), float.Parse(ReadLine[11], CultureInfo.InvariantCulture));      //Lerp to the target ...
 
                 // During the first five replay frames the car snaps to the recorded position and
                 // tire heat is cleared. This keeps the lerp below from sliding the car in from
@@ -507,7 +508,7 @@ namespace PELLANOR.WheelController3D
                 transform.position = LerpPosition;
 
                 // Rotation is not eased; it is set straight from the recorded euler angles.
-                transform.rotation = Quaternion.Euler(new Vector3(float.Parse(ReadLine[12]), float.Parse(ReadLine[13]), float.Parse(ReadLine[14])));
+                transform.rotation = Quaternion.Euler(new Vector3(float.Parse(ReadLine[12], CultureInfo.InvariantCulture), float.Parse(ReadLine[13], CultureInfo.InvariantCulture), float.Parse(ReadLine[14], CultureInfo.InvariantCulture)));
 
                 if (Lane == "Left")
                 {
