@@ -1081,7 +1081,7 @@ namespace PELLANOR.WheelController3D
 					{
 						BoostAdjustedHorsepower *= 1.65f;
 					}
-					else if (Memory.bIsProMod(0) || Memory.bIsRoadster(Convert.ToInt32(VehicleID.Substring(0, 2))) || Memory.bIsFDragster(Convert.ToInt32(VehicleID.Substring(0, 2))) || Memory.bIsAltered(Convert.ToInt32(VehicleID.Substring(0, 2))))
+					else if (Memory.bIsProMod(Convert.ToInt32(VehicleID.Substring(0, 2))) || Memory.bIsRoadster(Convert.ToInt32(VehicleID.Substring(0, 2))) || Memory.bIsFDragster(Convert.ToInt32(VehicleID.Substring(0, 2))) || Memory.bIsAltered(Convert.ToInt32(VehicleID.Substring(0, 2))))
 					{
 						BoostAdjustedHorsepower *= 1.45f;
 					}
@@ -1092,11 +1092,11 @@ namespace PELLANOR.WheelController3D
 				}
 				else
 				{
-                    if (Memory.bIsDragster(0)==true)
+                    if (Memory.bIsDragster(Convert.ToInt32(VehicleID.Substring(0, 2)))==true)
 					{
 						BoostAdjustedHorsepower *= 1.6f;
 					}
-					else if (Memory.bIsProMod(0) || Memory.bIsRoadster(Convert.ToInt32(VehicleID.Substring(0, 2))) || Memory.bIsFDragster(Convert.ToInt32(VehicleID.Substring(0, 2))) || Memory.bIsAltered(Convert.ToInt32(VehicleID.Substring(0, 2))))
+					else if (Memory.bIsProMod(Convert.ToInt32(VehicleID.Substring(0, 2))) || Memory.bIsRoadster(Convert.ToInt32(VehicleID.Substring(0, 2))) || Memory.bIsFDragster(Convert.ToInt32(VehicleID.Substring(0, 2))) || Memory.bIsAltered(Convert.ToInt32(VehicleID.Substring(0, 2))))
 					{
 						BoostAdjustedHorsepower *= 1.4f;
 					}
