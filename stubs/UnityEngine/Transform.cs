@@ -48,6 +48,7 @@ namespace UnityEngine
 		}
 		public Transform root { get { Transform t = this; while (t.m_Parent != null) t = t.m_Parent; return t; } }
 		public Transform GetChild(int index) => m_Children[index];
+		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.m_Parent) if (t == p) return true; return false; }
 		public Transform Find(string n)
 		{
 			Transform t = this;

@@ -2806,7 +2806,7 @@ namespace PELLANOR.WheelController3D
                 GameObject[] Objects = GameObject.FindGameObjectsWithTag("Stripes");
                 foreach (GameObject ST in Objects)
                 {
-                    Destroy(ST);
+                    if (ST.transform.IsChildOf(transform)) Destroy(ST);
                 }
             }
 
@@ -2816,7 +2816,7 @@ namespace PELLANOR.WheelController3D
                 GameObject[] Objects = GameObject.FindGameObjectsWithTag("Stickers");
                 foreach (GameObject ST in Objects)
                 {
-                    Destroy(ST);
+                    if (ST.transform.IsChildOf(transform)) Destroy(ST);
                 }
             }
         }
