@@ -447,13 +447,16 @@ namespace PELLANOR.WheelController3D
             // neither code uses stripes, the stripes are removed. PaintID must be at least 42
             // characters long.
             if (!Memory.bHasRS(VehicleID.Substring (0, 2), PaintID.Substring (12, 2)) && !Memory.bHasRS(VehicleID.Substring (0, 2), PaintID.Substring (40, 2))) {
-                // FindGameObjectsWithTag searches the whole scene, not just this car, so every
-                // object tagged "Stripes" is destroyed. Destroy takes effect at the end of the
-                // frame.
+                // FindGameObjectsWithTag searches the whole scene, not just this car, so only
+                // objects tagged "Stripes" under this car are destroyed. Destroy takes effect at
+                // the end of the frame.
                 GameObject[] stripes = GameObject.FindGameObjectsWithTag("Stripes");
                 for (int i = 0; i < stripes.Length; i++)
                 {
-                    Destroy(stripes[i]);
+                    if (stripes[i].transform.IsChildOf(transform))
+                    {
+                        Destroy(stripes[i]);
+                    }
                 }
             }
             // Paint runs last, after the hood, engine and boost mesh are parented under the car,
