@@ -19,12 +19,14 @@ namespace PELLANOR.WheelController3D
 		public void InstallHoodOld()
 		{
 			// Destroy only takes effect at the end of the frame, so until then the old Hood,
-			// BoostMesh, Scoop and Engine still exist, and the fields keep pointing at them until
-			// a branch below reassigns them.
+			// BoostMesh, Scoop and Engine still exist. The Hood and BoostMesh fields keep pointing
+			// at them until a branch below reassigns them, while Scoop and Engine are cleared.
 			Destroy(Hood);
 			Destroy(BoostMesh);
 			Destroy(Scoop);
 			Destroy(Engine);
+			Scoop = null;
+			Engine = null;
 			// ScoopName is usually one character. On the PaintHood screen it holds the part being
 			// previewed rather than the one stored in VehicleID, so the garage can show a scoop
 			// before it is saved.
@@ -861,9 +863,8 @@ namespace PELLANOR.WheelController3D
 						Hood = Instantiate(Resources.Load(VehicleID.Substring(0, 2) + "/HoodOpenCSPM"), transform.position, transform.rotation) as GameObject;
 						Hood.name = "Hood";
 						Hood.transform.parent = this.transform;
-						// Engine and Scoop have not been cleared since the Destroy calls at the
-						// top, and Destroy is deferred. This test therefore sees the parts from
-						// before this call, not parts created in this call.
+						// Engine and Scoop are cleared after the Destroy calls at the top, so this
+						// test sees only parts created in this call.
 						if (!Engine && !Scoop)
 						{
 							if (VehicleID.Substring(95, 1) == "5" || VehicleID.Substring(95, 1) == "6" || VehicleID.Substring(95, 1) == "7" || VehicleID.Substring(95, 1) == "8")
@@ -999,8 +1000,7 @@ namespace PELLANOR.WheelController3D
 			}
 			else if (VehicleID.Substring(0, 2) == "68" && Memory.HasCustomPaint(null, null) == Memory.RealRacer.azn)
 			{
-				// This branch creates only a hood and leaves any engine from before this call in
-				// place.
+				// This branch creates only a hood, and no engine.
 				Hood = Instantiate(Resources.Load(VehicleID.Substring(0, 2) + "/Hood2"), transform.position, transform.rotation) as GameObject;
 				Hood.name = "Hood";
 				Hood.transform.parent = this.transform;
@@ -1035,7 +1035,7 @@ namespace PELLANOR.WheelController3D
 					{
 						Engine = Instantiate(Resources.Load("" + VehicleID.Substring(0, 2) + "/EngineFullCent"), transform.position, transform.rotation) as GameObject;
 					}
-					else if (VehicleID.Substring(91, 1) == "1")
+					else if (VehicleID.Substring(91, 1) == "0" || VehicleID.Substring(91, 1) == "1")
 					{
 						Engine = Instantiate(Resources.Load("" + VehicleID.Substring(0, 2) + "/Engine01Full"), transform.position, transform.rotation) as GameObject;
 					}
@@ -1155,8 +1155,8 @@ namespace PELLANOR.WheelController3D
 			}
 			else if (Memory.bIsSteelBody(int.Parse(VehicleID.Substring(0, 2))) || Memory.bIsProMod(int.Parse(VehicleID.Substring(0, 2))) || Memory.bIsRoadster(int.Parse(VehicleID.Substring(0, 2))))
 			{
-				// This block is not part of the if/else chain that follows at line 1118. After it
-				// runs, the chain below still runs and may assign Hood, Scoop or Engine again.
+				// This block is the first test of the if/else chain that follows. When it runs,
+				// the rest of the chain is skipped and does not assign Hood, Scoop or Engine again.
 				// Reassigning a field does not destroy the object it pointed to before.
 				if (VehicleID.Substring(95, 1) == "3" || VehicleID.Substring(95, 1) == "4")
 				{
@@ -1201,7 +1201,7 @@ namespace PELLANOR.WheelController3D
 				// Scoop "2" with index 91 at 4 or 5 gets a cowl scoop and an engine chosen by
 				// index 91. This is tested before the general scoop case so that it takes
 				// priority.
-				if (ScoopName == "2" && (VehicleID.Substring(91, 1) == "4" || VehicleID.Substring(91, 1) == "5"))
+				else if (ScoopName == "2" && (VehicleID.Substring(91, 1) == "4" || VehicleID.Substring(91, 1) == "5"))
 				{
 					Hood = Instantiate(Resources.Load(VehicleID.Substring(0, 2) + "/Hood"), transform.position, transform.rotation) as GameObject;
 					Hood.name = "Hood";
