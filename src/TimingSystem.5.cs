@@ -85,7 +85,8 @@ public partial class TimingSystem : MonoBehaviour {
 		ET60AdjustRight = UnityEngine.Random.Range (0.000f, 0.010f);
 
 		ResetGameStats = false;
-		TreeSync = 0;
+		if (!PhotonNetwork.isMasterClient)
+			TreeSync = 0;
 		Time.timeScale = 1;
 		Memory.LeftLaneOverUnder = 0;
 		Memory.RightLaneOverUnder = 0;
@@ -97,12 +98,11 @@ public partial class TimingSystem : MonoBehaviour {
 		RedFirst = string.Empty;
 		CrossFirst = string.Empty;
 
+		// A short battle and these subscreens run the shorter 214 distance. Any other subscreen goes
+		// back to 426.
 		if (Memory.GameSubScreen == "Battle" && ((Memory.BattleSetup.Substring(3, 1) == "0") || (Memory.BattleSetup.Substring(0, 1) == "A"))) {
 			RaceDistance = 214;
-		}
-
-		// These subscreens run the shorter 214 distance. Any other subscreen goes back to 426.
-		if (Memory.GameSubScreen == "Index Qualifying" ||
+		} else if (Memory.GameSubScreen == "Index Qualifying" ||
 			Memory.GameSubScreen == "Index Race" ||
 			Memory.GameSubScreen == "x275 Qualifying" ||
 			Memory.GameSubScreen == "x275 Race" ||
