@@ -70,9 +70,9 @@ public class TreeOnLeft : MonoBehaviour {
 			return;
 		}
 
-		// The cached refs from Enter are reused. They are only rebuilt if the objects were
-		// destroyed or Enter never ran.
-		if (Player == null || Stage == null) {
+		// The cached refs from Enter are reused. They are rebuilt if the objects were
+		// destroyed, Enter never ran, or they belong to a different car than the one leaving.
+		if (Player == null || Stage == null || Stage != other.gameObject) {
 			Player = other.transform.parent.gameObject.transform.parent.gameObject;
 			Stage = other.transform.gameObject;
 			vehicle = Player.GetComponentInParent<Vehicle> ();
