@@ -26,7 +26,7 @@ public class WeldingLights : MonoBehaviour {
 		
 		if ((FlashOff <= 0.5f))
 		{
-			WeldingLight.intensity = FlashBrightness;
+			WeldingLight.intensity = 0;
 		}
 		
 		if ((FlashOn <= 1))
