@@ -48,7 +48,7 @@ public class update_loading : MonoBehaviour {
 			}
 		}
 
-        if (!GoldMenu.loadingData && !GoldMenu.conversion_successful && GoldMenu.saveVersion != 1 && (Memory.LoggedIn == 1))
+        if ((Memory.isBanned || (!GoldMenu.loadingData && !GoldMenu.conversion_successful && GoldMenu.saveVersion != 1)) && (Memory.LoggedIn == 1))
         {
 			Memory.FullScreen = true;
 			loadOnce = false;
