@@ -68,8 +68,9 @@ public class TreeOnRight : MonoBehaviour {
 			return;
 		}
 
-		// Cached Player and Stage from Enter are kept. They are only rebuilt when missing.
-		if (Player == null || Stage == null) {
+		// Cached Player and Stage from Enter are kept. They are rebuilt when missing or when
+		// they belong to a different car than the one leaving.
+		if (Player == null || Stage == null || Stage != other.gameObject) {
 			Player = other.transform.parent.gameObject.transform.parent.gameObject;
 			Stage = other.transform.gameObject;
 			vehicle = Player.GetComponentInParent<Vehicle> ();
