@@ -349,8 +349,8 @@ public class PaintCar : Photon.MonoBehaviour
 	}
 
 	/// <summary>
-	/// Decodes the Vehicle's paint code and repaints every tagged renderer under this object, plus
-	/// every "Stripes" object in the scene. The steps run in order: parse the fields, apply the 99
+	/// Decodes the Vehicle's paint code and repaints every tagged renderer under this object,
+	/// stripes included. The steps run in order: parse the fields, apply the 99
 	/// override, pick the textures, then set the materials.
 	/// </summary>
 	public void Paint()
@@ -2005,12 +2005,12 @@ public class PaintCar : Photon.MonoBehaviour
 				}
 			}
 		}
-		// Stripes are found across the whole scene, not only under this car, so every car's
-		// stripes take the colour of the car painted last.
+		// Stripes are found across the whole scene, so only those under this car are painted.
 		GameObject[] stripeObjects = GameObject.FindGameObjectsWithTag("Stripes");
 		GameObject[] stripes = stripeObjects;
 		foreach (GameObject stripeObject in stripes)
 		{
+			if (!stripeObject.transform.IsChildOf(transform)) continue;
 			Renderer stripeRenderer = stripeObject.GetComponent<Renderer>();
 			// The stripe colour is the scoop-1 colour group at digits 70..81.
 			stripeRenderer.material.color = new Color((float)int.Parse(PaintID.Substring(70, 4)) / 1000f, (float)int.Parse(PaintID.Substring(74, 4)) / 1000f, (float)int.Parse(PaintID.Substring(78, 4)) / 1000f);
