@@ -1,4 +1,4 @@
-// J6: body and paint: custom paint bought with cash, a colour sprayed and encoded in PaintID, read back onto the car at the next start; a wing removed and put back; a typed plate on the car.
+// J6: body and paint: custom paint bought with cash, a colour sprayed and encoded in PaintID, read back onto the car at the next start; a wing removed and put back; a typed plate on the car and not on the window stickers.
 using Host;
 using PELLANOR.WheelController3D;
 using UnityEngine;
@@ -47,5 +47,22 @@ public class J6BodyPaintTests : JobTest
 			"click " + Memory.PlateID, "frames 1", "type 1 FAST1", "frames 3", "screen", "click Back", "frames 2");
 		Assert.Contains("LicensePlate: FAST1", screen);
 		Assert.Contains("\"PlateID\":\"FAST1\"", PlayerPrefs.GetString("Garage"));
+	}
+
+	[Fact]
+	public void FinishedPlateKeepsOffTheWindowStickers()
+	{
+		Commands commands = Player.Start(output);
+		Player.Register(commands, "racer@example.com", "racer");
+		Memory.ModCash = 10000;
+		Player.BuyCar(commands);
+		Memory.AddGold(10);
+		Run(commands, "frames 2", "click Paint", "frames 2", "click Paint", "frames 2", "click Purchase", "frames 4", "click RightArrow", "frames 2", "click Purchase", "frames 3");
+		Assert.Equal("1", Memory.VehicleID.Substring(9, 1));
+		string sticker = Memory.SideWindowSticker;
+		Run(commands, "click Back", "frames 2", "click Graphics", "frames 2", "click Purchase", "frames 2", "click RightArrow", "frames 1", "click RightArrow", "frames 1", "click RightArrow", "frames 1", "click RightArrow", "frames 1",
+			"click " + Memory.PlateID, "frames 1", "type 1 FAST1", "frames 3", "click Back", "frames 2", "click Paint", "frames 2", "click RightArrow", "frames 3");
+		Assert.Equal("FAST1", Memory.PlateID);
+		Assert.Equal(sticker, Memory.SideWindowSticker);
 	}
 }
