@@ -34,7 +34,7 @@ static class Player
 	/// <summary>The program's start on the data folder (a new one by default).</summary>
 	internal static Commands Start(StringWriter output, string data = null)
 	{
-		EngineHost.DataPath = data ?? Path.Combine(Path.GetTempPath(), "j2-" + Guid.NewGuid().ToString("N"));
+		EngineHost.DataPath = data ?? Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"));
 		Scenes.Register();
 		Commands commands = new Commands(output);
 		EngineHost.Start(Scenes.Intro);

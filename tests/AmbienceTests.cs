@@ -1,11 +1,11 @@
-// J14: the city track's ambience: the street tree's lamps, the beacons and the crowd's camera flashes change as time runs; the car's ornament tilts on throttle.
+// The city track's ambience: the street tree's lamps, the beacons and the crowd's camera flashes change as time runs; the car's ornament tilts on throttle.
 using System.Collections.Generic;
 using Host;
 using PELLANOR.WheelController3D;
 using UnityEngine;
 using Xunit;
 
-public class J14AmbienceTests : JobTest
+public class AmbienceTests : JobTest
 {
 	[Fact]
 	public void CityLightsChangeOverTime()

@@ -1,10 +1,10 @@
-// J6: body and paint: custom paint bought with cash, a colour sprayed and encoded in PaintID, read back onto the car at the next start; a wing removed and put back; a typed plate on the car and not on the window stickers.
+// Body and paint: custom paint bought with cash, a colour sprayed and encoded in PaintID, read back onto the car at the next start; a wing removed and put back; a typed plate on the car and not on the window stickers.
 using Host;
 using PELLANOR.WheelController3D;
 using UnityEngine;
 using Xunit;
 
-public class J6BodyPaintTests : JobTest
+public class BodyPaintTests : JobTest
 {
 	[Fact]
 	public void CustomPaintBoughtWithCashIsSprayedAndReadBack()

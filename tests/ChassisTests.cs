@@ -1,9 +1,9 @@
-// J5: the chassis shop: a transmission bought with cash, its gear modules dropped by the host's drop command, and saved on the way out.
+// The chassis shop: a transmission bought with cash, its gear modules dropped by the host's drop command, and saved on the way out.
 using Host;
 using UnityEngine;
 using Xunit;
 
-public class J5ChassisTests : JobTest
+public class ChassisTests : JobTest
 {
 	[Fact]
 	public void TransmissionBoughtTakesDroppedGearModules()

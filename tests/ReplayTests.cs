@@ -1,11 +1,11 @@
-// J9: the time ticket's Replay plays the recorded run back on the track, with the replay controls, and their Back returns to the garage's race menu.
+// The time ticket's Replay plays the recorded run back on the track, with the replay controls, and their Back returns to the garage's race menu.
 using System.Linq;
 using Host;
 using PELLANOR.WheelController3D;
 using UnityEngine;
 using Xunit;
 
-public class J9ReplayTests : JobTest
+public class ReplayTests : JobTest
 {
 	[Fact]
 	public void ReplayPlaysTheRecordedRun()

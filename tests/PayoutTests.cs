@@ -1,10 +1,10 @@
-// J8: after a test-and-tune pass, Back on the track pays the round's items, keeps the run's stats, leaves the room and returns to the garage's time ticket; quitting keeps the cash; a loss ends the streak, a lost round the tournament; each tournament pays its class and meets its rivals.
+// After a test-and-tune pass, Back on the track pays the round's items, keeps the run's stats, leaves the room and returns to the garage's time ticket; quitting keeps the cash; a loss ends the streak, a lost round the tournament; each tournament pays its class and meets its rivals.
 using Host;
 using PELLANOR.WheelController3D;
 using UnityEngine;
 using Xunit;
 
-public class J8PayoutTests : JobTest
+public class PayoutTests : JobTest
 {
 	[Fact]
 	public void BackPaysTheRoundAndReturnsToTheGarage()

@@ -1,10 +1,10 @@
-// J7: from the garage's race menu a race against the computer, driven by keys: staging, the tree, the run, ET and MPH, the winner and the boards; then the rules the result rests on.
+// From the garage's race menu a race against the computer, driven by keys: staging, the tree, the run, ET and MPH, the winner and the boards; then the rules the result rests on.
 using Host;
 using PELLANOR.WheelController3D;
 using UnityEngine;
 using Xunit;
 
-public class J7RaceTests : JobTest
+public class RaceTests : JobTest
 {
 	[Fact]
 	public void ComputerRaceGivesTimesAndWinner()

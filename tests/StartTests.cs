@@ -1,4 +1,4 @@
-// J1: from the start, the intro scene hands over to the garage through Intro's own code.
+// From the start, the intro scene hands over to the garage through Intro's own code.
 using System;
 using System.IO;
 using Host;
@@ -8,7 +8,7 @@ using Xunit;
 // The engine stand-in is one process-wide player loop: tests take turns.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class J1StartTests
+public class StartTests
 {
 	[Fact]
 	public void IntroHandsOverToGarage()

@@ -1,10 +1,10 @@
-// J10: on Main, a logged-in player sees the news and the list in order with the own place; the title data and the qualifying ladder are read from the backend.
+// On Main, a logged-in player sees the news and the list in order with the own place; the title data and the qualifying ladder are read from the backend.
 using System.IO;
 using Host;
 using UnityEngine;
 using Xunit;
 
-public class J10BoardsTests : JobTest
+public class BoardsTests : JobTest
 {
 	[Fact]
 	public void MainShowsNewsAndTheListAndReadsTitleDataAndLadder()

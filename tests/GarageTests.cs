@@ -1,10 +1,10 @@
-// J3: from the start, the new-car list browsed by arrow and condition, the car bought into the garage and there at the next start; a car beyond the cash is refused.
+// From the start, the new-car list browsed by arrow and condition, the car bought into the garage and there at the next start; a car beyond the cash is refused.
 using Host;
 using PELLANOR.WheelController3D;
 using UnityEngine;
 using Xunit;
 
-public class J3GarageTests : JobTest
+public class GarageTests : JobTest
 {
 	[Fact]
 	public void NewCarBrowsedByListAndConditionIsBoughtAndKept()

@@ -1,8 +1,8 @@
-// J11: the Profile screen's card shows the player's own values, and its points pages draw the class tables read from the backend.
+// The Profile screen's card shows the player's own values, and its points pages draw the class tables read from the backend.
 using Host;
 using Xunit;
 
-public class J11ProfileTests : JobTest
+public class ProfileTests : JobTest
 {
 	[Fact]
 	public void ProfileShowsTheOwnCardAndThePointsPages()

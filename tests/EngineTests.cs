@@ -1,9 +1,9 @@
-// J4: the engine shop from the garage: a part bought with cash is installed, lifts the dyno and horsepower and is there at the next start; an owned part installs for free; a gold purchase waits for the backend.
+// The engine shop from the garage: a part bought with cash is installed, lifts the dyno and horsepower and is there at the next start; an owned part installs for free; a gold purchase waits for the backend.
 using Host;
 using UnityEngine;
 using Xunit;
 
-public class J4EngineTests : JobTest
+public class EngineTests : JobTest
 {
 	[Fact]
 	public void HeadsBoughtWithCashAreInstalledOnTheDynoAndKept()

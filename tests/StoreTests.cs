@@ -1,4 +1,4 @@
-// J12: the store's products on the Gold screen; a purchase fails as unpaid (the message cleared by switching screens), and only a test's own paid answer is validated, granted and kept.
+// The store's products on the Gold screen; a purchase fails as unpaid (the message cleared by switching screens), and only a test's own paid answer is validated, granted and kept.
 using System.IO;
 using System.Text.Json;
 using Host;
@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
-public class J12StoreTests : JobTest
+public class StoreTests : JobTest
 {
 	public override void Dispose()
 	{

@@ -1,4 +1,4 @@
-// J2: the account form, the login from PlayerPrefs at the next start, the save kept by the backend, and the refusals.
+// The account form, the login from PlayerPrefs at the next start, the save kept by the backend, and the refusals.
 using System.Collections.Generic;
 using Host;
 using PlayFab;
@@ -7,7 +7,7 @@ using PlayFab.Json;
 using UnityEngine;
 using Xunit;
 
-public class J2AccountTests : JobTest
+public class AccountTests : JobTest
 {
 	[Fact]
 	public void RegisteredPlayerIsLoggedInFromPlayerPrefsWithTheBackendSave()

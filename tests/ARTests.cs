@@ -1,10 +1,10 @@
-// J13: camera view 6 sets up AR on the track; AREnable switches the AR parts, ARMenu's sliders and tap turn, scale and place on the stand-in and keep PlayerPrefs, and the placed car races; in the garage My Car's AR button places the car and Dashboard's Back leaves it.
+// Camera view 6 sets up AR on the track; AREnable switches the AR parts, ARMenu's sliders and tap turn, scale and place on the stand-in and keep PlayerPrefs, and the placed car races; in the garage My Car's AR button places the car and Dashboard's Back leaves it.
 using Host;
 using UnityARInterface;
 using UnityEngine;
 using Xunit;
 
-public class J13ARTests : JobTest
+public class ARTests : JobTest
 {
 	static T Find<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectOfType<T>();
 
