@@ -35,19 +35,19 @@ public class CompBio : MonoBehaviour
 			if (Memory.RoundNumber == 1)
 			{
 				// Text comes from the style, so the label string stays empty.
-				GUI.Label(new Rect(0.39f * (float)Screen.width, 0.72f * (float)Screen.height, 0.4f * (float)Screen.width, 0.3f * (float)Screen.height), string.Empty, Memory.Round1[0]);
+				GUI.Label(new Rect(0.39f * Screen.width, 0.72f * Screen.height, 0.4f * Screen.width, 0.3f * Screen.height), string.Empty, Memory.Round1[0]);
 			}
 			else if (Memory.RoundNumber == 2)
 			{
-				GUI.Label(new Rect(0.39f * (float)Screen.width, 0.72f * (float)Screen.height, 0.4f * (float)Screen.width, 0.3f * (float)Screen.height), string.Empty, Memory.Round2[0]);
+				GUI.Label(new Rect(0.39f * Screen.width, 0.72f * Screen.height, 0.4f * Screen.width, 0.3f * Screen.height), string.Empty, Memory.Round2[0]);
 			}
 			else if (Memory.RoundNumber == 3)
 			{
-				GUI.Label(new Rect(0.39f * (float)Screen.width, 0.72f * (float)Screen.height, 0.4f * (float)Screen.width, 0.3f * (float)Screen.height), string.Empty, Memory.Round3[0]);
+				GUI.Label(new Rect(0.39f * Screen.width, 0.72f * Screen.height, 0.4f * Screen.width, 0.3f * Screen.height), string.Empty, Memory.Round3[0]);
 			}
 			else if (Memory.RoundNumber == 4)
 			{
-				GUI.Label(new Rect(0.39f * (float)Screen.width, 0.72f * (float)Screen.height, 0.4f * (float)Screen.width, 0.3f * (float)Screen.height), string.Empty, Memory.Round4);
+				GUI.Label(new Rect(0.39f * Screen.width, 0.72f * Screen.height, 0.4f * Screen.width, 0.3f * Screen.height), string.Empty, Memory.Round4);
 			}
 		}
 	}

@@ -47,51 +47,51 @@ public partial class EngineMenu : MonoBehaviour
         // every other width it is 0.75.
         if (Screen.width == 1024 || Screen.width == 2048)
         {
-            GUI.Label(new Rect(0f, 0.044f * (float)Screen.height, (float)Screen.width, 0.78f * (float)Screen.height), string.Empty, "EngineBackground");
+            GUI.Label(new Rect(0f, 0.044f * Screen.height, (float)Screen.width, 0.78f * Screen.height), string.Empty, "EngineBackground");
         }
         else
         {
-            GUI.Label(new Rect(0f, 0.044f * (float)Screen.height, (float)Screen.width, 0.75f * (float)Screen.height), string.Empty, "EngineBackground");
+            GUI.Label(new Rect(0f, 0.044f * Screen.height, (float)Screen.width, 0.75f * Screen.height), string.Empty, "EngineBackground");
         }
         // Part screens show the dyno as a before/after comparison: hpold/tqold against
         // hpnew/tqnew. The overview screens at line 122 draw only the new values.
         if (Memory.GameScreen != "EngineMenu1" && Memory.GameScreen != "EngineMenu2")
         {
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.012f * (float)Screen.width, 0.09f * (float)Screen.height, 0.2f * (float)Screen.width, 0.65f * (float)Screen.height), string.Empty, "PartsFrameReversed");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.02f * (float)Screen.width, 0.12f * (float)Screen.height, 0.18f * (float)Screen.width, 0.18f * (float)Screen.height * 1.78f), string.Empty, "DynoGraph");
-            Rect position = new Rect((float)Memory.OffsetLeft + 0.04f * (float)Screen.width, 0.302f * (float)Screen.height, 0.162f * (float)Screen.width, 0.048f * (float)Screen.height * 1.78f);
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.012f * Screen.width, 0.09f * Screen.height, 0.2f * Screen.width, 0.65f * Screen.height), string.Empty, "PartsFrameReversed");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.02f * Screen.width, 0.12f * Screen.height, 0.18f * Screen.width, 0.18f * Screen.height * 1.78f), string.Empty, "DynoGraph");
+            Rect position = new Rect(Memory.OffsetLeft + 0.04f * Screen.width, 0.302f * Screen.height, 0.162f * Screen.width, 0.048f * Screen.height * 1.78f);
             // The curve height scales with the square root of horsepower. At 400 HP, sqrt gives
             // 20, times 20 is 400, so yMin is 0.3 × screen height. At 900 HP the value is 600, so
             // yMin is (0.3 − 0.04) = 0.26 × screen height and the curve is taller.
             float oldGraph = Mathf.Sqrt((float)hpold) * 20f;
             position.yMin = (0.3f - 0.02f * (oldGraph - 400f) / 100f) * (float)Screen.height;
             GUI.Label(position, string.Empty, "DynoGraphOld");
-            Rect position2 = new Rect((float)Memory.OffsetLeft + 0.04f * (float)Screen.width, 0.302f * (float)Screen.height, 0.162f * (float)Screen.width, 0.048f * (float)Screen.height * 1.78f);
+            Rect position2 = new Rect(Memory.OffsetLeft + 0.04f * Screen.width, 0.302f * Screen.height, 0.162f * Screen.width, 0.048f * Screen.height * 1.78f);
             // Uses the same mapping as the old curve, so both curves share one scale and can be
             // compared directly.
             float newGraph = Mathf.Sqrt((float)hpnew) * 20f;
             position2.yMin = (0.3f - 0.02f * (newGraph - 400f) / 100f) * (float)Screen.height;
             GUI.Label(position2, string.Empty, "DynoGraphNew");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.052f * (float)Screen.width, 0.021f * (float)Screen.height, 0.12f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), string.Empty, "DynoTitle");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.045f * (float)Screen.width, 0.45f * (float)Screen.height, 0.2f * (float)Screen.width, 0.16f * (float)Screen.height), hpnew.ToString("0") + " Horsepower", "DynoText");
-            GUI.DrawTexture(new Rect((float)Memory.OffsetLeft + 0.041f * (float)Screen.width, 0.495f * (float)Screen.height, 0.15f * (float)Screen.width, 0.25f * (float)Screen.height), bgImage);
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.052f * Screen.width, 0.021f * Screen.height, 0.12f * Screen.width, 0.12f * Screen.height * 1.78f), string.Empty, "DynoTitle");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.045f * Screen.width, 0.45f * Screen.height, 0.2f * Screen.width, 0.16f * Screen.height), hpnew.ToString("0") + " Horsepower", "DynoText");
+            GUI.DrawTexture(new Rect(Memory.OffsetLeft + 0.041f * Screen.width, 0.495f * Screen.height, 0.15f * Screen.width, 0.25f * Screen.height), bgImage);
             // Clipping the group width crops hpImage to a fraction of the full bar. The full bar
             // is 2200 HP: at 1100 HP it shows half the bar, and above 2200 the group is wider than
             // the background bar.
-            GUI.BeginGroup(new Rect((float)Memory.OffsetLeft + 0.041f * (float)Screen.width, 0.495f * (float)Screen.height, 0.15f * (float)Screen.width * (float)hpnew / 2200f, 0.25f * (float)Screen.height));
-            GUI.DrawTexture(new Rect(0f, 0f, 0.15f * (float)Screen.width, 0.25f * (float)Screen.height), hpImage);
+            GUI.BeginGroup(new Rect(Memory.OffsetLeft + 0.041f * Screen.width, 0.495f * Screen.height, 0.15f * Screen.width * (float)hpnew / 2200f, 0.25f * Screen.height));
+            GUI.DrawTexture(new Rect(0f, 0f, 0.15f * Screen.width, 0.25f * Screen.height), hpImage);
             GUI.EndGroup();
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.045f * (float)Screen.width, 0.54f * (float)Screen.height, 0.2f * (float)Screen.width, 0.16f * (float)Screen.height), tqnew.ToString("0") + " ft-lb Torque", "DynoText");
-            GUI.DrawTexture(new Rect((float)Memory.OffsetLeft + 0.041f * (float)Screen.width, 0.585f * (float)Screen.height, 0.15f * (float)Screen.width, 0.25f * (float)Screen.height), bgImage);
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.045f * Screen.width, 0.54f * Screen.height, 0.2f * Screen.width, 0.16f * Screen.height), tqnew.ToString("0") + " ft-lb Torque", "DynoText");
+            GUI.DrawTexture(new Rect(Memory.OffsetLeft + 0.041f * Screen.width, 0.585f * Screen.height, 0.15f * Screen.width, 0.25f * Screen.height), bgImage);
             // Torque uses the same 2200 full-scale value as horsepower.
-            GUI.BeginGroup(new Rect((float)Memory.OffsetLeft + 0.041f * (float)Screen.width, 0.585f * (float)Screen.height, 0.15f * (float)Screen.width * (float)tqnew / 2200f, 0.25f * (float)Screen.height));
-            GUI.DrawTexture(new Rect(0f, 0f, 0.15f * (float)Screen.width, 0.25f * (float)Screen.height), tqImage);
+            GUI.BeginGroup(new Rect(Memory.OffsetLeft + 0.041f * Screen.width, 0.585f * Screen.height, 0.15f * Screen.width * (float)tqnew / 2200f, 0.25f * Screen.height));
+            GUI.DrawTexture(new Rect(0f, 0f, 0.15f * Screen.width, 0.25f * Screen.height), tqImage);
             GUI.EndGroup();
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.045f * (float)Screen.width, 0.63f * (float)Screen.height, 0.2f * (float)Screen.width, 0.16f * (float)Screen.height), rpmnew + " Max RPM", "DynoText");
-            GUI.DrawTexture(new Rect((float)Memory.OffsetLeft + 0.041f * (float)Screen.width, 0.675f * (float)Screen.height, 0.15f * (float)Screen.width, 0.25f * (float)Screen.height), bgImage);
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.045f * Screen.width, 0.63f * Screen.height, 0.2f * Screen.width, 0.16f * Screen.height), rpmnew + " Max RPM", "DynoText");
+            GUI.DrawTexture(new Rect(Memory.OffsetLeft + 0.041f * Screen.width, 0.675f * Screen.height, 0.15f * Screen.width, 0.25f * Screen.height), bgImage);
             // RPM bar full scale is 9000; 4500 RPM fills half.
-            GUI.BeginGroup(new Rect((float)Memory.OffsetLeft + 0.041f * (float)Screen.width, 0.675f * (float)Screen.height, 0.15f * (float)Screen.width * (float)rpmnew / 9000f, 0.25f * (float)Screen.height));
-            GUI.DrawTexture(new Rect(0f, 0f, 0.15f * (float)Screen.width, 0.25f * (float)Screen.height), rpmImage);
+            GUI.BeginGroup(new Rect(Memory.OffsetLeft + 0.041f * Screen.width, 0.675f * Screen.height, 0.15f * Screen.width * (float)rpmnew / 9000f, 0.25f * Screen.height));
+            GUI.DrawTexture(new Rect(0f, 0f, 0.15f * Screen.width, 0.25f * Screen.height), rpmImage);
             GUI.EndGroup();
             // Positive or zero gains are printed with an explicit "+". Negative values already
             // carry their own minus sign, so that branch adds no sign.
@@ -99,7 +99,7 @@ public partial class EngineMenu : MonoBehaviour
             int tqGain = tqnew - tqold;
             if (hpGain >= 0)
             {
-                GUI.Label(new Rect((float)Memory.OffsetLeft + 0.05f * (float)Screen.width, 0.14f * (float)Screen.height, 0.2f * (float)Screen.width, 0.16f * (float)Screen.height), string.Concat(new object[]
+                GUI.Label(new Rect(Memory.OffsetLeft + 0.05f * Screen.width, 0.14f * Screen.height, 0.2f * Screen.width, 0.16f * Screen.height), string.Concat(new object[]
                 {
                     hpnew,
                     " HP (+",
@@ -109,7 +109,7 @@ public partial class EngineMenu : MonoBehaviour
             }
             else
             {
-                GUI.Label(new Rect((float)Memory.OffsetLeft + 0.05f * (float)Screen.width, 0.14f * (float)Screen.height, 0.2f * (float)Screen.width, 0.16f * (float)Screen.height), string.Concat(new object[]
+                GUI.Label(new Rect(Memory.OffsetLeft + 0.05f * Screen.width, 0.14f * Screen.height, 0.2f * Screen.width, 0.16f * Screen.height), string.Concat(new object[]
                 {
                     hpnew,
                     " HP (",
@@ -119,7 +119,7 @@ public partial class EngineMenu : MonoBehaviour
             }
             if (tqGain >= 0)
             {
-                GUI.Label(new Rect((float)Memory.OffsetLeft + 0.05f * (float)Screen.width, 0.18f * (float)Screen.height, 0.2f * (float)Screen.width, 0.16f * (float)Screen.height), string.Concat(new object[]
+                GUI.Label(new Rect(Memory.OffsetLeft + 0.05f * Screen.width, 0.18f * Screen.height, 0.2f * Screen.width, 0.16f * Screen.height), string.Concat(new object[]
                 {
                     tqnew,
                     " Ft-Lb (+",
@@ -129,7 +129,7 @@ public partial class EngineMenu : MonoBehaviour
             }
             else
             {
-                GUI.Label(new Rect((float)Memory.OffsetLeft + 0.05f * (float)Screen.width, 0.18f * (float)Screen.height, 0.2f * (float)Screen.width, 0.16f * (float)Screen.height), string.Concat(new object[]
+                GUI.Label(new Rect(Memory.OffsetLeft + 0.05f * Screen.width, 0.18f * Screen.height, 0.2f * Screen.width, 0.16f * Screen.height), string.Concat(new object[]
                 {
                     tqnew,
                     " Ft-Lb (",
@@ -139,41 +139,41 @@ public partial class EngineMenu : MonoBehaviour
             }
             // Right-hand frame for the part picture, price and buttons. Every category branch
             // below draws into this area.
-            GUI.Label(new Rect(0.788f * (float)Screen.width, 0.09f * (float)Screen.height, 0.2f * (float)Screen.width, 0.65f * (float)Screen.height), string.Empty, "PartsFrame");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.116f * (float)Screen.height, 0.55f * (float)Screen.width, 0.15f * (float)Screen.height), "Part Description", "TitleShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.11f * (float)Screen.height, 0.55f * (float)Screen.width, 0.15f * (float)Screen.height), "Part Description", "Title");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.225f * (float)Screen.width, 0.218f * (float)Screen.height, 0.2f * (float)Screen.width, 0.04f * (float)Screen.height), string.Empty, "Underscore");
+            GUI.Label(new Rect(0.788f * Screen.width, 0.09f * Screen.height, 0.2f * Screen.width, 0.65f * Screen.height), string.Empty, "PartsFrame");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.116f * Screen.height, 0.55f * Screen.width, 0.15f * Screen.height), "Part Description", "TitleShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.11f * Screen.height, 0.55f * Screen.width, 0.15f * Screen.height), "Part Description", "Title");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.225f * Screen.width, 0.218f * Screen.height, 0.2f * Screen.width, 0.04f * Screen.height), string.Empty, "Underscore");
             // Width subtracts OffsetLeft because the x position already includes it. This keeps
             // the right edge in the same place regardless of the offset.
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.316f * (float)Screen.height, 0.55f * (float)Screen.width - (float)Memory.OffsetLeft, 0.15f * (float)Screen.height), "Technical Specifications", "TitleShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.31f * (float)Screen.height, 0.55f * (float)Screen.width - (float)Memory.OffsetLeft, 0.15f * (float)Screen.height), "Technical Specifications", "Title");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.225f * (float)Screen.width, 0.418f * (float)Screen.height, 0.28f * (float)Screen.width - (float)Memory.OffsetLeft, 0.04f * (float)Screen.height), string.Empty, "Underscore");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.316f * Screen.height, 0.55f * Screen.width - Memory.OffsetLeft, 0.15f * Screen.height), "Technical Specifications", "TitleShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.31f * Screen.height, 0.55f * Screen.width - Memory.OffsetLeft, 0.15f * Screen.height), "Technical Specifications", "Title");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.225f * Screen.width, 0.418f * Screen.height, 0.28f * Screen.width - Memory.OffsetLeft, 0.04f * Screen.height), string.Empty, "Underscore");
         }
         // Overview mode: lists the installed build read from VehicleID positions 84 to 95, one
         // character per component.
         if (Memory.GameScreen == "EngineMenu1" || Memory.GameScreen == "EngineMenu2")
         {
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.012f * (float)Screen.width, 0.09f * (float)Screen.height, 0.2f * (float)Screen.width, 0.65f * (float)Screen.height), string.Empty, "PartsFrameReversed");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.02f * (float)Screen.width, 0.12f * (float)Screen.height, 0.18f * (float)Screen.width, 0.18f * (float)Screen.height * 1.78f), string.Empty, "DynoGraph");
-            Rect position3 = new Rect((float)Memory.OffsetLeft + 0.04f * (float)Screen.width, 0.302f * (float)Screen.height, 0.162f * (float)Screen.width, 0.048f * (float)Screen.height * 1.78f);
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.012f * Screen.width, 0.09f * Screen.height, 0.2f * Screen.width, 0.65f * Screen.height), string.Empty, "PartsFrameReversed");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.02f * Screen.width, 0.12f * Screen.height, 0.18f * Screen.width, 0.18f * Screen.height * 1.78f), string.Empty, "DynoGraph");
+            Rect position3 = new Rect(Memory.OffsetLeft + 0.04f * Screen.width, 0.302f * Screen.height, 0.162f * Screen.width, 0.048f * Screen.height * 1.78f);
             float currentGraph = Mathf.Sqrt((float)hpnew) * 20f;
             position3.yMin = (0.3f - 0.02f * (currentGraph - 400f) / 100f) * (float)Screen.height;
             GUI.Label(position3, string.Empty, "DynoGraphNew");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.052f * (float)Screen.width, 0.021f * (float)Screen.height, 0.12f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), string.Empty, "DynoTitle");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.045f * (float)Screen.width, 0.45f * (float)Screen.height, 0.2f * (float)Screen.width, 0.16f * (float)Screen.height), hpnew.ToString("0") + " Horsepower", "DynoText");
-            GUI.DrawTexture(new Rect((float)Memory.OffsetLeft + 0.041f * (float)Screen.width, 0.495f * (float)Screen.height, 0.15f * (float)Screen.width, 0.25f * (float)Screen.height), bgImage);
-            GUI.BeginGroup(new Rect((float)Memory.OffsetLeft + 0.041f * (float)Screen.width, 0.495f * (float)Screen.height, 0.15f * (float)Screen.width * (float)hpnew / 2200f, 0.25f * (float)Screen.height));
-            GUI.DrawTexture(new Rect(0f, 0f, 0.15f * (float)Screen.width, 0.25f * (float)Screen.height), hpImage);
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.052f * Screen.width, 0.021f * Screen.height, 0.12f * Screen.width, 0.12f * Screen.height * 1.78f), string.Empty, "DynoTitle");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.045f * Screen.width, 0.45f * Screen.height, 0.2f * Screen.width, 0.16f * Screen.height), hpnew.ToString("0") + " Horsepower", "DynoText");
+            GUI.DrawTexture(new Rect(Memory.OffsetLeft + 0.041f * Screen.width, 0.495f * Screen.height, 0.15f * Screen.width, 0.25f * Screen.height), bgImage);
+            GUI.BeginGroup(new Rect(Memory.OffsetLeft + 0.041f * Screen.width, 0.495f * Screen.height, 0.15f * Screen.width * (float)hpnew / 2200f, 0.25f * Screen.height));
+            GUI.DrawTexture(new Rect(0f, 0f, 0.15f * Screen.width, 0.25f * Screen.height), hpImage);
             GUI.EndGroup();
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.045f * (float)Screen.width, 0.54f * (float)Screen.height, 0.2f * (float)Screen.width, 0.16f * (float)Screen.height), tqnew.ToString("0") + " ft-lb Torque", "DynoText");
-            GUI.DrawTexture(new Rect((float)Memory.OffsetLeft + 0.041f * (float)Screen.width, 0.585f * (float)Screen.height, 0.15f * (float)Screen.width, 0.25f * (float)Screen.height), bgImage);
-            GUI.BeginGroup(new Rect((float)Memory.OffsetLeft + 0.041f * (float)Screen.width, 0.585f * (float)Screen.height, 0.15f * (float)Screen.width * (float)tqnew / 2200f, 0.25f * (float)Screen.height));
-            GUI.DrawTexture(new Rect(0f, 0f, 0.15f * (float)Screen.width, 0.25f * (float)Screen.height), tqImage);
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.045f * Screen.width, 0.54f * Screen.height, 0.2f * Screen.width, 0.16f * Screen.height), tqnew.ToString("0") + " ft-lb Torque", "DynoText");
+            GUI.DrawTexture(new Rect(Memory.OffsetLeft + 0.041f * Screen.width, 0.585f * Screen.height, 0.15f * Screen.width, 0.25f * Screen.height), bgImage);
+            GUI.BeginGroup(new Rect(Memory.OffsetLeft + 0.041f * Screen.width, 0.585f * Screen.height, 0.15f * Screen.width * (float)tqnew / 2200f, 0.25f * Screen.height));
+            GUI.DrawTexture(new Rect(0f, 0f, 0.15f * Screen.width, 0.25f * Screen.height), tqImage);
             GUI.EndGroup();
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.045f * (float)Screen.width, 0.63f * (float)Screen.height, 0.2f * (float)Screen.width, 0.16f * (float)Screen.height), rpmnew + " Max RPM", "DynoText");
-            GUI.DrawTexture(new Rect((float)Memory.OffsetLeft + 0.041f * (float)Screen.width, 0.675f * (float)Screen.height, 0.15f * (float)Screen.width, 0.25f * (float)Screen.height), bgImage);
-            GUI.BeginGroup(new Rect((float)Memory.OffsetLeft + 0.041f * (float)Screen.width, 0.675f * (float)Screen.height, 0.15f * (float)Screen.width * (float)rpmnew / 9000f, 0.25f * (float)Screen.height));
-            GUI.DrawTexture(new Rect(0f, 0f, 0.15f * (float)Screen.width, 0.25f * (float)Screen.height), rpmImage);
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.045f * Screen.width, 0.63f * Screen.height, 0.2f * Screen.width, 0.16f * Screen.height), rpmnew + " Max RPM", "DynoText");
+            GUI.DrawTexture(new Rect(Memory.OffsetLeft + 0.041f * Screen.width, 0.675f * Screen.height, 0.15f * Screen.width, 0.25f * Screen.height), bgImage);
+            GUI.BeginGroup(new Rect(Memory.OffsetLeft + 0.041f * Screen.width, 0.675f * Screen.height, 0.15f * Screen.width * (float)rpmnew / 9000f, 0.25f * Screen.height));
+            GUI.DrawTexture(new Rect(0f, 0f, 0.15f * Screen.width, 0.25f * Screen.height), rpmImage);
             GUI.EndGroup();
             // engineSpecs fills the left column and partSpecs the right one. A position holding a
             // value not listed below adds no line for that component.
@@ -457,24 +457,24 @@ public partial class EngineMenu : MonoBehaviour
             partSpecs = partSpecs + "Horsepower: " + hpnew.ToString("0") + " HP\n";
             partSpecs = partSpecs + "Torque: " + tqnew.ToString("0") + " Ft-Lb\n";
             partSpecs = partSpecs + "Maximum RPM: " + rpmnew.ToString("0") + " Rev/min\n";
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.247f * (float)Screen.width, 0.166f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), engineSpecs, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.244f * (float)Screen.width, 0.16f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), engineSpecs, "TextBody");
-            GUI.Label(new Rect(0.652f * (float)Screen.width, 0.166f * (float)Screen.height, 0.532f * (float)Screen.width, 0.13f * (float)Screen.height), partSpecs, "TextBodyShadow");
-            GUI.Label(new Rect(0.649f * (float)Screen.width, 0.16f * (float)Screen.height, 0.532f * (float)Screen.width, 0.13f * (float)Screen.height), partSpecs, "TextBody");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.247f * Screen.width, 0.166f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), engineSpecs, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.244f * Screen.width, 0.16f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), engineSpecs, "TextBody");
+            GUI.Label(new Rect(0.652f * Screen.width, 0.166f * Screen.height, 0.532f * Screen.width, 0.13f * Screen.height), partSpecs, "TextBodyShadow");
+            GUI.Label(new Rect(0.649f * Screen.width, 0.16f * Screen.height, 0.532f * Screen.width, 0.13f * Screen.height), partSpecs, "TextBody");
         }
         else if (Memory.GameScreen == "EngineCrate")
         {
             // Crate engines are numbered 1 to 8. The picture style name is "Crate" plus the index,
             // so the skin needs Crate1 to Crate8.
-            GUI.Label(new Rect(0.803f * (float)Screen.width, 0.09f * (float)Screen.height, 0.17f * (float)Screen.width, 0.17f * (float)Screen.height * 1.78f), string.Empty, "Crate" + Memory.PartIndex.ToString("0"));
-            GUI.Label(new Rect(0.828f * (float)Screen.width, 0.021f * (float)Screen.height, 0.12f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), string.Empty, "CrateTitle");
+            GUI.Label(new Rect(0.803f * Screen.width, 0.09f * Screen.height, 0.17f * Screen.width, 0.17f * Screen.height * 1.78f), string.Empty, "Crate" + Memory.PartIndex.ToString("0"));
+            GUI.Label(new Rect(0.828f * Screen.width, 0.021f * Screen.height, 0.12f * Screen.width, 0.12f * Screen.height * 1.78f), string.Empty, "CrateTitle");
             // The arrows keep PartIndex within 1 to 8. PartIndex is shared across screens, so a
             // value carried over from another screen is not clamped here.
-            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "LeftArrow"))
+            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "LeftArrow"))
             {
                 Memory.PartIndex--;
             }
-            if (Memory.PartIndex < 8 && GUI.Button(new Rect(0.96f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "RightArrow"))
+            if (Memory.PartIndex < 8 && GUI.Button(new Rect(0.96f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "RightArrow"))
             {
                 Memory.PartIndex++;
             }
@@ -493,7 +493,7 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "Marked Down From $5 Gold!";
                     GoldPrice = 2;
                     CashPrice = 2500;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonSale");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonSale");
                 }
             }
             else if (Memory.PartIndex == 2)
@@ -509,7 +509,7 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "Marked Down From $8 Gold!";
                     GoldPrice = 4;
                     CashPrice = 4000;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonSale");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonSale");
                 }
             }
             else if (Memory.PartIndex == 3)
@@ -525,7 +525,7 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "Marked Down From $10 Gold!";
                     GoldPrice = 5;
                     CashPrice = 5000;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonSale");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonSale");
                 }
             }
             else if (Memory.PartIndex == 4)
@@ -541,7 +541,7 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "Marked Down From $12 Gold!";
                     GoldPrice = 6;
                     CashPrice = 6000;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonSale");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonSale");
                 }
             }
             else if (Memory.PartIndex == 5)
@@ -557,7 +557,7 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "Marked Down From $15 Gold!";
                     GoldPrice = 7;
                     CashPrice = 7500;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonSale");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonSale");
                 }
             }
             else if (Memory.PartIndex == 6)
@@ -573,7 +573,7 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "Marked Down From $15 Gold!";
                     GoldPrice = 7;
                     CashPrice = 7500;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonSale");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonSale");
                 }
             }
             else if (Memory.PartIndex == 7)
@@ -591,7 +591,7 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "Marked Down From $35 Gold!";
                     GoldPrice = 12;
                     CashPrice = 17;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonSale");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonSale");
                 }
             }
             else if (Memory.PartIndex == 8)
@@ -607,14 +607,14 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "Marked Down From $35 Gold!";
                     GoldPrice = 12;
                     CashPrice = 17;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonSale");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonSale");
                 }
             }
-            GUI.Label(new Rect(0.788f * (float)Screen.width, 0.365f * (float)Screen.height, 0.2f * (float)Screen.width, 0.05f * (float)Screen.height), PartName, "PartsText");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.236f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.23f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBody");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.436f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.43f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBody");
+            GUI.Label(new Rect(0.788f * Screen.width, 0.365f * Screen.height, 0.2f * Screen.width, 0.05f * Screen.height), PartName, "PartsText");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.236f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.23f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBody");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.436f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.43f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBody");
             // The first option for crates 7 and 8 is the Roots blower or single turbo. The suffix
             // is switched at line 770 to the second option before the second price row is drawn.
             string boostSuffix = string.Empty;
@@ -636,17 +636,17 @@ public partial class EngineMenu : MonoBehaviour
                 // This means Crate must be at least 10 characters long.
                 if (Memory.Crate.Substring(Memory.PartIndex - 1, 1) != "1")
                 {
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
                 }
                 else if (Memory.VehicleID.Substring(83, 1) != Memory.PartIndex.ToString("0"))
                 {
                     crateOwned = true;
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Inventory", "PartsText");
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Inventory", "PartsText");
                 }
                 else
                 {
                     crateOwned = true;
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Owned", "PartsText");
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Owned", "PartsText");
                 }
                 // Position 83 holds the installed crate number, so the buy/install controls are
                 // hidden for the crate already installed.
@@ -654,7 +654,7 @@ public partial class EngineMenu : MonoBehaviour
                 {
                     if (Memory.Crate.Substring(Memory.PartIndex - 1, 1) != "1")
                     {
-                        if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                        if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                         {
                             // Builds the install result for all six crates up front and passes the
                             // whole table with PartIndex in slot 7. Only slots 4 to 7 of
@@ -688,7 +688,7 @@ public partial class EngineMenu : MonoBehaviour
                             Memory.PurchaseItem(Memory.VehicleID, null, GoldPrice, purchaseData);
                         }
                     }
-                    else if (Memory.Crate.Substring(Memory.PartIndex - 1, 1) == "1" && GUI.Button(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    else if (Memory.Crate.Substring(Memory.PartIndex - 1, 1) == "1" && GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         if (Memory.PartIndex == 1)
                         {
@@ -722,17 +722,17 @@ public partial class EngineMenu : MonoBehaviour
                 else if (Memory.VehicleID.Substring(83, 1) == Memory.PartIndex.ToString("0") && Memory.VehicleID.Substring(83, 1) != "0")
                 {
                     // Shown only when the current crate is installed and position 83 is not "0".
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                 }
                 else if (Memory.Crate.Substring(Memory.PartIndex - 1, 1) != "1")
                 {
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                     {
                         Memory.GameScreen = "Gold";
                     }
                 }
-                else if (Memory.Crate.Substring(Memory.PartIndex - 1, 1) == "1" && GUI.Button(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                else if (Memory.Crate.Substring(Memory.PartIndex - 1, 1) == "1" && GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     if (Memory.PartIndex == 1)
                     {
@@ -766,11 +766,11 @@ public partial class EngineMenu : MonoBehaviour
                 // Crate 7 top row is the Roots variant, using Crate flag 6.
                 if (Memory.Crate.Substring(6, 1) != "1")
                 {
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + boostSuffix, "GoldLabel");
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + boostSuffix, "GoldLabel");
                 }
                 else
                 {
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Roots Blower", "PartsText");
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Roots Blower", "PartsText");
                 }
                 if (Memory.VehicleID.Substring(83, 1) != "7")
                 {
@@ -778,7 +778,7 @@ public partial class EngineMenu : MonoBehaviour
                     {
                         if (Memory.GetGold() >= GoldPrice)
                         {
-                            if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                            if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                             {
                                 // Slots 47 to 49 carry the current VehicleID, Crate and
                                 // PowerAdder. The array is sized to 50 so that those slots exist.
@@ -789,12 +789,12 @@ public partial class EngineMenu : MonoBehaviour
                                 Memory.PurchaseItem(Memory.VehicleID, null, GoldPrice, purchaseData);
                             }
                         }
-                        else if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                        else if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                         {
                             Memory.GameScreen = "Gold";
                         }
                     }
-                    else if (Memory.Crate.Substring(6, 1) == "1" && GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    else if (Memory.Crate.Substring(6, 1) == "1" && GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         // Installing the Roots crate sets position 83 to 7, then rewrites
                         // positions 93 to 95 as "803". Position 95 = 3 is read as the Roots blower
@@ -805,7 +805,7 @@ public partial class EngineMenu : MonoBehaviour
                 }
                 else
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                 }
             }
             else if (Memory.PartIndex == 8)
@@ -813,15 +813,15 @@ public partial class EngineMenu : MonoBehaviour
                 // Crate 8 top row is the single turbo, using Crate flag 8.
                 if (Memory.Crate.Substring(8, 1) != "1")
                 {
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + boostSuffix, "GoldLabel");
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + boostSuffix, "GoldLabel");
                 }
                 else
                 {
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Single Turbo", "PartsText");
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Single Turbo", "PartsText");
                 }
                 if (Memory.GetGold() >= GoldPrice && Memory.Crate.Substring(8, 1) != "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                     {
                         object[] purchaseData = new object[11];
                         purchaseData[8] = Memory.VehicleID;
@@ -829,7 +829,7 @@ public partial class EngineMenu : MonoBehaviour
                         purchaseData[10] = Memory.PowerAdder;
                         Memory.PurchaseItem(Memory.VehicleID, null, GoldPrice, purchaseData);
                     }
-                    else if (Memory.Crate.Substring(8, 1) == "1" && GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    else if (Memory.Crate.Substring(8, 1) == "1" && GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         // Single turbo crate: position 83 becomes 9 and positions 93 to 95 become
                         // "015". Position 95 = 5 is the single turbo.
@@ -839,16 +839,16 @@ public partial class EngineMenu : MonoBehaviour
                 }
                 else if (Memory.VehicleID.Substring(83, 1) == "9" && Memory.VehicleID.Substring(95, 1) == "5")
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                 }
                 else if (Memory.Crate.Substring(8, 1) != "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                     {
                         Memory.GameScreen = "Gold";
                     }
                 }
-                else if (Memory.Crate.Substring(8, 1) == "1" && GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                else if (Memory.Crate.Substring(8, 1) == "1" && GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 83) + "9333333363" + Memory.VehicleID.Substring(93, Memory.VehicleID.Length - 93);
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "015" + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
@@ -869,11 +869,11 @@ public partial class EngineMenu : MonoBehaviour
                 {
                     if (Memory.Crate.Substring(Memory.PartIndex - 1, 1) != "1")
                     {
-                        GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + CashPrice + " Cash", "CashLabel");
+                        GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + CashPrice + " Cash", "CashLabel");
                     }
                     else
                     {
-                        GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Owned", "PartsText");
+                        GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Owned", "PartsText");
                     }
                     // A cash purchase is allowed up to one crate above the installed one. With
                     // crate 2 installed, crates 1 to 3 are open and 4 and up show "Locked". The
@@ -882,7 +882,7 @@ public partial class EngineMenu : MonoBehaviour
                     {
                         if (Memory.Crate.Substring(Memory.PartIndex - 1, 1) != "1")
                         {
-                            if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton"))
+                            if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton"))
                             {
                                 // VehicleID and Crate change only when SubtractModCash returns
                                 // true. On failure the popup text depends on whether gold could
@@ -933,7 +933,7 @@ public partial class EngineMenu : MonoBehaviour
                                 }
                             }
                         }
-                        else if (Memory.Crate.Substring(Memory.PartIndex - 1, 1) == "1" && GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                        else if (Memory.Crate.Substring(Memory.PartIndex - 1, 1) == "1" && GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                         {
                             if (Memory.PartIndex == 1)
                             {
@@ -964,28 +964,28 @@ public partial class EngineMenu : MonoBehaviour
                     }
                     else if (Memory.VehicleID.Substring(83, 1) != Memory.PartIndex.ToString("0"))
                     {
-                        GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Locked", "PartsButton");
+                        GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Locked", "PartsButton");
                     }
                     else
                     {
-                        GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                        GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                     }
                 }
                 else if (Memory.PartIndex == 7)
                 {
                     if (Memory.Crate.Substring(7, 1) != "1")
                     {
-                        GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + CashPrice + boostSuffix, "GoldLabel");
+                        GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + CashPrice + boostSuffix, "GoldLabel");
                     }
                     else
                     {
-                        GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Screw Blower", "PartsText");
+                        GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Screw Blower", "PartsText");
                     }
                     if (Memory.GetGold() >= CashPrice && Memory.VehicleID.Substring(83, 1) != "8")
                     {
                         if (Memory.Crate.Substring(7, 1) != "1")
                         {
-                            if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                            if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                             {
                                 object[] purchaseData = new object[53];
                                 purchaseData[50] = Memory.VehicleID;
@@ -994,7 +994,7 @@ public partial class EngineMenu : MonoBehaviour
                                 Memory.PurchaseItem(Memory.VehicleID, null, CashPrice, purchaseData);
                             }
                         }
-                        else if (Memory.Crate.Substring(7, 1) == "1" && GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                        else if (Memory.Crate.Substring(7, 1) == "1" && GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                         {
                             // Screw blower crate: position 83 becomes 8 and positions 93 to 95
                             // become "804". Position 95 = 4 is the screw blower.
@@ -1004,16 +1004,16 @@ public partial class EngineMenu : MonoBehaviour
                     }
                     else if (Memory.VehicleID.Substring(83, 1) == "8")
                     {
-                        GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                        GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                     }
                     else if (Memory.Crate.Substring(7, 1) != "1")
                     {
-                        if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                        if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                         {
                             Memory.GameScreen = "Gold";
                         }
                     }
-                    else if (Memory.Crate.Substring(7, 1) == "1" && GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    else if (Memory.Crate.Substring(7, 1) == "1" && GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         Memory.VehicleID = Memory.VehicleID.Substring(0, 83) + "8333333332" + Memory.VehicleID.Substring(93, Memory.VehicleID.Length - 93);
                         Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "804" + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
@@ -1023,11 +1023,11 @@ public partial class EngineMenu : MonoBehaviour
                 {
                     if (Memory.Crate.Substring(9, 1) != "1")
                     {
-                        GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + CashPrice + boostSuffix, "GoldLabel");
+                        GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + CashPrice + boostSuffix, "GoldLabel");
                     }
                     else
                     {
-                        GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Twin Turbos", "PartsText");
+                        GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Twin Turbos", "PartsText");
                     }
                     // Position 83 = "0" is handled separately in the branch at line 970.
                     if (Memory.VehicleID.Substring(83, 1) != "0")
@@ -1036,12 +1036,12 @@ public partial class EngineMenu : MonoBehaviour
                         {
                             if (Memory.GetGold() < CashPrice)
                             {
-                                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                                if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                                 {
                                     Memory.GameScreen = "Gold";
                                 }
                             }
-                            else if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                            else if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                             {
                                 object[] purchaseData = new object[14];
                                 purchaseData[11] = Memory.VehicleID;
@@ -1056,7 +1056,7 @@ public partial class EngineMenu : MonoBehaviour
                             // it writes "016".
                             if (Memory.VehicleID.Substring(95, 1) != "6")
                             {
-                                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                                if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                                 {
                                     Memory.VehicleID = Memory.VehicleID.Substring(0, 83) + "9333333363" + Memory.VehicleID.Substring(93, Memory.VehicleID.Length - 93);
                                     Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "016" + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
@@ -1064,7 +1064,7 @@ public partial class EngineMenu : MonoBehaviour
                             }
                             else
                             {
-                                GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                                GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                             }
                         }
                     }
@@ -1072,12 +1072,12 @@ public partial class EngineMenu : MonoBehaviour
                     {
                         if (Memory.GetGold() < CashPrice)
                         {
-                            if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                            if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                             {
                                 Memory.GameScreen = "Gold";
                             }
                         }
-                        else if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                        else if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                         {
                             object[] purchaseData = new object[14];
                             purchaseData[11] = Memory.VehicleID;
@@ -1086,7 +1086,7 @@ public partial class EngineMenu : MonoBehaviour
                             Memory.PurchaseItem(Memory.VehicleID, null, CashPrice, purchaseData);
                         }
                     }
-                    else if (Memory.Crate.Substring(9, 1) == "1" && GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    else if (Memory.Crate.Substring(9, 1) == "1" && GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         Memory.VehicleID = Memory.VehicleID.Substring(0, 83) + "0333333363" + Memory.VehicleID.Substring(93, Memory.VehicleID.Length - 93);
                         Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "015" + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
@@ -1097,13 +1097,13 @@ public partial class EngineMenu : MonoBehaviour
         else if (Memory.GameScreen == "EngineHeads")
         {
             // The heads screen has three levels and edits position 89.
-            GUI.Label(new Rect(0.803f * (float)Screen.width, 0.08f * (float)Screen.height, 0.17f * (float)Screen.width, 0.17f * (float)Screen.height * 1.78f), string.Empty, "Heads" + Memory.PartIndex.ToString("0"));
-            GUI.Label(new Rect(0.828f * (float)Screen.width, 0.021f * (float)Screen.height, 0.12f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), string.Empty, "HeadsTitle");
-            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "LeftArrow"))
+            GUI.Label(new Rect(0.803f * Screen.width, 0.08f * Screen.height, 0.17f * Screen.width, 0.17f * Screen.height * 1.78f), string.Empty, "Heads" + Memory.PartIndex.ToString("0"));
+            GUI.Label(new Rect(0.828f * Screen.width, 0.021f * Screen.height, 0.12f * Screen.width, 0.12f * Screen.height * 1.78f), string.Empty, "HeadsTitle");
+            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "LeftArrow"))
             {
                 Memory.PartIndex--;
             }
-            if (Memory.PartIndex < 3 && GUI.Button(new Rect(0.96f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "RightArrow"))
+            if (Memory.PartIndex < 3 && GUI.Button(new Rect(0.96f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "RightArrow"))
             {
                 Memory.PartIndex++;
             }
@@ -1136,27 +1136,27 @@ public partial class EngineMenu : MonoBehaviour
                 CashPrice = 5000;
             }
             bool headsOwned = false;
-            GUI.Label(new Rect(0.788f * (float)Screen.width, 0.365f * (float)Screen.height, 0.2f * (float)Screen.width, 0.05f * (float)Screen.height), PartName, "PartsText");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.236f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.23f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBody");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.436f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.43f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBody");
+            GUI.Label(new Rect(0.788f * Screen.width, 0.365f * Screen.height, 0.2f * Screen.width, 0.05f * Screen.height), PartName, "PartsText");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.236f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.23f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBody");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.436f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.43f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBody");
             // VehiclePartsInventory holds, at the same position, the highest level owned. Any
             // level at or below it can be installed for free. This needs a digit there, or Convert
             // throws.
             if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(89, 1)) >= Memory.PartIndex && Memory.VehicleID.Substring(89, 1) != Memory.PartIndex.ToString("0"))
             {
                 headsOwned = true;
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Inventory", "PartsText");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Inventory", "PartsText");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 89) + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(90, Memory.VehicleID.Length - 90);
                 }
             }
             else if (Memory.GetGold() >= GoldPrice && Memory.VehicleID.Substring(89, 1) != Memory.PartIndex.ToString("0"))
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                 {
                     // A gold buy passes both the current VehicleID and the VehicleID with the new
                     // heads. Only the second string differs, at position 89.
@@ -1166,25 +1166,25 @@ public partial class EngineMenu : MonoBehaviour
             else if (Memory.VehicleID.Substring(89, 1) == Memory.PartIndex.ToString("0"))
             {
                 headsOwned = true;
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Owned", "PartsText");
-                GUI.Label(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Owned", "PartsText");
+                GUI.Label(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
             }
             else
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                 {
                     Memory.GameScreen = "Gold";
                 }
             }
             if (!headsOwned)
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + CashPrice + " Cash", "CashLabel");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + CashPrice + " Cash", "CashLabel");
                 // Cash can buy at most one level above the highest owned level, so levels are
                 // unlocked in order.
                 if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(89, 1)) + 1 >= Memory.PartIndex)
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton"))
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton"))
                     {
                         if (Memory.SubtractModCash(CashPrice))
                         {
@@ -1202,11 +1202,11 @@ public partial class EngineMenu : MonoBehaviour
                 }
                 else if (Memory.VehicleID.Substring(89, 1) != Memory.PartIndex.ToString("0"))
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Locked", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Locked", "PartsButton");
                 }
                 else
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                 }
             }
         }
@@ -1214,13 +1214,13 @@ public partial class EngineMenu : MonoBehaviour
         {
             // The block screen has three levels and edits position 84. Its DynoID puts the level
             // first.
-            GUI.Label(new Rect(0.798f * (float)Screen.width, 0.08f * (float)Screen.height, 0.18f * (float)Screen.width, 0.18f * (float)Screen.height * 1.78f), string.Empty, "Block" + Memory.PartIndex.ToString("0"));
-            GUI.Label(new Rect(0.828f * (float)Screen.width, 0.021f * (float)Screen.height, 0.12f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), string.Empty, "BlockTitle");
-            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "LeftArrow"))
+            GUI.Label(new Rect(0.798f * Screen.width, 0.08f * Screen.height, 0.18f * Screen.width, 0.18f * Screen.height * 1.78f), string.Empty, "Block" + Memory.PartIndex.ToString("0"));
+            GUI.Label(new Rect(0.828f * Screen.width, 0.021f * Screen.height, 0.12f * Screen.width, 0.12f * Screen.height * 1.78f), string.Empty, "BlockTitle");
+            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "LeftArrow"))
             {
                 Memory.PartIndex--;
             }
-            if (Memory.PartIndex < 3 && GUI.Button(new Rect(0.96f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "RightArrow"))
+            if (Memory.PartIndex < 3 && GUI.Button(new Rect(0.96f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "RightArrow"))
             {
                 Memory.PartIndex++;
             }
@@ -1249,25 +1249,25 @@ public partial class EngineMenu : MonoBehaviour
                 GoldPrice = 3;
                 CashPrice = 7500;
             }
-            GUI.Label(new Rect(0.788f * (float)Screen.width, 0.365f * (float)Screen.height, 0.2f * (float)Screen.width, 0.05f * (float)Screen.height), PartName, "PartsText");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.236f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.23f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBody");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.436f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.43f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBody");
+            GUI.Label(new Rect(0.788f * Screen.width, 0.365f * Screen.height, 0.2f * Screen.width, 0.05f * Screen.height), PartName, "PartsText");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.236f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.23f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBody");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.436f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.43f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBody");
             bool blockOwned = false;
             if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(84, 1)) >= Memory.PartIndex && Memory.VehicleID.Substring(84, 1) != Memory.PartIndex.ToString("0"))
             {
                 blockOwned = true;
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Inventory", "PartsText");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Inventory", "PartsText");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 84) + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(85, Memory.VehicleID.Length - 85);
                 }
             }
             else if (Memory.GetGold() >= GoldPrice && Memory.VehicleID.Substring(84, 1) != Memory.PartIndex.ToString("0"))
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                 {
                     Memory.PurchaseItem(Memory.VehicleID, Memory.VehicleID.Substring(0, 84) + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(85, Memory.VehicleID.Length - 85), GoldPrice, new object[0]);
                 }
@@ -1275,23 +1275,23 @@ public partial class EngineMenu : MonoBehaviour
             else if (Memory.VehicleID.Substring(84, 1) == Memory.PartIndex.ToString("0"))
             {
                 blockOwned = true;
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Owned", "PartsText");
-                GUI.Label(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Owned", "PartsText");
+                GUI.Label(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
             }
             else
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                 {
                     Memory.GameScreen = "Gold";
                 }
             }
             if (!blockOwned)
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + CashPrice + " Cash", "CashLabel");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + CashPrice + " Cash", "CashLabel");
                 if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(84, 1)) + 1 >= Memory.PartIndex)
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton"))
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton"))
                     {
                         if (Memory.SubtractModCash(CashPrice))
                         {
@@ -1312,11 +1312,11 @@ public partial class EngineMenu : MonoBehaviour
                 }
                 else if (Memory.VehicleID.Substring(84, 1) != Memory.PartIndex.ToString("0"))
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Locked", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Locked", "PartsButton");
                 }
                 else
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                 }
             }
         }
@@ -1327,26 +1327,26 @@ public partial class EngineMenu : MonoBehaviour
             // 88. The picture size changes per group.
             if (Memory.PartIndex < 4)
             {
-                GUI.Label(new Rect(0.788f * (float)Screen.width, 0.075f * (float)Screen.height, 0.2f * (float)Screen.width, 0.2f * (float)Screen.height * 1.78f), string.Empty, "Internal" + Memory.PartIndex.ToString("0"));
+                GUI.Label(new Rect(0.788f * Screen.width, 0.075f * Screen.height, 0.2f * Screen.width, 0.2f * Screen.height * 1.78f), string.Empty, "Internal" + Memory.PartIndex.ToString("0"));
             }
             else if (Memory.PartIndex < 7)
             {
-                GUI.Label(new Rect(0.798f * (float)Screen.width, 0.075f * (float)Screen.height, 0.18f * (float)Screen.width, 0.18f * (float)Screen.height * 1.78f), string.Empty, "Internal" + Memory.PartIndex.ToString("0"));
+                GUI.Label(new Rect(0.798f * Screen.width, 0.075f * Screen.height, 0.18f * Screen.width, 0.18f * Screen.height * 1.78f), string.Empty, "Internal" + Memory.PartIndex.ToString("0"));
             }
             else if (Memory.PartIndex < 10)
             {
-                GUI.Label(new Rect(0.798f * (float)Screen.width, 0.08f * (float)Screen.height, 0.18f * (float)Screen.width, 0.18f * (float)Screen.height * 1.78f), string.Empty, "Internal" + Memory.PartIndex.ToString("0"));
+                GUI.Label(new Rect(0.798f * Screen.width, 0.08f * Screen.height, 0.18f * Screen.width, 0.18f * Screen.height * 1.78f), string.Empty, "Internal" + Memory.PartIndex.ToString("0"));
             }
             else
             {
-                GUI.Label(new Rect(0.793f * (float)Screen.width, 0.075f * (float)Screen.height, 0.19f * (float)Screen.width, 0.19f * (float)Screen.height * 1.78f), string.Empty, "Internal" + Memory.PartIndex.ToString("0"));
+                GUI.Label(new Rect(0.793f * Screen.width, 0.075f * Screen.height, 0.19f * Screen.width, 0.19f * Screen.height * 1.78f), string.Empty, "Internal" + Memory.PartIndex.ToString("0"));
             }
-            GUI.Label(new Rect(0.828f * (float)Screen.width, 0.021f * (float)Screen.height, 0.12f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), string.Empty, "InternalTitle");
-            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "LeftArrow"))
+            GUI.Label(new Rect(0.828f * Screen.width, 0.021f * Screen.height, 0.12f * Screen.width, 0.12f * Screen.height * 1.78f), string.Empty, "InternalTitle");
+            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "LeftArrow"))
             {
                 Memory.PartIndex--;
             }
-            if (Memory.PartIndex < 12 && GUI.Button(new Rect(0.96f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "RightArrow"))
+            if (Memory.PartIndex < 12 && GUI.Button(new Rect(0.96f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "RightArrow"))
             {
                 Memory.PartIndex++;
             }
@@ -1460,11 +1460,11 @@ public partial class EngineMenu : MonoBehaviour
                 CashPrice = 2000;
                 DynoID = Memory.VehicleID.Substring(84, 4) + "3" + Memory.VehicleID.Substring(89, 4) + Memory.VehicleID.Substring(95, 1);
             }
-            GUI.Label(new Rect(0.788f * (float)Screen.width, 0.365f * (float)Screen.height, 0.2f * (float)Screen.width, 0.05f * (float)Screen.height), PartName, "PartsText");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.236f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.23f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBody");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.436f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.43f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBody");
+            GUI.Label(new Rect(0.788f * Screen.width, 0.365f * Screen.height, 0.2f * Screen.width, 0.05f * Screen.height), PartName, "PartsText");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.236f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.23f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBody");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.436f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.43f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBody");
             bool internalOwned = false;
             bool valvetrainInstalled = false;
             bool crankInstalled = false;
@@ -1482,8 +1482,8 @@ public partial class EngineMenu : MonoBehaviour
                 if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(85, 1)) >= Memory.PartIndex && Memory.VehicleID.Substring(85, 1) != Memory.PartIndex.ToString("0"))
                 {
                     internalOwned = true;
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Inventory", "PartsText");
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Inventory", "PartsText");
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         Memory.VehicleID = Memory.VehicleID.Substring(0, 85) + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(86, Memory.VehicleID.Length - 86);
                     }
@@ -1496,8 +1496,8 @@ public partial class EngineMenu : MonoBehaviour
                 if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(slot, 1)) >= level && Memory.VehicleID.Substring(slot, 1) != level.ToString("0"))
                 {
                     internalOwned = true;
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Inventory", "PartsText");
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Inventory", "PartsText");
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         Memory.VehicleID = Memory.VehicleID.Substring(0, slot) + level.ToString("0") + Memory.VehicleID.Substring(slot + 1, Memory.VehicleID.Length - slot - 1);
                     }
@@ -1510,8 +1510,8 @@ public partial class EngineMenu : MonoBehaviour
                 if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(slot, 1)) >= level && Memory.VehicleID.Substring(slot, 1) != level.ToString("0"))
                 {
                     internalOwned = true;
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Inventory", "PartsText");
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Inventory", "PartsText");
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         Memory.VehicleID = Memory.VehicleID.Substring(0, slot) + level.ToString("0") + Memory.VehicleID.Substring(slot + 1, Memory.VehicleID.Length - slot - 1);
                     }
@@ -1524,8 +1524,8 @@ public partial class EngineMenu : MonoBehaviour
                 if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(slot, 1)) >= level && Memory.VehicleID.Substring(slot, 1) != level.ToString("0"))
                 {
                     internalOwned = true;
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Inventory", "PartsText");
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Inventory", "PartsText");
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         Memory.VehicleID = Memory.VehicleID.Substring(0, slot) + level.ToString("0") + Memory.VehicleID.Substring(slot + 1, Memory.VehicleID.Length - slot - 1);
                     }
@@ -1537,8 +1537,8 @@ public partial class EngineMenu : MonoBehaviour
             {
                 if (Memory.GetGold() >= GoldPrice && Memory.VehicleID.Substring(slot, 1) != level.ToString("0"))
                 {
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                     {
                         string[] vehicleIds = new string[]
                         {
@@ -1573,13 +1573,13 @@ public partial class EngineMenu : MonoBehaviour
                     {
                         valvetrainInstalled = true;
                     }
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Owned", "PartsText");
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Owned", "PartsText");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                 }
                 else
                 {
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                     {
                         Memory.GameScreen = "Gold";
                     }
@@ -1594,12 +1594,12 @@ public partial class EngineMenu : MonoBehaviour
                         {
                             if (!valvetrainInstalled)
                             {
-                                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + CashPrice + " Cash", "CashLabel");
+                                GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + CashPrice + " Cash", "CashLabel");
                                 // The cash limit is again one level above what is owned in this
                                 // slot.
                                 if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(slot, 1)) + 1 >= level)
                                 {
-                                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton"))
+                                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton"))
                                     {
                                         if (Memory.SubtractModCash(CashPrice))
                                         {
@@ -1634,11 +1634,11 @@ public partial class EngineMenu : MonoBehaviour
                                 }
                                 else if (Memory.VehicleID.Substring(slot, 1) != level.ToString("0"))
                                 {
-                                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Locked", "PartsButton");
+                                    GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Locked", "PartsButton");
                                 }
                                 else
                                 {
-                                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                                    GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                                 }
                             }
                         }
@@ -1650,13 +1650,13 @@ public partial class EngineMenu : MonoBehaviour
         {
             // The intake has six levels and edits position 91. Since the overview reads position
             // 91 for both the intake and induction lines, changing it changes both.
-            GUI.Label(new Rect(0.788f * (float)Screen.width, 0.075f * (float)Screen.height, 0.2f * (float)Screen.width, 0.19f * (float)Screen.height * 1.78f), string.Empty, "Intake" + Memory.PartIndex.ToString("0"));
-            GUI.Label(new Rect(0.828f * (float)Screen.width, 0.021f * (float)Screen.height, 0.12f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), string.Empty, "IntakeTitle");
-            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "LeftArrow"))
+            GUI.Label(new Rect(0.788f * Screen.width, 0.075f * Screen.height, 0.2f * Screen.width, 0.19f * Screen.height * 1.78f), string.Empty, "Intake" + Memory.PartIndex.ToString("0"));
+            GUI.Label(new Rect(0.828f * Screen.width, 0.021f * Screen.height, 0.12f * Screen.width, 0.12f * Screen.height * 1.78f), string.Empty, "IntakeTitle");
+            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "LeftArrow"))
             {
                 Memory.PartIndex--;
             }
-            if (Memory.PartIndex < 6 && GUI.Button(new Rect(0.96f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "RightArrow"))
+            if (Memory.PartIndex < 6 && GUI.Button(new Rect(0.96f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "RightArrow"))
             {
                 Memory.PartIndex++;
             }
@@ -1709,25 +1709,25 @@ public partial class EngineMenu : MonoBehaviour
                 GoldPrice = 5;
                 CashPrice = 5000;
             }
-            GUI.Label(new Rect(0.788f * (float)Screen.width, 0.365f * (float)Screen.height, 0.2f * (float)Screen.width, 0.05f * (float)Screen.height), PartName, "PartsText");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.236f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.23f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBody");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.436f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.43f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBody");
+            GUI.Label(new Rect(0.788f * Screen.width, 0.365f * Screen.height, 0.2f * Screen.width, 0.05f * Screen.height), PartName, "PartsText");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.236f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.23f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBody");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.436f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.43f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBody");
             bool intakeOwned = false;
             if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(91, 1)) >= Memory.PartIndex && Memory.VehicleID.Substring(91, 1) != Memory.PartIndex.ToString("0"))
             {
                 intakeOwned = true;
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Inventory", "PartsText");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Inventory", "PartsText");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 91) + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(92, Memory.VehicleID.Length - 92);
                 }
             }
             else if (Memory.GetGold() >= GoldPrice && Memory.VehicleID.Substring(91, 1) != Memory.PartIndex.ToString("0"))
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                 {
                     Memory.PurchaseItem(Memory.VehicleID, Memory.VehicleID.Substring(0, 91) + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(92, Memory.VehicleID.Length - 92), GoldPrice, new object[0]);
                 }
@@ -1735,23 +1735,23 @@ public partial class EngineMenu : MonoBehaviour
             else if (Memory.VehicleID.Substring(91, 1) == Memory.PartIndex.ToString("0"))
             {
                 intakeOwned = true;
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Owned", "PartsText");
-                GUI.Label(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Owned", "PartsText");
+                GUI.Label(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
             }
             else
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                 {
                     Memory.GameScreen = "Gold";
                 }
             }
             if (!intakeOwned)
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + CashPrice + " Cash", "CashLabel");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + CashPrice + " Cash", "CashLabel");
                 if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(91, 1)) + 1 >= Memory.PartIndex)
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton"))
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton"))
                     {
                         if (Memory.SubtractModCash(CashPrice))
                         {
@@ -1769,24 +1769,24 @@ public partial class EngineMenu : MonoBehaviour
                 }
                 else if (Memory.VehicleID.Substring(91, 1) != Memory.PartIndex.ToString("0"))
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Locked", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Locked", "PartsButton");
                 }
                 else
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                 }
             }
         }
         else if (Memory.GameScreen == "EngineIgnition")
         {
             // Ignition has three levels and edits position 90.
-            GUI.Label(new Rect(0.788f * (float)Screen.width, 0.065f * (float)Screen.height, 0.2f * (float)Screen.width, 0.2f * (float)Screen.height * 1.78f), string.Empty, "Ignition" + Memory.PartIndex.ToString("0"));
-            GUI.Label(new Rect(0.828f * (float)Screen.width, 0.021f * (float)Screen.height, 0.12f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), string.Empty, "IgnitionTitle");
-            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "LeftArrow"))
+            GUI.Label(new Rect(0.788f * Screen.width, 0.065f * Screen.height, 0.2f * Screen.width, 0.2f * Screen.height * 1.78f), string.Empty, "Ignition" + Memory.PartIndex.ToString("0"));
+            GUI.Label(new Rect(0.828f * Screen.width, 0.021f * Screen.height, 0.12f * Screen.width, 0.12f * Screen.height * 1.78f), string.Empty, "IgnitionTitle");
+            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "LeftArrow"))
             {
                 Memory.PartIndex--;
             }
-            if (Memory.PartIndex < 3 && GUI.Button(new Rect(0.96f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "RightArrow"))
+            if (Memory.PartIndex < 3 && GUI.Button(new Rect(0.96f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "RightArrow"))
             {
                 Memory.PartIndex++;
             }
@@ -1815,25 +1815,25 @@ public partial class EngineMenu : MonoBehaviour
                 GoldPrice = 3;
                 CashPrice = 800;
             }
-            GUI.Label(new Rect(0.788f * (float)Screen.width, 0.365f * (float)Screen.height, 0.2f * (float)Screen.width, 0.05f * (float)Screen.height), PartName, "PartsText");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.236f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.23f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBody");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.436f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.43f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBody");
+            GUI.Label(new Rect(0.788f * Screen.width, 0.365f * Screen.height, 0.2f * Screen.width, 0.05f * Screen.height), PartName, "PartsText");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.236f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.23f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBody");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.436f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.43f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBody");
             bool ignitionOwned = false;
             if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(90, 1)) >= Memory.PartIndex && Memory.VehicleID.Substring(90, 1) != Memory.PartIndex.ToString("0"))
             {
                 ignitionOwned = true;
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Inventory", "PartsText");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Inventory", "PartsText");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 90) + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(91, Memory.VehicleID.Length - 91);
                 }
             }
             else if (Memory.GetGold() >= GoldPrice && Memory.VehicleID.Substring(90, 1) != Memory.PartIndex.ToString("0"))
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                 {
                     Memory.PurchaseItem(Memory.VehicleID, Memory.VehicleID.Substring(0, 90) + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(91, Memory.VehicleID.Length - 91), GoldPrice, new object[0]);
                 }
@@ -1841,23 +1841,23 @@ public partial class EngineMenu : MonoBehaviour
             else if (Memory.VehicleID.Substring(90, 1) == Memory.PartIndex.ToString("0"))
             {
                 ignitionOwned = true;
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Owned", "PartsText");
-                GUI.Label(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Owned", "PartsText");
+                GUI.Label(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
             }
             else
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                 {
                     Memory.GameScreen = "Gold";
                 }
             }
             if (!ignitionOwned)
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + CashPrice + " Cash", "CashLabel");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + CashPrice + " Cash", "CashLabel");
                 if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(90, 1)) + 1 >= Memory.PartIndex)
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton"))
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton"))
                     {
                         if (Memory.SubtractModCash(CashPrice))
                         {
@@ -1875,11 +1875,11 @@ public partial class EngineMenu : MonoBehaviour
                 }
                 else if (Memory.VehicleID.Substring(90, 1) != Memory.PartIndex.ToString("0"))
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Locked", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Locked", "PartsButton");
                 }
                 else
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                 }
             }
         }
@@ -1888,18 +1888,18 @@ public partial class EngineMenu : MonoBehaviour
             // Exhaust has four levels and edits position 92. Level 4 uses its own picture frame.
             if (Memory.PartIndex < 4)
             {
-                GUI.Label(new Rect(0.788f * (float)Screen.width, 0.065f * (float)Screen.height, 0.2f * (float)Screen.width, 0.2f * (float)Screen.height * 1.78f), string.Empty, "Exhaust" + Memory.PartIndex.ToString("0"));
+                GUI.Label(new Rect(0.788f * Screen.width, 0.065f * Screen.height, 0.2f * Screen.width, 0.2f * Screen.height * 1.78f), string.Empty, "Exhaust" + Memory.PartIndex.ToString("0"));
             }
             else
             {
-                GUI.Label(new Rect(0.83f * (float)Screen.width, 0.15f * (float)Screen.height, 0.116f * (float)Screen.width, 0.11f * (float)Screen.height * 1.78f), string.Empty, "Exhaust4");
+                GUI.Label(new Rect(0.83f * Screen.width, 0.15f * Screen.height, 0.116f * Screen.width, 0.11f * Screen.height * 1.78f), string.Empty, "Exhaust4");
             }
-            GUI.Label(new Rect(0.828f * (float)Screen.width, 0.021f * (float)Screen.height, 0.12f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), string.Empty, "ExhaustTitle");
-            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "LeftArrow"))
+            GUI.Label(new Rect(0.828f * Screen.width, 0.021f * Screen.height, 0.12f * Screen.width, 0.12f * Screen.height * 1.78f), string.Empty, "ExhaustTitle");
+            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "LeftArrow"))
             {
                 Memory.PartIndex--;
             }
-            if (Memory.PartIndex < 4 && GUI.Button(new Rect(0.96f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "RightArrow"))
+            if (Memory.PartIndex < 4 && GUI.Button(new Rect(0.96f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "RightArrow"))
             {
                 Memory.PartIndex++;
             }
@@ -1936,25 +1936,25 @@ public partial class EngineMenu : MonoBehaviour
                 GoldPrice = 4;
                 CashPrice = 1500;
             }
-            GUI.Label(new Rect(0.788f * (float)Screen.width, 0.365f * (float)Screen.height, 0.2f * (float)Screen.width, 0.05f * (float)Screen.height), PartName, "PartsText");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.236f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.23f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBody");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.436f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.43f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBody");
+            GUI.Label(new Rect(0.788f * Screen.width, 0.365f * Screen.height, 0.2f * Screen.width, 0.05f * Screen.height), PartName, "PartsText");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.236f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.23f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBody");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.436f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.43f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBody");
             bool exhaustOwned = false;
             if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(92, 1)) >= Memory.PartIndex && Memory.VehicleID.Substring(92, 1) != Memory.PartIndex.ToString("0"))
             {
                 exhaustOwned = true;
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Inventory", "PartsText");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Inventory", "PartsText");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 92) + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(93, Memory.VehicleID.Length - 93);
                 }
             }
             else if (Memory.GetGold() >= GoldPrice && Memory.VehicleID.Substring(92, 1) != Memory.PartIndex.ToString("0"))
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                 {
                     Memory.PurchaseItem(Memory.VehicleID, Memory.VehicleID.Substring(0, 92) + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(93, Memory.VehicleID.Length - 93), GoldPrice, new object[0]);
                 }
@@ -1962,23 +1962,23 @@ public partial class EngineMenu : MonoBehaviour
             else if (Memory.VehicleID.Substring(92, 1) == Memory.PartIndex.ToString("0"))
             {
                 exhaustOwned = true;
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.48f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Owned", "PartsText");
-                GUI.Label(new Rect(0.817f * (float)Screen.width, 0.545f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Owned", "PartsText");
+                GUI.Label(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
             }
             else
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + " Gold", "GoldLabel");
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                 {
                     Memory.GameScreen = "Gold";
                 }
             }
             if (!exhaustOwned)
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + CashPrice + " Cash", "CashLabel");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + CashPrice + " Cash", "CashLabel");
                 if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(92, 1)) + 1 >= Memory.PartIndex)
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton"))
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton"))
                     {
                         if (Memory.SubtractModCash(CashPrice))
                         {
@@ -1996,11 +1996,11 @@ public partial class EngineMenu : MonoBehaviour
                 }
                 else if (Memory.VehicleID.Substring(92, 1) != Memory.PartIndex.ToString("0"))
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Locked", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Locked", "PartsButton");
                 }
                 else
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                 }
             }
         }
@@ -2011,28 +2011,28 @@ public partial class EngineMenu : MonoBehaviour
             // at position 95.
             if (Memory.PartIndex == 1)
             {
-                GUI.Label(new Rect(0.818f * (float)Screen.width, 0.125f * (float)Screen.height, 0.15f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), string.Empty, "Boost1");
+                GUI.Label(new Rect(0.818f * Screen.width, 0.125f * Screen.height, 0.15f * Screen.width, 0.12f * Screen.height * 1.78f), string.Empty, "Boost1");
             }
             else if (Memory.PartIndex == 3)
             {
-                GUI.Label(new Rect(0.788f * (float)Screen.width, 0.065f * (float)Screen.height, 0.2f * (float)Screen.width, 0.2f * (float)Screen.height * 1.78f), string.Empty, "Boost2");
+                GUI.Label(new Rect(0.788f * Screen.width, 0.065f * Screen.height, 0.2f * Screen.width, 0.2f * Screen.height * 1.78f), string.Empty, "Boost2");
             }
             else if (Memory.PartIndex == 5)
             {
-                GUI.Label(new Rect(0.788f * (float)Screen.width, 0.065f * (float)Screen.height, 0.2f * (float)Screen.width, 0.2f * (float)Screen.height * 1.78f), string.Empty, "Boost3");
+                GUI.Label(new Rect(0.788f * Screen.width, 0.065f * Screen.height, 0.2f * Screen.width, 0.2f * Screen.height * 1.78f), string.Empty, "Boost3");
             }
             else
             {
-                GUI.Label(new Rect(0.818f * (float)Screen.width, 0.12f * (float)Screen.height, 0.14f * (float)Screen.width, 0.14f * (float)Screen.height * 1.78f), string.Empty, "Boost4");
+                GUI.Label(new Rect(0.818f * Screen.width, 0.12f * Screen.height, 0.14f * Screen.width, 0.14f * Screen.height * 1.78f), string.Empty, "Boost4");
             }
-            GUI.Label(new Rect(0.83f * (float)Screen.width, 0.021f * (float)Screen.height, 0.12f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), string.Empty, "BoostTitle");
-            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "LeftArrow"))
+            GUI.Label(new Rect(0.83f * Screen.width, 0.021f * Screen.height, 0.12f * Screen.width, 0.12f * Screen.height * 1.78f), string.Empty, "BoostTitle");
+            if (Memory.PartIndex > 1 && GUI.Button(new Rect(0.769f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "LeftArrow"))
             {
                 // Steps by 2 so PartIndex stays odd. The bounds of 1 and 7 keep it within the four
                 // pairs.
                 Memory.PartIndex -= 2;
             }
-            if (Memory.PartIndex < 7 && GUI.Button(new Rect(0.96f * (float)Screen.width, 0.365f * (float)Screen.height, (float)(Screen.width / 21), (float)(Screen.height / 5)), string.Empty, "RightArrow"))
+            if (Memory.PartIndex < 7 && GUI.Button(new Rect(0.96f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "RightArrow"))
             {
                 Memory.PartIndex += 2;
             }
@@ -2058,7 +2058,7 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "All Roots Blowers Marked Down From $10 Gold!\n\nRoots Blower: 2500 HP With Properly Built Engine.\nScrew Blower: 3500 HP with properly built engine.";
                     GoldPrice = Prices.PowerAdders.roots;
                     CashPrice = Prices.PowerAdders.screw;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonSale");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonSale");
                 }
                 else if (Memory.SaleItem == "057")
                 {
@@ -2067,7 +2067,7 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "All Screw Blowers Marked Down From $20 Gold!\n\nRoots Blower: 2500 HP With Properly Built Engine.\nScrew Blower: 3500 HP with properly built engine.";
                     GoldPrice = Prices.PowerAdders.roots;
                     CashPrice = Prices.PowerAdders.screw;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonSale");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonSale");
                 }
                 else
                 {
@@ -2088,7 +2088,7 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "All Single Turbos Marked Down From $15 Gold!\n\nSingle Turbo: 2500 HP With Properly Built Engine.\nTwin Turbos: 3500 HP with properly built engine.";
                     GoldPrice = Prices.PowerAdders.turbo;
                     CashPrice = Prices.PowerAdders.twinturbo;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonSale");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonSale");
                 }
                 else if (Memory.SaleItem == "054")
                 {
@@ -2097,7 +2097,7 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "All Twin Turbos Marked Down From $25 Gold!\n\nSingle Turbo: 2500 HP With Properly Built Engine.\nTwin Turbos: 3500 HP with properly built engine.";
                     GoldPrice = Prices.PowerAdders.turbo;
                     CashPrice = Prices.PowerAdders.twinturbo;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonSale");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonSale");
                 }
                 else
                 {
@@ -2118,7 +2118,7 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "Complete Supercharger System.\n\nBelt Driven: 1500 HP With Properly Built Engine.\nCrank Driven: 3000+ HP with properly built engine.";
                     GoldPrice = Prices.PowerAdders.belt;
                     CashPrice = Prices.PowerAdders.crank;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonNew");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonNew");
                 }
                 else if (Memory.SaleItem == "050")
                 {
@@ -2127,7 +2127,7 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "Sale! Belt Driven Marked Down From $10 Gold!\n\nBelt Driven: 1500 HP With Properly Built Engine.\nCrank Driven: 3000+ HP with properly built engine.";
                     GoldPrice = Prices.PowerAdders.belt;
                     CashPrice = Prices.PowerAdders.crank;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonSale");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonSale");
                 }
                 else if (Memory.SaleItem == "051")
                 {
@@ -2136,7 +2136,7 @@ public partial class EngineMenu : MonoBehaviour
                     PartTechnical = "Sale! Crank Driven Marked Down From $20 Gold!\n\nBelt Driven: 1500 HP With Properly Built Engine.\nCrank Driven: 3000+ HP with properly built engine.";
                     GoldPrice = Prices.PowerAdders.belt;
                     CashPrice = Prices.PowerAdders.crank;
-                    GUI.Label(new Rect(0.932f * (float)Screen.width, 0.082f * (float)Screen.height, 0.06f * (float)Screen.width, 0.06f * (float)Screen.width), string.Empty, "RibbonSale");
+                    GUI.Label(new Rect(0.932f * Screen.width, 0.082f * Screen.height, 0.06f * Screen.width, 0.06f * Screen.width), string.Empty, "RibbonSale");
                 }
                 else
                 {
@@ -2152,12 +2152,12 @@ public partial class EngineMenu : MonoBehaviour
             // the multi-stage row lower down.
             if (Memory.PartIndex != 1)
             {
-                GUI.Label(new Rect(0.788f * (float)Screen.width, 0.365f * (float)Screen.height, 0.2f * (float)Screen.width, 0.05f * (float)Screen.height), PartName, "PartsText");
+                GUI.Label(new Rect(0.788f * Screen.width, 0.365f * Screen.height, 0.2f * Screen.width, 0.05f * Screen.height), PartName, "PartsText");
             }
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.236f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.23f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartDescription, "TextBody");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.237f * (float)Screen.width, 0.436f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBodyShadow");
-            GUI.Label(new Rect((float)Memory.OffsetLeft + 0.234f * (float)Screen.width, 0.43f * (float)Screen.height, 0.532f * (float)Screen.width - (float)Memory.OffsetLeft, 0.13f * (float)Screen.height), PartTechnical, "TextBody");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.236f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.23f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartDescription, "TextBody");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.237f * Screen.width, 0.436f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBodyShadow");
+            GUI.Label(new Rect(Memory.OffsetLeft + 0.234f * Screen.width, 0.43f * Screen.height, 0.532f * Screen.width - Memory.OffsetLeft, 0.13f * Screen.height), PartTechnical, "TextBody");
             string adderSuffix = string.Empty;
             if (Memory.PartIndex == 1)
             {
@@ -2182,35 +2182,35 @@ public partial class EngineMenu : MonoBehaviour
             // least 9 characters long.
             if (Memory.PartIndex == 1 && Memory.PowerAdder.Substring(0, 1) != "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.332f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + adderSuffix, "GoldLabel");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.332f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + adderSuffix, "GoldLabel");
             }
             else if (Memory.PartIndex == 1 && Memory.PowerAdder.Substring(0, 1) == "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.332f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Nitrous Plate", "PartsText");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.332f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Nitrous Plate", "PartsText");
             }
             else if (Memory.PartIndex == 3 && Memory.PowerAdder.Substring(2, 1) != "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + adderSuffix, "GoldLabel");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + adderSuffix, "GoldLabel");
             }
             else if (Memory.PartIndex == 3 && Memory.PowerAdder.Substring(2, 1) == "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Roots Blower", "PartsText");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Roots Blower", "PartsText");
             }
             else if (Memory.PartIndex == 5 && Memory.PowerAdder.Substring(4, 1) != "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + adderSuffix, "GoldLabel");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + adderSuffix, "GoldLabel");
             }
             else if (Memory.PartIndex == 5 && Memory.PowerAdder.Substring(4, 1) == "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Single Turbo", "PartsText");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Single Turbo", "PartsText");
             }
             else if (Memory.PartIndex == 7 && Memory.PowerAdder.Substring(6, 1) != "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + GoldPrice + adderSuffix, "GoldLabel");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + GoldPrice + adderSuffix, "GoldLabel");
             }
             else if (Memory.PartIndex == 7 && Memory.PowerAdder.Substring(6, 1) == "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.42f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Belt Driven", "PartsText");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Belt Driven", "PartsText");
             }
             // The first-variant controls are shown only while position 95 does not already hold
             // that variant's code.
@@ -2218,7 +2218,7 @@ public partial class EngineMenu : MonoBehaviour
             {
                 if (Memory.PartIndex == 1 && Memory.PowerAdder.Substring(0, 1) != "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.392f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.392f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                     {
                         // Each purchase kind uses its own slot range at the end of purchaseData:
                         // 19–21, 22–24 and so on. The array size has to reach the last slot used.
@@ -2231,7 +2231,7 @@ public partial class EngineMenu : MonoBehaviour
                 }
                 else if (Memory.PartIndex == 1 && Memory.PowerAdder.Substring(0, 1) == "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.392f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.392f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         // Nitrous changes only position 95. Blowers write "80" and turbos or
                         // superchargers write "01" into positions 93 and 94 along with the code,
@@ -2241,7 +2241,7 @@ public partial class EngineMenu : MonoBehaviour
                 }
                 else if (Memory.PartIndex == 3 && Memory.PowerAdder.Substring(2, 1) != "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                     {
                         object[] purchaseData = new object[25];
                         purchaseData[22] = Memory.VehicleID;
@@ -2252,14 +2252,14 @@ public partial class EngineMenu : MonoBehaviour
                 }
                 else if (Memory.PartIndex == 3 && Memory.PowerAdder.Substring(2, 1) == "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "80" + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
                     }
                 }
                 else if (Memory.PartIndex == 5 && Memory.PowerAdder.Substring(4, 1) != "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                     {
                         object[] purchaseData = new object[28];
                         purchaseData[25] = Memory.VehicleID;
@@ -2270,14 +2270,14 @@ public partial class EngineMenu : MonoBehaviour
                 }
                 else if (Memory.PartIndex == 5 && Memory.PowerAdder.Substring(4, 1) == "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "01" + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
                     }
                 }
                 else if (Memory.PartIndex == 7 && Memory.PowerAdder.Substring(6, 1) != "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                     {
                         object[] purchaseData = new object[56];
                         purchaseData[53] = Memory.VehicleID;
@@ -2286,7 +2286,7 @@ public partial class EngineMenu : MonoBehaviour
                         Memory.PurchaseItem(Memory.VehicleID, null, GoldPrice, purchaseData);
                     }
                 }
-                else if (Memory.PartIndex == 7 && Memory.PowerAdder.Substring(6, 1) == "1" && GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                else if (Memory.PartIndex == 7 && Memory.PowerAdder.Substring(6, 1) == "1" && GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "01" + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
                 }
@@ -2295,63 +2295,63 @@ public partial class EngineMenu : MonoBehaviour
             {
                 if (Memory.PartIndex == 1)
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.392f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.392f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                 }
                 else
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                 }
             }
             else if (Memory.PartIndex == 1 && Memory.PowerAdder.Substring(0, 1) != "1")
             {
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.392f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.392f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                 {
                     Memory.GameScreen = "Gold";
                 }
             }
             else if (Memory.PartIndex == 1 && Memory.PowerAdder.Substring(0, 1) == "1")
             {
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.392f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.392f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 95) + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
                 }
             }
             else if (Memory.PartIndex == 3 && Memory.PowerAdder.Substring(2, 1) != "1")
             {
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                 {
                     Memory.GameScreen = "Gold";
                 }
             }
             else if (Memory.PartIndex == 3 && Memory.PowerAdder.Substring(2, 1) == "1")
             {
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "80" + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
                 }
             }
             else if (Memory.PartIndex == 5 && Memory.PowerAdder.Substring(4, 1) != "1")
             {
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                 {
                     Memory.GameScreen = "Gold";
                 }
             }
             else if (Memory.PartIndex == 5 && Memory.PowerAdder.Substring(4, 1) == "1")
             {
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "01" + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
                 }
             }
             else if (Memory.PartIndex == 7 && Memory.PowerAdder.Substring(6, 1) != "1")
             {
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                 {
                     Memory.GameScreen = "Gold";
                 }
             }
-            else if (Memory.PartIndex == 7 && Memory.PowerAdder.Substring(6, 1) == "1" && GUI.Button(new Rect(0.817f * (float)Screen.width, 0.485f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+            else if (Memory.PartIndex == 7 && Memory.PowerAdder.Substring(6, 1) == "1" && GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
             {
                 Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "01" + Memory.PartIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
             }
@@ -2373,35 +2373,35 @@ public partial class EngineMenu : MonoBehaviour
             }
             if (Memory.PartIndex == 1 && Memory.PowerAdder.Substring(1, 1) != "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.455f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + CashPrice + adderSuffix, "GoldLabel");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.455f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + CashPrice + adderSuffix, "GoldLabel");
             }
             else if (Memory.PartIndex == 1 && Memory.PowerAdder.Substring(1, 1) == "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.455f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Nitrous Fogger", "PartsText");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.455f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Nitrous Fogger", "PartsText");
             }
             else if (Memory.PartIndex == 3 && Memory.PowerAdder.Substring(3, 1) != "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + CashPrice + adderSuffix, "GoldLabel");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + CashPrice + adderSuffix, "GoldLabel");
             }
             else if (Memory.PartIndex == 3 && Memory.PowerAdder.Substring(3, 1) == "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Screw Blower", "PartsText");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Screw Blower", "PartsText");
             }
             else if (Memory.PartIndex == 5 && Memory.PowerAdder.Substring(5, 1) != "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + CashPrice + adderSuffix, "GoldLabel");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + CashPrice + adderSuffix, "GoldLabel");
             }
             else if (Memory.PartIndex == 5 && Memory.PowerAdder.Substring(5, 1) == "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Twin Turbos", "PartsText");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Twin Turbos", "PartsText");
             }
             else if (Memory.PartIndex == 7 && Memory.PowerAdder.Substring(7, 1) != "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + CashPrice + adderSuffix, "GoldLabel");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + CashPrice + adderSuffix, "GoldLabel");
             }
             else if (Memory.PartIndex == 7 && Memory.PowerAdder.Substring(7, 1) == "1")
             {
-                GUI.Label(new Rect(0.807f * (float)Screen.width, 0.563f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Crank Driven", "PartsText");
+                GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Crank Driven", "PartsText");
             }
             // The second variant is checked against gold using CashPrice as its price, for the
             // same reason as the crate rows.
@@ -2409,7 +2409,7 @@ public partial class EngineMenu : MonoBehaviour
             {
                 if (secondIndex == 2 && Memory.PowerAdder.Substring(1, 1) != "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.515f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.515f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                     {
                         object[] purchaseData = new object[31];
                         purchaseData[28] = Memory.VehicleID;
@@ -2420,14 +2420,14 @@ public partial class EngineMenu : MonoBehaviour
                 }
                 else if (secondIndex == 2 && Memory.PowerAdder.Substring(1, 1) == "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.515f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.515f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         Memory.VehicleID = Memory.VehicleID.Substring(0, 95) + secondIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
                     }
                 }
                 else if (secondIndex == 4 && Memory.PowerAdder.Substring(3, 1) != "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                     {
                         object[] purchaseData = new object[34];
                         purchaseData[31] = Memory.VehicleID;
@@ -2438,14 +2438,14 @@ public partial class EngineMenu : MonoBehaviour
                 }
                 else if (secondIndex == 4 && Memory.PowerAdder.Substring(3, 1) == "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "80" + secondIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
                     }
                 }
                 else if (secondIndex == 6 && Memory.PowerAdder.Substring(5, 1) != "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                     {
                         object[] purchaseData = new object[37];
                         purchaseData[34] = Memory.VehicleID;
@@ -2456,14 +2456,14 @@ public partial class EngineMenu : MonoBehaviour
                 }
                 else if (secondIndex == 6 && Memory.PowerAdder.Substring(5, 1) == "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "01" + secondIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
                     }
                 }
                 else if (secondIndex == 8 && Memory.PowerAdder.Substring(7, 1) != "1")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                     {
                         object[] purchaseData = new object[40];
                         purchaseData[37] = Memory.VehicleID;
@@ -2472,7 +2472,7 @@ public partial class EngineMenu : MonoBehaviour
                         Memory.PurchaseItem(Memory.VehicleID, null, CashPrice, purchaseData);
                     }
                 }
-                else if (secondIndex == 8 && Memory.PowerAdder.Substring(7, 1) == "1" && GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                else if (secondIndex == 8 && Memory.PowerAdder.Substring(7, 1) == "1" && GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "01" + secondIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
                 }
@@ -2481,63 +2481,63 @@ public partial class EngineMenu : MonoBehaviour
             {
                 if (secondIndex == 2)
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.515f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.515f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                 }
                 else
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                 }
             }
             else if (secondIndex == 2 && Memory.PowerAdder.Substring(1, 1) != "1")
             {
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.515f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.515f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                 {
                     Memory.GameScreen = "Gold";
                 }
             }
             else if (secondIndex == 2 && Memory.PowerAdder.Substring(1, 1) == "1")
             {
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.515f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.515f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 95) + secondIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
                 }
             }
             else if (secondIndex == 4 && Memory.PowerAdder.Substring(3, 1) != "1")
             {
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                 {
                     Memory.GameScreen = "Gold";
                 }
             }
             else if (secondIndex == 4 && Memory.PowerAdder.Substring(3, 1) == "1")
             {
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "80" + secondIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
                 }
             }
             else if (secondIndex == 6 && Memory.PowerAdder.Substring(5, 1) != "1")
             {
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                 {
                     Memory.GameScreen = "Gold";
                 }
             }
             else if (secondIndex == 6 && Memory.PowerAdder.Substring(5, 1) == "1")
             {
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                 {
                     Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "01" + secondIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
                 }
             }
             else if (secondIndex == 8 && Memory.PowerAdder.Substring(7, 1) != "1")
             {
-                if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                 {
                     Memory.GameScreen = "Gold";
                 }
             }
-            else if (secondIndex == 8 && Memory.PowerAdder.Substring(7, 1) == "1" && GUI.Button(new Rect(0.817f * (float)Screen.width, 0.628f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+            else if (secondIndex == 8 && Memory.PowerAdder.Substring(7, 1) == "1" && GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
             {
                 Memory.VehicleID = Memory.VehicleID.Substring(0, 93) + "80" + secondIndex.ToString("0") + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
             }
@@ -2547,17 +2547,17 @@ public partial class EngineMenu : MonoBehaviour
             {
                 if (Memory.PartIndex == 1 && Memory.PowerAdder.Substring(8, 1) != "1")
                 {
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.578f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "$" + Prices.PowerAdders.multikit + " Multi Stage", "GoldLabel");
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.578f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + Prices.PowerAdders.multikit + " Multi Stage", "GoldLabel");
                 }
                 else if (Memory.PartIndex == 1 && Memory.PowerAdder.Substring(8, 1) == "1")
                 {
-                    GUI.Label(new Rect(0.807f * (float)Screen.width, 0.578f * (float)Screen.height, 0.16f * (float)Screen.width, 0.075f * (float)Screen.height), "Multi Stage", "PartsText");
+                    GUI.Label(new Rect(0.807f * Screen.width, 0.578f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Multi Stage", "PartsText");
                 }
                 if (Memory.PowerAdder.Substring(8, 1) != "1")
                 {
                     if (Memory.GetGold() >= Prices.PowerAdders.multikit)
                     {
-                        if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.638f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
+                        if (GUI.Button(new Rect(0.817f * Screen.width, 0.638f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
                         {
                             // Reuses slots 28 and 29, as the fogger buy does, but leaves slots 30
                             // and 31 empty.
@@ -2567,21 +2567,21 @@ public partial class EngineMenu : MonoBehaviour
                             Memory.PurchaseItem(Memory.VehicleID, null, Prices.PowerAdders.multikit, purchaseData);
                         }
                     }
-                    else if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.638f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Add Gold", "PartsButton"))
+                    else if (GUI.Button(new Rect(0.817f * Screen.width, 0.638f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Add Gold", "PartsButton"))
                     {
                         Memory.GameScreen = "Gold";
                     }
                 }
                 else if (Memory.PowerAdder.Substring(8, 1) == "1" && Memory.VehicleID.Substring(95, 1) != "9")
                 {
-                    if (GUI.Button(new Rect(0.817f * (float)Screen.width, 0.638f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Install", "PartsButton"))
+                    if (GUI.Button(new Rect(0.817f * Screen.width, 0.638f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
                     {
                         Memory.VehicleID = Memory.VehicleID.Substring(0, 95) + "9" + Memory.VehicleID.Substring(96, Memory.VehicleID.Length - 96);
                     }
                 }
                 else if (Memory.VehicleID.Substring(95, 1) == "9")
                 {
-                    GUI.Label(new Rect(0.817f * (float)Screen.width, 0.638f * (float)Screen.height, 0.14f * (float)Screen.width, 0.075f * (float)Screen.height), "Installed", "PartsButton");
+                    GUI.Label(new Rect(0.817f * Screen.width, 0.638f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
                 }
             }
         }

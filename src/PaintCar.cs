@@ -320,15 +320,15 @@ public class PaintCar : Photon.MonoBehaviour
 		{
 			// At 1920x1080 this rect comes to x 1555.2, y 488.7, width 299.5, height 230.7. The
 			// height is 0.12 of the screen height scaled by 1.78.
-			GUI.DrawTexture(new Rect(0.81f * (float)Screen.width, 0.4525f * (float)Screen.height, 0.156f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), Lettering1Texture);
+			GUI.DrawTexture(new Rect(0.81f * Screen.width, 0.4525f * Screen.height, 0.156f * Screen.width, 0.12f * Screen.height * 1.78f), Lettering1Texture);
 		}
 		else if (Scoop1 > 51 && Scoop1 < 72 && Memory.GameScreen == "PaintGraphics" && Memory.PartIndex == 3)
 		{
-			GUI.DrawTexture(new Rect(0.81f * (float)Screen.width, 0.4525f * (float)Screen.height, 0.156f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), Scoop1Texture);
+			GUI.DrawTexture(new Rect(0.81f * Screen.width, 0.4525f * Screen.height, 0.156f * Screen.width, 0.12f * Screen.height * 1.78f), Scoop1Texture);
 		}
 		else if (Wing1 > 51 && Wing1 < 72 && Memory.GameScreen == "PaintGraphics" && Memory.PartIndex == 4)
 		{
-			GUI.DrawTexture(new Rect(0.81f * (float)Screen.width, 0.4525f * (float)Screen.height, 0.156f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), Wing1Texture);
+			GUI.DrawTexture(new Rect(0.81f * Screen.width, 0.4525f * Screen.height, 0.156f * Screen.width, 0.12f * Screen.height * 1.78f), Wing1Texture);
 		}
 		// This is a separate if chain, so a slot-1 preview and a slot-2 preview can both be drawn
 		// in the same frame.
@@ -336,15 +336,15 @@ public class PaintCar : Photon.MonoBehaviour
 		{
 			// This box sits at y = 0.16 x height (172.8 at 1080 pixels) and is otherwise the same
 			// size as the slot-1 box.
-			GUI.DrawTexture(new Rect(0.81f * (float)Screen.width, 0.16f * (float)Screen.height, 0.156f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), Lettering2Texture);
+			GUI.DrawTexture(new Rect(0.81f * Screen.width, 0.16f * Screen.height, 0.156f * Screen.width, 0.12f * Screen.height * 1.78f), Lettering2Texture);
 		}
 		else if (Scoop2 > 51 && Scoop2 < 72 && Memory.GameScreen == "PaintGraphics" && Memory.PartIndex == 3)
 		{
-			GUI.DrawTexture(new Rect(0.81f * (float)Screen.width, 0.16f * (float)Screen.height, 0.156f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), Scoop2Texture);
+			GUI.DrawTexture(new Rect(0.81f * Screen.width, 0.16f * Screen.height, 0.156f * Screen.width, 0.12f * Screen.height * 1.78f), Scoop2Texture);
 		}
 		else if (Wing2 > 51 && Wing2 < 72 && Memory.GameScreen == "PaintGraphics" && Memory.PartIndex == 4)
 		{
-			GUI.DrawTexture(new Rect(0.81f * (float)Screen.width, 0.16f * (float)Screen.height, 0.156f * (float)Screen.width, 0.12f * (float)Screen.height * 1.78f), Wing2Texture);
+			GUI.DrawTexture(new Rect(0.81f * Screen.width, 0.16f * Screen.height, 0.156f * Screen.width, 0.12f * Screen.height * 1.78f), Wing2Texture);
 		}
 	}
 

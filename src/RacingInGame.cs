@@ -838,22 +838,22 @@ public class RacingInGame : Photon.MonoBehaviour
 		// afterwards.
 		if (LoadTime > 0f && LoadTime < 1.01f)
 		{
-			GUI.Label(new Rect(0.1f * (float)Screen.width, 0.41f * (float)Screen.height, 0.4f * (float)Screen.width, 0.18f * (float)Screen.height), string.Empty, "VsBanner");
+			GUI.Label(new Rect(0.1f * Screen.width, 0.41f * Screen.height, 0.4f * Screen.width, 0.18f * Screen.height), string.Empty, "VsBanner");
 			// A negative width draws the banner mirrored, running from 0.9 back to 0.5 of the
 			// screen width.
-			GUI.Label(new Rect(0.9f * (float)Screen.width, 0.41f * (float)Screen.height, -0.4f * (float)Screen.width, 0.18f * (float)Screen.height), string.Empty, "VsBanner");
+			GUI.Label(new Rect(0.9f * Screen.width, 0.41f * Screen.height, -0.4f * Screen.width, 0.18f * Screen.height), string.Empty, "VsBanner");
 			// The shadow is drawn first, offset slightly right and down, so the main text draws on
 			// top of it.
-			GUI.Label(new Rect(0.003f * (float)Screen.width, 0.433f * (float)Screen.height, Screen.width, 0.14f * (float)Screen.height), "Loading Main Menu... " + (LoadTime * 100f).ToString("F0") + "%", "VsTextShadow");
-			GUI.Label(new Rect(0f * (float)Screen.width, 0.427f * (float)Screen.height, Screen.width, 0.14f * (float)Screen.height), "Loading Main Menu... " + (LoadTime * 100f).ToString("F0") + "%", "VsText");
+			GUI.Label(new Rect(0.003f * Screen.width, 0.433f * Screen.height, Screen.width, 0.14f * Screen.height), "Loading Main Menu... " + (LoadTime * 100f).ToString("F0") + "%", "VsTextShadow");
+			GUI.Label(new Rect(0f * Screen.width, 0.427f * Screen.height, Screen.width, 0.14f * Screen.height), "Loading Main Menu... " + (LoadTime * 100f).ToString("F0") + "%", "VsText");
 			Memory.UnloadingLevel = false;
 		}
 		else if (Memory.UnloadingLevel)
 		{
-			GUI.Label(new Rect(0.1f * (float)Screen.width, 0.41f * (float)Screen.height, 0.4f * (float)Screen.width, 0.18f * (float)Screen.height), string.Empty, "VsBanner");
-			GUI.Label(new Rect(0.9f * (float)Screen.width, 0.41f * (float)Screen.height, -0.4f * (float)Screen.width, 0.18f * (float)Screen.height), string.Empty, "VsBanner");
-			GUI.Label(new Rect(0.003f * (float)Screen.width, 0.433f * (float)Screen.height, Screen.width, 0.14f * (float)Screen.height), "Loading Main Menu... ", "VsTextShadow");
-			GUI.Label(new Rect(0f * (float)Screen.width, 0.427f * (float)Screen.height, Screen.width, 0.14f * (float)Screen.height), "Loading Main Menu... ", "VsText");
+			GUI.Label(new Rect(0.1f * Screen.width, 0.41f * Screen.height, 0.4f * Screen.width, 0.18f * Screen.height), string.Empty, "VsBanner");
+			GUI.Label(new Rect(0.9f * Screen.width, 0.41f * Screen.height, -0.4f * Screen.width, 0.18f * Screen.height), string.Empty, "VsBanner");
+			GUI.Label(new Rect(0.003f * Screen.width, 0.433f * Screen.height, Screen.width, 0.14f * Screen.height), "Loading Main Menu... ", "VsTextShadow");
+			GUI.Label(new Rect(0f * Screen.width, 0.427f * Screen.height, Screen.width, 0.14f * Screen.height), "Loading Main Menu... ", "VsText");
 		}
 	}
 

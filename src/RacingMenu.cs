@@ -38,27 +38,27 @@ public class RacingMenu : MonoBehaviour
 		GUI.skin = gSkin;
 		if (Memory.GameScreen == "RaceMenu" && !PhotonNetwork.inRoom)
 		{
-			if (GUI.Button(new Rect(0.02f * (float)Screen.width, 0.02f * (float)Screen.height, 0.15f * (float)Screen.width, 0.06f * (float)Screen.height), Track.Substring(1)))
+			if (GUI.Button(new Rect(0.02f * Screen.width, 0.02f * Screen.height, 0.15f * Screen.width, 0.06f * Screen.height), Track.Substring(1)))
 			{
 				Track = Tracks[(System.Array.IndexOf(Tracks, Track) + 1) % Tracks.Length];
 			}
-			if (GUI.Button(new Rect(0.19f * (float)Screen.width, 0.02f * (float)Screen.height, 0.15f * (float)Screen.width, 0.06f * (float)Screen.height), Memory.Lane == "Right" ? "Right" : "Left"))
+			if (GUI.Button(new Rect(0.19f * Screen.width, 0.02f * Screen.height, 0.15f * Screen.width, 0.06f * Screen.height), Memory.Lane == "Right" ? "Right" : "Left"))
 			{
 				Memory.Lane = Memory.Lane == "Right" ? "Left" : "Right";
 			}
-			if (GUI.Button(new Rect(0.36f * (float)Screen.width, 0.02f * (float)Screen.height, 0.15f * (float)Screen.width, 0.06f * (float)Screen.height), "Difficulty " + Memory.Difficulty))
+			if (GUI.Button(new Rect(0.36f * Screen.width, 0.02f * Screen.height, 0.15f * Screen.width, 0.06f * Screen.height), "Difficulty " + Memory.Difficulty))
 			{
 				Memory.Difficulty = (Memory.Difficulty + 1) % 3;
 			}
 			// The player's dial-in, the ET the bracket modes hold the lane to.
-			float.TryParse(GUI.TextField(new Rect(0.53f * (float)Screen.width, 0.02f * (float)Screen.height, 0.1f * (float)Screen.width, 0.06f * (float)Screen.height), Memory.DialIn.ToString("0.00")), out Memory.DialIn);
+			float.TryParse(GUI.TextField(new Rect(0.53f * Screen.width, 0.02f * Screen.height, 0.1f * Screen.width, 0.06f * Screen.height), Memory.DialIn.ToString("0.00")), out Memory.DialIn);
 			if (GUI.Button(new Rect(Screen.width - Screen.height / 5 - 0.01f * Screen.width, 0.01f * Screen.height, Screen.height / 5, Screen.height / 5), string.Empty, "Back"))
 			{
 				Memory.GameScreen = "Main";
 			}
 			for (int i = 0; i < Modes.Length; i++)
 			{
-				if (GUI.Button(new Rect((0.02f + 0.2f * (i / 12)) * (float)Screen.width, (0.12f + 0.07f * (i % 12)) * (float)Screen.height, 0.19f * (float)Screen.width, 0.06f * (float)Screen.height), Modes[i]))
+				if (GUI.Button(new Rect((0.02f + 0.2f * (i / 12)) * (float)Screen.width, (0.12f + 0.07f * (i % 12)) * (float)Screen.height, 0.19f * Screen.width, 0.06f * Screen.height), Modes[i]))
 				{
 					if (Modes[i].Contains("Tournament"))
 					{
@@ -85,8 +85,8 @@ public class RacingMenu : MonoBehaviour
 		}
 		else if (Memory.GameScreen == "TimeTicket" && !PhotonNetwork.inRoom)
 		{
-			GUI.Label(new Rect(0.2f * (float)Screen.width, 0.15f * (float)Screen.height, 0.6f * (float)Screen.width, 0.5f * (float)Screen.height), Memory.WinnerText + "\n" + Memory.AnalysisText);
-			if (GUI.Button(new Rect(0.3f * (float)Screen.width, 0.7f * (float)Screen.height, 0.19f * (float)Screen.width, 0.08f * (float)Screen.height), "Replay"))
+			GUI.Label(new Rect(0.2f * Screen.width, 0.15f * Screen.height, 0.6f * Screen.width, 0.5f * Screen.height), Memory.WinnerText + "\n" + Memory.AnalysisText);
+			if (GUI.Button(new Rect(0.3f * Screen.width, 0.7f * Screen.height, 0.19f * Screen.width, 0.08f * Screen.height), "Replay"))
 			{
 				Race(false);
 			}

@@ -39,7 +39,7 @@ public class ReplayControl : MonoBehaviour
                 Memory.FullScreen = false;
             }
         }
-        else if (GUI.Button(new Rect(0f, 0f, 0.75f * (float)Screen.width, Screen.height), string.Empty, "Blank"))
+        else if (GUI.Button(new Rect(0f, 0f, 0.75f * Screen.width, Screen.height), string.Empty, "Blank"))
         {
             Memory.FullScreen = true;
         }
@@ -58,20 +58,20 @@ public class ReplayControl : MonoBehaviour
         {
             // The banner slides in at 0.1 width per second. At 5.7 s, x = (1 - 0.57) = 0.43 width,
             // which matches the held position.
-            GUI.Label(new Rect((1f - SlideCounter / 10f) * (float)Screen.width, 0.67f * (float)Screen.height, 0.35f * (float)Screen.width, 0.2f * (float)Screen.height), string.Empty, "InstantReplay");
+            GUI.Label(new Rect((1f - SlideCounter / 10f) * (float)Screen.width, 0.67f * Screen.height, 0.35f * Screen.width, 0.2f * Screen.height), string.Empty, "InstantReplay");
         }
         else if (SlideCounter >= 5.7f && SlideCounter < 9f)
         {
-            GUI.Label(new Rect(0.43f * (float)Screen.width, 0.67f * (float)Screen.height, 0.35f * (float)Screen.width, 0.2f * (float)Screen.height), string.Empty, "InstantReplay");
+            GUI.Label(new Rect(0.43f * Screen.width, 0.67f * Screen.height, 0.35f * Screen.width, 0.2f * Screen.height), string.Empty, "InstantReplay");
         }
         else if (SlideCounter >= 9f && SlideCounter < 13.7f)
         {
             // The banner slides back out at the same rate, reaching 0.9 width at 13.7 s.
-            GUI.Label(new Rect((0.43f + (SlideCounter - 9f) / 10f) * (float)Screen.width, 0.67f * (float)Screen.height, 0.35f * (float)Screen.width, 0.2f * (float)Screen.height), string.Empty, "InstantReplay");
+            GUI.Label(new Rect((0.43f + (SlideCounter - 9f) / 10f) * (float)Screen.width, 0.67f * Screen.height, 0.35f * Screen.width, 0.2f * Screen.height), string.Empty, "InstantReplay");
         }
         GUI.Label(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, "RetroTV");
-        GUI.Label(new Rect(0.11f * (float)Screen.width, 0.16f * (float)Screen.height, 0.2f * (float)Screen.width, 0.055f * (float)Screen.width), string.Empty, "Camera" + Memory.ReplayCamera);
-        if (GUI.Button(new Rect(0.821f * (float)Screen.width, 0.125f * (float)Screen.height, 0.125f * (float)Screen.width, 0.09f * (float)Screen.width), string.Empty, "Camera"))
+        GUI.Label(new Rect(0.11f * Screen.width, 0.16f * Screen.height, 0.2f * Screen.width, 0.055f * Screen.width), string.Empty, "Camera" + Memory.ReplayCamera);
+        if (GUI.Button(new Rect(0.821f * Screen.width, 0.125f * Screen.height, 0.125f * Screen.width, 0.09f * Screen.width), string.Empty, "Camera"))
         {
             // Cycles Camera1 to Camera5, wrapping back to 1.
             if (Memory.ReplayCamera < 5)
@@ -87,14 +87,14 @@ public class ReplayControl : MonoBehaviour
         // and pressing again restores speed 1 and full volume.
         if (Time.timeScale == 0.5f)
         {
-            GUI.Label(new Rect(0.525f * (float)Screen.width, 0.163f * (float)Screen.height, 0.185f * (float)Screen.width, 0.05f * (float)Screen.width), string.Empty, "SlowMotion");
-            if (GUI.Button(new Rect(0.803f * (float)Screen.width, 0.362f * (float)Screen.height, 0.04f * (float)Screen.width, 0.09f * (float)Screen.width), string.Empty, "RewindLabel"))
+            GUI.Label(new Rect(0.525f * Screen.width, 0.163f * Screen.height, 0.185f * Screen.width, 0.05f * Screen.width), string.Empty, "SlowMotion");
+            if (GUI.Button(new Rect(0.803f * Screen.width, 0.362f * Screen.height, 0.04f * Screen.width, 0.09f * Screen.width), string.Empty, "RewindLabel"))
             {
                 AudioListener.volume = 1f;
                 Time.timeScale = 1f;
             }
         }
-        else if (GUI.Button(new Rect(0.803f * (float)Screen.width, 0.362f * (float)Screen.height, 0.04f * (float)Screen.width, 0.09f * (float)Screen.width), string.Empty, "Rewind"))
+        else if (GUI.Button(new Rect(0.803f * Screen.width, 0.362f * Screen.height, 0.04f * Screen.width, 0.09f * Screen.width), string.Empty, "Rewind"))
         {
             AudioListener.volume = 0f;
             Time.timeScale = 0.5f;
@@ -103,21 +103,21 @@ public class ReplayControl : MonoBehaviour
         // switches straight to 1.5.
         if (Time.timeScale == 1.5f)
         {
-            GUI.Label(new Rect(0.525f * (float)Screen.width, 0.163f * (float)Screen.height, 0.185f * (float)Screen.width, 0.05f * (float)Screen.width), string.Empty, "FastForwardSpeed");
-            if (GUI.Button(new Rect(0.916f * (float)Screen.width, 0.362f * (float)Screen.height, 0.04f * (float)Screen.width, 0.09f * (float)Screen.width), string.Empty, "FastForwardLabel"))
+            GUI.Label(new Rect(0.525f * Screen.width, 0.163f * Screen.height, 0.185f * Screen.width, 0.05f * Screen.width), string.Empty, "FastForwardSpeed");
+            if (GUI.Button(new Rect(0.916f * Screen.width, 0.362f * Screen.height, 0.04f * Screen.width, 0.09f * Screen.width), string.Empty, "FastForwardLabel"))
             {
                 AudioListener.volume = 1f;
                 Time.timeScale = 1f;
             }
         }
-        else if (GUI.Button(new Rect(0.916f * (float)Screen.width, 0.362f * (float)Screen.height, 0.04f * (float)Screen.width, 0.09f * (float)Screen.width), string.Empty, "FastForward"))
+        else if (GUI.Button(new Rect(0.916f * Screen.width, 0.362f * Screen.height, 0.04f * Screen.width, 0.09f * Screen.width), string.Empty, "FastForward"))
         {
             AudioListener.volume = 0f;
             Time.timeScale = 1.5f;
         }
-        GUI.Label(new Rect(0.8365f * (float)Screen.width, 0.308f * (float)Screen.height, 0.088f * (float)Screen.width, 0.039f * (float)Screen.width), string.Empty, "Record");
+        GUI.Label(new Rect(0.8365f * Screen.width, 0.308f * Screen.height, 0.088f * Screen.width, 0.039f * Screen.width), string.Empty, "Record");
         // Restart replays from frame 0, with the banner slide reset and the car unlocked.
-        if (GUI.Button(new Rect(0.836f * (float)Screen.width, 0.508f * (float)Screen.height, 0.088f * (float)Screen.width, 0.04f * (float)Screen.width), string.Empty, "Restart"))
+        if (GUI.Button(new Rect(0.836f * Screen.width, 0.508f * Screen.height, 0.088f * Screen.width, 0.04f * Screen.width), string.Empty, "Restart"))
         {
             AudioListener.volume = 1f;
             Time.timeScale = 1f;
@@ -132,20 +132,20 @@ public class ReplayControl : MonoBehaviour
         // normal.
         if (Time.timeScale == 1f)
         {
-            if (GUI.Button(new Rect(0.84f * (float)Screen.width, 0.369f * (float)Screen.height, 0.08f * (float)Screen.width, 0.08f * (float)Screen.width), string.Empty, "PlayLabel"))
+            if (GUI.Button(new Rect(0.84f * Screen.width, 0.369f * Screen.height, 0.08f * Screen.width, 0.08f * Screen.width), string.Empty, "PlayLabel"))
             {
                 AudioListener.volume = 0f;
                 Time.timeScale = 0f;
             }
         }
-        else if (GUI.Button(new Rect(0.84f * (float)Screen.width, 0.369f * (float)Screen.height, 0.08f * (float)Screen.width, 0.08f * (float)Screen.width), string.Empty, "PlayButton"))
+        else if (GUI.Button(new Rect(0.84f * Screen.width, 0.369f * Screen.height, 0.08f * Screen.width, 0.08f * Screen.width), string.Empty, "PlayButton"))
         {
             AudioListener.volume = 1f;
             Time.timeScale = 1f;
         }
         // Back replaces both record buffers with fresh 14000-slot arrays, restores speed and
         // volume, and leaves the Photon room.
-        if (GUI.Button(new Rect(0.84f * (float)Screen.width, 0.595f * (float)Screen.height, 0.08f * (float)Screen.width, 0.08f * (float)Screen.width), string.Empty, "Back"))
+        if (GUI.Button(new Rect(0.84f * Screen.width, 0.595f * Screen.height, 0.08f * Screen.width, 0.08f * Screen.width), string.Empty, "Back"))
         {
             Memory.Record = false;
             Memory.Replay = false;

@@ -70,8 +70,8 @@ public partial class TimingSystem : MonoBehaviour
 		// screen.
 		if (Memory.CameraView == 3)
 		{
-			GUI.Label(new Rect(0f + (float)(Screen.width / 2), 0f, (float)(-Screen.width / 2), (float)Screen.height), string.Empty, "HelmetView");
-			GUI.Label(new Rect(0f + (float)(Screen.width / 2), 0f, (float)(Screen.width / 2), (float)Screen.height), string.Empty, "HelmetView");
+			GUI.Label(new Rect(Screen.width / 2, 0f, -Screen.width / 2, Screen.height), string.Empty, "HelmetView");
+			GUI.Label(new Rect(Screen.width / 2, 0f, Screen.width / 2, Screen.height), string.Empty, "HelmetView");
 		}
 		// Track levels get the full tree; every other level falls to the street-style traffic
 		// light branch further down.
@@ -81,193 +81,193 @@ public partial class TimingSystem : MonoBehaviour
 			// The replay check only guards the right lane, but replays already returned above.
 			if ((TreeOnLeft.TreeOnL && Memory.Lane == "Left") || (TreeOnRight.TreeOnR && Memory.Lane == "Right" && !Memory.Replay))
 			{
-				GUI.Label(new Rect(0.82f * (float)Screen.width, -0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.78f * (float)Screen.height), string.Empty, "Tree");
-				GUI.Label(new Rect(0.826f * (float)Screen.width, 0.315f * (float)Screen.height, 0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeL0");
+				GUI.Label(new Rect(0.82f * Screen.width, -0.01f * Screen.height, 0.17f * Screen.width, 0.78f * Screen.height), string.Empty, "Tree");
+				GUI.Label(new Rect(0.826f * Screen.width, 0.315f * Screen.height, 0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeL0");
 				// The right-lane column uses a negative width from its right edge so the left-lane
 				// textures are drawn mirrored; for a 1000-pixel-wide screen it starts at x=985 and
 				// spans back to x=935.
-				GUI.Label(new Rect(0.935f * (float)Screen.width + 0.05f * (float)Screen.width, 0.315f * (float)Screen.height, -0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeL0");
+				GUI.Label(new Rect(0.935f * Screen.width + 0.05f * Screen.width, 0.315f * Screen.height, -0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeL0");
 				// Only one header label is chosen. Order matters: the list-race test must come
 				// before the plain Test & Tune test, and the Battle tests rely on the first
 				// character of BattleSetup, which needs BattleSetup to be at least one character
 				// long.
 				if (Memory.GameSubScreen == "TandT" && Memory.ListRacing)
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "List Race", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "List Race", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "TandT")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "Test & Tune", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "Test & Tune", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Bracket Qualifying" || Memory.GameSubScreen == "Index Qualifying" || Memory.GameSubScreen == "x275 Qualifying" || Memory.GameSubScreen == "Nitrous X Qualifying" || Memory.GameSubScreen == "Ultra Street Qualifying" || Memory.GameSubScreen == "No Time Qualifying" || Memory.GameSubScreen == "ODR Qualifying" || Memory.GameSubScreen == "OPM Qualifying" || Memory.GameSubScreen == "IPM Qualifying" || Memory.GameSubScreen == "RvW Qualifying")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "Qualifier", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "Qualifier", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "License")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "License", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "License", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Bracket" || Memory.GameSubScreen == "Bracket Race" || Memory.GameSubScreen == "Index Race" || Memory.GameSubScreen == "ProBracket" || Memory.GameSubScreen == "Index" || Memory.GameSubScreen == "Computer" || Memory.GameSubScreen == "ProTournament" || Memory.GameSubScreen == "SuperProTournament" || (Memory.GameSubScreen == "Battle" && Memory.BattleSetup.Substring(0, 1) == "0"))
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.08f * (float)Screen.width, 0.03f * (float)Screen.height), Memory.DialLeft.ToString("0.00"), "TimeSlipTextCent");
-					GUI.Label(new Rect(0.91f * (float)Screen.width, 0.01f * (float)Screen.height, 0.08f * (float)Screen.width, 0.03f * (float)Screen.height), Memory.DialRight.ToString("0.00"), "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.08f * Screen.width, 0.03f * Screen.height), Memory.DialLeft.ToString("0.00"), "TimeSlipTextCent");
+					GUI.Label(new Rect(0.91f * Screen.width, 0.01f * Screen.height, 0.08f * Screen.width, 0.03f * Screen.height), Memory.DialRight.ToString("0.00"), "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "QuickTournament" || Memory.GameSubScreen == "HeadsUp")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "Heads Up", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "Heads Up", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "x275 Race")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[x275]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[x275]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Nitrous X Race")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[N/X]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[N/X]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Ultra Street Race")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[U/S]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[U/S]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "No Time Race")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[N/T]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[N/T]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "ODR Race")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[ODR]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[ODR]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "OPM Race")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[OPM]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[OPM]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "IPM Race")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[IPM]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[IPM]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "RvW Race")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[RvW]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[RvW]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Battle" && Memory.BattleSetup.Substring(0, 1) == "2")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[U/S]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[U/S]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Battle" && Memory.BattleSetup.Substring(0, 1) == "3")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[N/X]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[N/X]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Battle" && Memory.BattleSetup.Substring(0, 1) == "4")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "x275", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "x275", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Battle" && Memory.BattleSetup.Substring(0, 1) == "5")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[ODR]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[ODR]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Battle" && Memory.BattleSetup.Substring(0, 1) == "6")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[N/T]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[N/T]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Battle" && Memory.BattleSetup.Substring(0, 1) == "7")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[OPM]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[OPM]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Battle" && Memory.BattleSetup.Substring(0, 1) == "8")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[IPM]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[IPM]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Battle" && Memory.BattleSetup.Substring(0, 1) == "9")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "[RvW]", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "[RvW]", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Battle" && Memory.BattleSetup.Substring(0, 1) == "A")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "6.0 Index", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "6.0 Index", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Battle" && Memory.BattleSetup.Substring(0, 1) == "B")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "8.50 Index", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "8.50 Index", "TimeSlipTextCent");
 				}
 				else if (Memory.GameSubScreen == "Battle")
 				{
-					GUI.Label(new Rect(0.82f * (float)Screen.width, 0.01f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "Grudge", "TimeSlipTextCent");
+					GUI.Label(new Rect(0.82f * Screen.width, 0.01f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "Grudge", "TimeSlipTextCent");
 				}
 				// Staging bulbs are drawn independently of one another, so pre-stage and stage can
 				// both be lit for a lane at once.
 				if (PreStageLeft.PreStageL)
 				{
-					GUI.Label(new Rect(0.826f * (float)Screen.width, 0.1068f * (float)Screen.height, 0.06f * (float)Screen.width, 0.05f * (float)Screen.height), string.Empty, "YellowOn");
+					GUI.Label(new Rect(0.826f * Screen.width, 0.1068f * Screen.height, 0.06f * Screen.width, 0.05f * Screen.height), string.Empty, "YellowOn");
 				}
 				if (StageLeft.StageL)
 				{
-					GUI.Label(new Rect(0.826f * (float)Screen.width, 0.2415f * (float)Screen.height, 0.06f * (float)Screen.width, 0.05f * (float)Screen.height), string.Empty, "YellowOn");
+					GUI.Label(new Rect(0.826f * Screen.width, 0.2415f * Screen.height, 0.06f * Screen.width, 0.05f * Screen.height), string.Empty, "YellowOn");
 				}
 				if (PreStageRight.PreStageR)
 				{
-					GUI.Label(new Rect(0.9248f * (float)Screen.width, 0.1068f * (float)Screen.height, 0.06f * (float)Screen.width, 0.05f * (float)Screen.height), string.Empty, "YellowOn");
+					GUI.Label(new Rect(0.9248f * Screen.width, 0.1068f * Screen.height, 0.06f * Screen.width, 0.05f * Screen.height), string.Empty, "YellowOn");
 				}
 				if (StageRight.StageR)
 				{
-					GUI.Label(new Rect(0.9248f * (float)Screen.width, 0.2415f * (float)Screen.height, 0.06f * (float)Screen.width, 0.05f * (float)Screen.height), string.Empty, "YellowOn");
+					GUI.Label(new Rect(0.9248f * Screen.width, 0.2415f * Screen.height, 0.06f * Screen.width, 0.05f * Screen.height), string.Empty, "YellowOn");
 				}
 				// lightIndex values map to tree frames: 2, 3 and 4 are the three ambers, 5 green,
 				// 6 red and 8 all ambers together; any other value leaves only the TreeL0 base
 				// drawn earlier.
 				if (TimingSystem.lightIndexL == 2)
 				{
-					GUI.Label(new Rect(0.826f * (float)Screen.width, 0.315f * (float)Screen.height, 0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeL1");
+					GUI.Label(new Rect(0.826f * Screen.width, 0.315f * Screen.height, 0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeL1");
 				}
 				else if (TimingSystem.lightIndexL == 3)
 				{
-					GUI.Label(new Rect(0.826f * (float)Screen.width, 0.315f * (float)Screen.height, 0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeL2");
+					GUI.Label(new Rect(0.826f * Screen.width, 0.315f * Screen.height, 0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeL2");
 				}
 				else if (TimingSystem.lightIndexL == 4)
 				{
-					GUI.Label(new Rect(0.826f * (float)Screen.width, 0.315f * (float)Screen.height, 0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeL3");
+					GUI.Label(new Rect(0.826f * Screen.width, 0.315f * Screen.height, 0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeL3");
 				}
 				else if (TimingSystem.lightIndexL == 5)
 				{
-					GUI.Label(new Rect(0.826f * (float)Screen.width, 0.315f * (float)Screen.height, 0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeLG");
+					GUI.Label(new Rect(0.826f * Screen.width, 0.315f * Screen.height, 0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeLG");
 				}
 				else if (TimingSystem.lightIndexL == 6)
 				{
-					GUI.Label(new Rect(0.826f * (float)Screen.width, 0.315f * (float)Screen.height, 0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeLR");
+					GUI.Label(new Rect(0.826f * Screen.width, 0.315f * Screen.height, 0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeLR");
 				}
 				else if (TimingSystem.lightIndexL == 8 && Memory.GameSubScreen == "Battle" && (Memory.BattleSetup.Substring(0, 1) == "C" || Memory.BattleSetup.Substring(0, 1) == "D"))
 				{
-					GUI.Label(new Rect(0.826f * (float)Screen.width, 0.315f * (float)Screen.height, 0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeL0");
+					GUI.Label(new Rect(0.826f * Screen.width, 0.315f * Screen.height, 0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeL0");
 				}
 				else if (TimingSystem.lightIndexL == 8)
 				{
-					GUI.Label(new Rect(0.826f * (float)Screen.width, 0.315f * (float)Screen.height, 0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeLP");
+					GUI.Label(new Rect(0.826f * Screen.width, 0.315f * Screen.height, 0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeLP");
 				}
 				if (TimingSystem.lightIndexR == 2)
 				{
-					GUI.Label(new Rect(0.935f * (float)Screen.width + 0.05f * (float)Screen.width, 0.315f * (float)Screen.height, -0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeL1");
+					GUI.Label(new Rect(0.935f * Screen.width + 0.05f * Screen.width, 0.315f * Screen.height, -0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeL1");
 				}
 				else if (TimingSystem.lightIndexR == 3)
 				{
-					GUI.Label(new Rect(0.935f * (float)Screen.width + 0.05f * (float)Screen.width, 0.315f * (float)Screen.height, -0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeL2");
+					GUI.Label(new Rect(0.935f * Screen.width + 0.05f * Screen.width, 0.315f * Screen.height, -0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeL2");
 				}
 				else if (TimingSystem.lightIndexR == 4)
 				{
-					GUI.Label(new Rect(0.935f * (float)Screen.width + 0.05f * (float)Screen.width, 0.315f * (float)Screen.height, -0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeL3");
+					GUI.Label(new Rect(0.935f * Screen.width + 0.05f * Screen.width, 0.315f * Screen.height, -0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeL3");
 				}
 				else if (TimingSystem.lightIndexR == 5)
 				{
-					GUI.Label(new Rect(0.935f * (float)Screen.width + 0.05f * (float)Screen.width, 0.315f * (float)Screen.height, -0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeLG");
+					GUI.Label(new Rect(0.935f * Screen.width + 0.05f * Screen.width, 0.315f * Screen.height, -0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeLG");
 				}
 				else if (TimingSystem.lightIndexR == 6)
 				{
-					GUI.Label(new Rect(0.935f * (float)Screen.width + 0.05f * (float)Screen.width, 0.315f * (float)Screen.height, -0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeLR");
+					GUI.Label(new Rect(0.935f * Screen.width + 0.05f * Screen.width, 0.315f * Screen.height, -0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeLR");
 				}
 				else if (TimingSystem.lightIndexR == 8 && Memory.GameSubScreen == "Battle" && (Memory.BattleSetup.Substring(0, 1) == "C" || Memory.BattleSetup.Substring(0, 1) == "D"))
 				{
-					GUI.Label(new Rect(0.935f * (float)Screen.width + 0.05f * (float)Screen.width, 0.315f * (float)Screen.height, -0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeL0");
+					GUI.Label(new Rect(0.935f * Screen.width + 0.05f * Screen.width, 0.315f * Screen.height, -0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeL0");
 				}
 				else if (TimingSystem.lightIndexR == 8)
 				{
-					GUI.Label(new Rect(0.935f * (float)Screen.width + 0.05f * (float)Screen.width, 0.315f * (float)Screen.height, -0.05f * (float)Screen.width, 0.43f * (float)Screen.height), string.Empty, "TreeLP");
+					GUI.Label(new Rect(0.935f * Screen.width + 0.05f * Screen.width, 0.315f * Screen.height, -0.05f * Screen.width, 0.43f * Screen.height), string.Empty, "TreeLP");
 				}
 				// The countdown number is hidden for Test & Tune, qualifying, Computer, License
 				// and any tournament screen.
@@ -279,11 +279,11 @@ public partial class TimingSystem : MonoBehaviour
 					{
 						if (TimingSystem.TreeCountStart < 0f)
 						{
-							GUI.Label(new Rect(0.82f * (float)Screen.width, 0.12f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), "0", "TimeSlipTextCent");
+							GUI.Label(new Rect(0.82f * Screen.width, 0.12f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), "0", "TimeSlipTextCent");
 						}
 						else
 						{
-							GUI.Label(new Rect(0.82f * (float)Screen.width, 0.12f * (float)Screen.height, 0.17f * (float)Screen.width, 0.03f * (float)Screen.height), TimingSystem.TreeCountStart.ToString("0"), "TimeSlipTextCent");
+							GUI.Label(new Rect(0.82f * Screen.width, 0.12f * Screen.height, 0.17f * Screen.width, 0.03f * Screen.height), TimingSystem.TreeCountStart.ToString("0"), "TimeSlipTextCent");
 						}
 					}
 				}
@@ -578,109 +578,109 @@ public partial class TimingSystem : MonoBehaviour
 			// tree flag is on.
 			if ((TreeOnLeft.TreeOnL && Memory.Lane == "Left") || (TreeOnRight.TreeOnR && Memory.Lane == "Right" && !Memory.Replay))
 			{
-				GUI.Label(new Rect(0.855f * (float)Screen.width, 0.05f * (float)Screen.height, 0.145f * (float)Screen.width, 0.09f * (float)Screen.height), string.Empty, "Pipe");
+				GUI.Label(new Rect(0.855f * Screen.width, 0.05f * Screen.height, 0.145f * Screen.width, 0.09f * Screen.height), string.Empty, "Pipe");
 				// The height here scales with screen width rather than height so the light housing
 				// keeps its shape; the sign beneath it is offset by the same 0.2 × width.
-				GUI.Label(new Rect(0.8325f * (float)Screen.width, 0.14f * (float)Screen.height, 0.07f * (float)Screen.width, 0.2f * (float)Screen.width), string.Empty, "LightOff");
-				GUI.Label(new Rect(0.9175f * (float)Screen.width, 0.14f * (float)Screen.height, 0.07f * (float)Screen.width, 0.2f * (float)Screen.width), string.Empty, "LightOff");
+				GUI.Label(new Rect(0.8325f * Screen.width, 0.14f * Screen.height, 0.07f * Screen.width, 0.2f * Screen.width), string.Empty, "LightOff");
+				GUI.Label(new Rect(0.9175f * Screen.width, 0.14f * Screen.height, 0.07f * Screen.width, 0.2f * Screen.width), string.Empty, "LightOff");
 				// Only one sign per lane is shown, chosen by priority: Go from index 5 onward,
 				// then Reverse while backing up unstaged, then PreStage, then Stop when staged,
 				// and Stage when none of these applies.
 				if (TimingSystem.lightIndexL >= 5)
 				{
-					GUI.Label(new Rect(0.8575f * (float)Screen.width, 0.14f * (float)Screen.height + 0.2f * (float)Screen.width, 0.02f * (float)Screen.width, 0.03f * (float)Screen.height), string.Empty, "Connector");
-					GUI.Label(new Rect(0.8325f * (float)Screen.width, 0.15f * (float)Screen.height + 0.2f * (float)Screen.width, 0.07f * (float)Screen.width, 0.07f * (float)Screen.width), string.Empty, "Go");
+					GUI.Label(new Rect(0.8575f * Screen.width, 0.14f * Screen.height + 0.2f * Screen.width, 0.02f * Screen.width, 0.03f * Screen.height), string.Empty, "Connector");
+					GUI.Label(new Rect(0.8325f * Screen.width, 0.15f * Screen.height + 0.2f * Screen.width, 0.07f * Screen.width, 0.07f * Screen.width), string.Empty, "Go");
 				}
 				else if (BackUpLeft.BackUpL && !StageLeft.StageL)
 				{
-					GUI.Label(new Rect(0.8575f * (float)Screen.width, 0.14f * (float)Screen.height + 0.2f * (float)Screen.width, 0.02f * (float)Screen.width, 0.03f * (float)Screen.height), string.Empty, "Connector");
-					GUI.Label(new Rect(0.8325f * (float)Screen.width, 0.15f * (float)Screen.height + 0.2f * (float)Screen.width, 0.07f * (float)Screen.width, 0.07f * (float)Screen.width), string.Empty, "Reverse");
+					GUI.Label(new Rect(0.8575f * Screen.width, 0.14f * Screen.height + 0.2f * Screen.width, 0.02f * Screen.width, 0.03f * Screen.height), string.Empty, "Connector");
+					GUI.Label(new Rect(0.8325f * Screen.width, 0.15f * Screen.height + 0.2f * Screen.width, 0.07f * Screen.width, 0.07f * Screen.width), string.Empty, "Reverse");
 				}
 				else if (PreStageLeft.PreStageL && !StageLeft.StageL)
 				{
-					GUI.Label(new Rect(0.8575f * (float)Screen.width, 0.14f * (float)Screen.height + 0.2f * (float)Screen.width, 0.02f * (float)Screen.width, 0.03f * (float)Screen.height), string.Empty, "Connector");
-					GUI.Label(new Rect(0.8325f * (float)Screen.width, 0.15f * (float)Screen.height + 0.2f * (float)Screen.width, 0.07f * (float)Screen.width, 0.07f * (float)Screen.width), string.Empty, "PreStage");
+					GUI.Label(new Rect(0.8575f * Screen.width, 0.14f * Screen.height + 0.2f * Screen.width, 0.02f * Screen.width, 0.03f * Screen.height), string.Empty, "Connector");
+					GUI.Label(new Rect(0.8325f * Screen.width, 0.15f * Screen.height + 0.2f * Screen.width, 0.07f * Screen.width, 0.07f * Screen.width), string.Empty, "PreStage");
 				}
 				else if (StageLeft.StageL)
 				{
-					GUI.Label(new Rect(0.8575f * (float)Screen.width, 0.14f * (float)Screen.height + 0.2f * (float)Screen.width, 0.02f * (float)Screen.width, 0.03f * (float)Screen.height), string.Empty, "Connector");
-					GUI.Label(new Rect(0.8325f * (float)Screen.width, 0.15f * (float)Screen.height + 0.2f * (float)Screen.width, 0.07f * (float)Screen.width, 0.07f * (float)Screen.width), string.Empty, "Stop");
+					GUI.Label(new Rect(0.8575f * Screen.width, 0.14f * Screen.height + 0.2f * Screen.width, 0.02f * Screen.width, 0.03f * Screen.height), string.Empty, "Connector");
+					GUI.Label(new Rect(0.8325f * Screen.width, 0.15f * Screen.height + 0.2f * Screen.width, 0.07f * Screen.width, 0.07f * Screen.width), string.Empty, "Stop");
 				}
 				else
 				{
-					GUI.Label(new Rect(0.8575f * (float)Screen.width, 0.14f * (float)Screen.height + 0.2f * (float)Screen.width, 0.02f * (float)Screen.width, 0.03f * (float)Screen.height), string.Empty, "Connector");
-					GUI.Label(new Rect(0.8325f * (float)Screen.width, 0.15f * (float)Screen.height + 0.2f * (float)Screen.width, 0.07f * (float)Screen.width, 0.07f * (float)Screen.width), string.Empty, "Stage");
+					GUI.Label(new Rect(0.8575f * Screen.width, 0.14f * Screen.height + 0.2f * Screen.width, 0.02f * Screen.width, 0.03f * Screen.height), string.Empty, "Connector");
+					GUI.Label(new Rect(0.8325f * Screen.width, 0.15f * Screen.height + 0.2f * Screen.width, 0.07f * Screen.width, 0.07f * Screen.width), string.Empty, "Stage");
 				}
 				if (TimingSystem.lightIndexR >= 5)
 				{
-					GUI.Label(new Rect(0.9425f * (float)Screen.width, 0.14f * (float)Screen.height + 0.2f * (float)Screen.width, 0.02f * (float)Screen.width, 0.03f * (float)Screen.height), string.Empty, "Connector");
-					GUI.Label(new Rect(0.9175f * (float)Screen.width, 0.15f * (float)Screen.height + 0.2f * (float)Screen.width, 0.07f * (float)Screen.width, 0.07f * (float)Screen.width), string.Empty, "Go");
+					GUI.Label(new Rect(0.9425f * Screen.width, 0.14f * Screen.height + 0.2f * Screen.width, 0.02f * Screen.width, 0.03f * Screen.height), string.Empty, "Connector");
+					GUI.Label(new Rect(0.9175f * Screen.width, 0.15f * Screen.height + 0.2f * Screen.width, 0.07f * Screen.width, 0.07f * Screen.width), string.Empty, "Go");
 				}
 				else if (BackUpRight.BackUpR && !StageRight.StageR)
 				{
-					GUI.Label(new Rect(0.9425f * (float)Screen.width, 0.14f * (float)Screen.height + 0.2f * (float)Screen.width, 0.02f * (float)Screen.width, 0.03f * (float)Screen.height), string.Empty, "Connector");
-					GUI.Label(new Rect(0.9175f * (float)Screen.width, 0.15f * (float)Screen.height + 0.2f * (float)Screen.width, 0.07f * (float)Screen.width, 0.07f * (float)Screen.width), string.Empty, "Reverse");
+					GUI.Label(new Rect(0.9425f * Screen.width, 0.14f * Screen.height + 0.2f * Screen.width, 0.02f * Screen.width, 0.03f * Screen.height), string.Empty, "Connector");
+					GUI.Label(new Rect(0.9175f * Screen.width, 0.15f * Screen.height + 0.2f * Screen.width, 0.07f * Screen.width, 0.07f * Screen.width), string.Empty, "Reverse");
 				}
 				else if (PreStageRight.PreStageR && !StageRight.StageR)
 				{
-					GUI.Label(new Rect(0.9425f * (float)Screen.width, 0.14f * (float)Screen.height + 0.2f * (float)Screen.width, 0.02f * (float)Screen.width, 0.03f * (float)Screen.height), string.Empty, "Connector");
-					GUI.Label(new Rect(0.9175f * (float)Screen.width, 0.15f * (float)Screen.height + 0.2f * (float)Screen.width, 0.07f * (float)Screen.width, 0.07f * (float)Screen.width), string.Empty, "PreStage");
+					GUI.Label(new Rect(0.9425f * Screen.width, 0.14f * Screen.height + 0.2f * Screen.width, 0.02f * Screen.width, 0.03f * Screen.height), string.Empty, "Connector");
+					GUI.Label(new Rect(0.9175f * Screen.width, 0.15f * Screen.height + 0.2f * Screen.width, 0.07f * Screen.width, 0.07f * Screen.width), string.Empty, "PreStage");
 				}
 				else if (StageRight.StageR)
 				{
-					GUI.Label(new Rect(0.9425f * (float)Screen.width, 0.14f * (float)Screen.height + 0.2f * (float)Screen.width, 0.02f * (float)Screen.width, 0.03f * (float)Screen.height), string.Empty, "Connector");
-					GUI.Label(new Rect(0.9175f * (float)Screen.width, 0.15f * (float)Screen.height + 0.2f * (float)Screen.width, 0.07f * (float)Screen.width, 0.07f * (float)Screen.width), string.Empty, "Stop");
+					GUI.Label(new Rect(0.9425f * Screen.width, 0.14f * Screen.height + 0.2f * Screen.width, 0.02f * Screen.width, 0.03f * Screen.height), string.Empty, "Connector");
+					GUI.Label(new Rect(0.9175f * Screen.width, 0.15f * Screen.height + 0.2f * Screen.width, 0.07f * Screen.width, 0.07f * Screen.width), string.Empty, "Stop");
 				}
 				else
 				{
-					GUI.Label(new Rect(0.9425f * (float)Screen.width, 0.14f * (float)Screen.height + 0.2f * (float)Screen.width, 0.02f * (float)Screen.width, 0.03f * (float)Screen.height), string.Empty, "Connector");
-					GUI.Label(new Rect(0.9175f * (float)Screen.width, 0.15f * (float)Screen.height + 0.2f * (float)Screen.width, 0.07f * (float)Screen.width, 0.07f * (float)Screen.width), string.Empty, "Stage");
+					GUI.Label(new Rect(0.9425f * Screen.width, 0.14f * Screen.height + 0.2f * Screen.width, 0.02f * Screen.width, 0.03f * Screen.height), string.Empty, "Connector");
+					GUI.Label(new Rect(0.9175f * Screen.width, 0.15f * Screen.height + 0.2f * Screen.width, 0.07f * Screen.width, 0.07f * Screen.width), string.Empty, "Stage");
 				}
 				// Bulb overlays are drawn after the housing so they sit on top; a later countdown
 				// bulb is drawn over any staging bulb in the same spot.
 				if (PreStageLeft.PreStageL)
 				{
-					GUI.Label(new Rect(0.8325f * (float)Screen.width, 0.14f * (float)Screen.height, 0.07f * (float)Screen.width, 0.2f * (float)Screen.width), string.Empty, "YellowLight");
+					GUI.Label(new Rect(0.8325f * Screen.width, 0.14f * Screen.height, 0.07f * Screen.width, 0.2f * Screen.width), string.Empty, "YellowLight");
 				}
 				if (StageLeft.StageL)
 				{
-					GUI.Label(new Rect(0.8325f * (float)Screen.width, 0.14f * (float)Screen.height, 0.07f * (float)Screen.width, 0.2f * (float)Screen.width), string.Empty, "RedLight");
+					GUI.Label(new Rect(0.8325f * Screen.width, 0.14f * Screen.height, 0.07f * Screen.width, 0.2f * Screen.width), string.Empty, "RedLight");
 				}
 				if (PreStageRight.PreStageR)
 				{
-					GUI.Label(new Rect(0.9175f * (float)Screen.width, 0.14f * (float)Screen.height, 0.07f * (float)Screen.width, 0.2f * (float)Screen.width), string.Empty, "YellowLight");
+					GUI.Label(new Rect(0.9175f * Screen.width, 0.14f * Screen.height, 0.07f * Screen.width, 0.2f * Screen.width), string.Empty, "YellowLight");
 				}
 				if (StageRight.StageR)
 				{
-					GUI.Label(new Rect(0.9175f * (float)Screen.width, 0.14f * (float)Screen.height, 0.07f * (float)Screen.width, 0.2f * (float)Screen.width), string.Empty, "RedLight");
+					GUI.Label(new Rect(0.9175f * Screen.width, 0.14f * Screen.height, 0.07f * Screen.width, 0.2f * Screen.width), string.Empty, "RedLight");
 				}
 				if (TimingSystem.lightIndexL == 4)
 				{
-					GUI.Label(new Rect(0.8325f * (float)Screen.width, 0.14f * (float)Screen.height, 0.07f * (float)Screen.width, 0.2f * (float)Screen.width), string.Empty, "YellowLight");
+					GUI.Label(new Rect(0.8325f * Screen.width, 0.14f * Screen.height, 0.07f * Screen.width, 0.2f * Screen.width), string.Empty, "YellowLight");
 				}
 				else if (TimingSystem.lightIndexL == 5)
 				{
-					GUI.Label(new Rect(0.8325f * (float)Screen.width, 0.14f * (float)Screen.height, 0.07f * (float)Screen.width, 0.2f * (float)Screen.width), string.Empty, "GreenLight");
+					GUI.Label(new Rect(0.8325f * Screen.width, 0.14f * Screen.height, 0.07f * Screen.width, 0.2f * Screen.width), string.Empty, "GreenLight");
 				}
 				else if (TimingSystem.lightIndexL == 6)
 				{
-					GUI.Label(new Rect(0.8325f * (float)Screen.width, 0.14f * (float)Screen.height, 0.07f * (float)Screen.width, 0.2f * (float)Screen.width), string.Empty, "RedLight");
+					GUI.Label(new Rect(0.8325f * Screen.width, 0.14f * Screen.height, 0.07f * Screen.width, 0.2f * Screen.width), string.Empty, "RedLight");
 				}
 				// The early returns only skip the rest of the right-lane chain; they sit at the
 				// end of the method, so nothing else is skipped.
 				if (TimingSystem.lightIndexR == 4)
 				{
-					GUI.Label(new Rect(0.9175f * (float)Screen.width, 0.14f * (float)Screen.height, 0.07f * (float)Screen.width, 0.2f * (float)Screen.width), string.Empty, "YellowLight");
+					GUI.Label(new Rect(0.9175f * Screen.width, 0.14f * Screen.height, 0.07f * Screen.width, 0.2f * Screen.width), string.Empty, "YellowLight");
 					return;
 				}
 				if (TimingSystem.lightIndexR == 5)
 				{
-					GUI.Label(new Rect(0.9175f * (float)Screen.width, 0.14f * (float)Screen.height, 0.07f * (float)Screen.width, 0.2f * (float)Screen.width), string.Empty, "GreenLight");
+					GUI.Label(new Rect(0.9175f * Screen.width, 0.14f * Screen.height, 0.07f * Screen.width, 0.2f * Screen.width), string.Empty, "GreenLight");
 					return;
 				}
 				if (TimingSystem.lightIndexR == 6)
 				{
-					GUI.Label(new Rect(0.9175f * (float)Screen.width, 0.14f * (float)Screen.height, 0.07f * (float)Screen.width, 0.2f * (float)Screen.width), string.Empty, "RedLight");
+					GUI.Label(new Rect(0.9175f * Screen.width, 0.14f * Screen.height, 0.07f * Screen.width, 0.2f * Screen.width), string.Empty, "RedLight");
 				}
 			}
 		}
