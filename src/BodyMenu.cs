@@ -255,7 +255,7 @@ public class BodyMenu : MonoBehaviour
 			// The inventory digit at index 38 is rounded up to the end of its band of three before
 			// comparison. For example, inventory '4' gives ceil(4/3)*3 = 6, which covers PartIndex
 			// 4 but not 7.
-			if (Mathf.Ceil((float)Convert.ToInt32(Memory.VehiclePartsInventory.Substring(38, 1)) / 3f) * 3f >= (float)Memory.PartIndex && Memory.VehicleID.Substring(38, 1) != (Memory.PartIndex).ToString("0"))
+			if (Mathf.Ceil(Convert.ToInt32(Memory.VehiclePartsInventory.Substring(38, 1)) / 3f) * 3f >= Memory.PartIndex && Memory.VehicleID.Substring(38, 1) != (Memory.PartIndex).ToString("0"))
 			{
 				flag2 = true;
 				GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Inventory", "PartsText");
@@ -264,7 +264,7 @@ public class BodyMenu : MonoBehaviour
 					Memory.VehicleID = Memory.VehicleID.Substring(0, 38) + (Memory.PartIndex).ToString("0") + Memory.VehicleID.Substring(39, Memory.VehicleID.Length - 39);
 				}
 			}
-			else if (Memory.GetGold() >= this.GoldPrice && Mathf.Ceil((float)Convert.ToInt32(Memory.VehiclePartsInventory.Substring(38, 1)) / 3f) * 3f < (float)Memory.PartIndex)
+			else if (Memory.GetGold() >= this.GoldPrice && Mathf.Ceil(Convert.ToInt32(Memory.VehiclePartsInventory.Substring(38, 1)) / 3f) * 3f < Memory.PartIndex)
 			{
 				GUI.Label(new Rect(0.807f * Screen.width, 0.42f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + this.GoldPrice + " Gold", "GoldLabel");
 				if (GUI.Button(new Rect(0.817f * Screen.width, 0.485f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton") && !Memory.PurchaseInProgress)
@@ -298,7 +298,7 @@ public class BodyMenu : MonoBehaviour
 			GUI.Label(new Rect(0.807f * Screen.width, 0.563f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "$" + this.CashPrice + " Cash", "CashLabel");
 			// The cash purchase allows the band right after the owned one. For example, inventory
 			// '3' gives 3 + 4 = 7 > PartIndex, so index 4 is buyable and 7 is Locked.
-			if (Mathf.Ceil((float)Convert.ToInt32(Memory.VehiclePartsInventory.Substring(38, 1)) / 3f) * 3f + 4f > (float)Memory.PartIndex)
+			if (Mathf.Ceil(Convert.ToInt32(Memory.VehiclePartsInventory.Substring(38, 1)) / 3f) * 3f + 4f > Memory.PartIndex)
 			{
 				if (GUI.Button(new Rect(0.817f * Screen.width, 0.628f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Purchase", "PartsButton"))
 				{

@@ -103,7 +103,7 @@ void LateUpdate() {
 			Camera.main.transform.position = newPosition;
 			Camera.main.transform.LookAt(newTargetPosition);
 		} else if (Memory.ReplayCamera == 2) {
-			float MyVelocity = Mathf.Clamp01 (target.root.GetComponent<Rigidbody> ().velocity.magnitude / (float)70);
+			float MyVelocity = Mathf.Clamp01 (target.root.GetComponent<Rigidbody> ().velocity.magnitude / 70f);
 			Camera.main.fieldOfView = Mathf.Lerp (Camera.main.fieldOfView, Mathf.Lerp (55f, 110f, MyVelocity), Time.deltaTime);
 			newTargetPosition = target.position + (Vector3.up * height);
 			newPosition = newTargetPosition - new Vector3 (0, 0, 12f);
@@ -316,7 +316,7 @@ void LateUpdate() {
 			newTargetPosition = target.position + (Vector3.up * height);
 			Camera.main.transform.LookAt (newTargetPosition);
 		}else if (Memory.CameraView == 2){
-			float MyVelocity = Mathf.Clamp01 (target.root.GetComponent<Rigidbody> ().velocity.magnitude / (float)70);
+			float MyVelocity = Mathf.Clamp01 (target.root.GetComponent<Rigidbody> ().velocity.magnitude / 70f);
 			Camera.main.fieldOfView = Mathf.Lerp (Camera.main.fieldOfView, Mathf.Lerp (55f, 110f, MyVelocity), Time.deltaTime);
 			newTargetPosition = target.position + (Vector3.up * height);
 			newPosition = newTargetPosition - new Vector3(0, 0, 12f);

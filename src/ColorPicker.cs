@@ -332,13 +332,12 @@ public class ColorPicker : MonoBehaviour
                     mouseX = (int)Event.current.mousePosition.x;
                     mouseY = (int)Event.current.mousePosition.y;
 
-                    int a = mouseX;
                     // IMGUI y grows downward and texture y grows upward, so the row is flipped.
                     // Example: with a chart 572 px tall, a touch at mouseY 0 reads row 571.
-                    int b = (newtexture.height - mouseY - 1);
+                    int row = newtexture.height - mouseY - 1;
                     if (Memory.GameScreen == "PaintSprayBody")
                     {
-                        color = newtexture2.GetPixel(a, b);
+                        color = newtexture2.GetPixel(mouseX, row);
                         // Body colours taken from the chart are darkened to two-thirds. Example: r
                         // 0.9 is stored as 0.6. Decal colours are kept at full strength.
                         color.r /= 1.5f;
@@ -347,7 +346,7 @@ public class ColorPicker : MonoBehaviour
                     }
                     else
                     {
-                        colorGraphics = newtexture2.GetPixel(a, b);
+                        colorGraphics = newtexture2.GetPixel(mouseX, row);
                     }
 
                     colorTouchAvailable = true;
@@ -360,18 +359,17 @@ public class ColorPicker : MonoBehaviour
                     mouseX = (int)Event.current.mousePosition.x;
                     mouseY = (int)Event.current.mousePosition.y;
 
-                    int a = mouseX;
-                    int b = (newtexture.height - mouseY - 1);
+                    int row = newtexture.height - mouseY - 1;
                     if (Memory.GameScreen == "PaintSprayBody")
                     {
-                        color = newtexture.GetPixel(a, b);
+                        color = newtexture.GetPixel(mouseX, row);
                         color.r /= 1.5f;
                         color.g /= 1.5f;
                         color.b /= 1.5f;
                     }
                     else
                     {
-                        colorGraphics = newtexture.GetPixel(a, b);
+                        colorGraphics = newtexture.GetPixel(mouseX, row);
                     }
 
                     colorTouchAvailable = true;
@@ -1218,8 +1216,8 @@ public class ColorPicker : MonoBehaviour
     {
         Texture2D result = new Texture2D(targetWidth, targetHeight, source.format, false);
 
-        float incX = 1.0f / (float)targetWidth;
-        float incY = 1.0f / (float)targetHeight;
+        float incX = 1.0f / targetWidth;
+        float incY = 1.0f / targetHeight;
 
         for (int i = 0; i < result.height; ++i)
         {
@@ -1227,7 +1225,7 @@ public class ColorPicker : MonoBehaviour
             {
                 // Samples at the left/bottom edge of each target pixel (j / width), so the last
                 // column reads just short of u = 1. incX and incY are not used by this loop.
-                Color newColor = source.GetPixelBilinear((float)j / (float)result.width, (float)i / (float)result.height);
+                Color newColor = source.GetPixelBilinear((float)j / result.width, (float)i / result.height);
                 result.SetPixel(j, i, newColor);
             }
         }

@@ -1480,13 +1480,12 @@ public class PaintCar : Photon.MonoBehaviour
 		}
 		// Only renderers under this car's hierarchy are visited, including inactive ones. Each one
 		// is handled by the first tag that matches, and most branches end with continue.
-		Renderer[] componentsInChildren = GetComponentsInChildren<Renderer>();
-		Renderer[] renderers = componentsInChildren;
+		Renderer[] renderers = GetComponentsInChildren<Renderer>();
 		foreach (Renderer renderer in renderers)
 		{
 			// Body panels get the full lettering material: shader, body colour, both lettering
 			// textures, their colours, offsets and scales, and the finish.
-			if (((Component)renderer).CompareTag("Paint"))
+			if (renderer.CompareTag("Paint"))
 			{
 				// Lettering2 codes 37..51 switch the panel to the door shader. Every other code
 				// uses the mask shader.
@@ -1539,7 +1538,7 @@ public class PaintCar : Photon.MonoBehaviour
 			// 0 keeps the current material, 1 is chrome, 2 is chrome shine, 3 is aluminium, 4..7
 			// are aluminium tinted with the body, wing-2, lettering-2 or lettering-1 colour, 8 is
 			// black and 9 is murdered chrome.
-			if (((Component)renderer).CompareTag("WheelFrontMain"))
+			if (renderer.CompareTag("WheelFrontMain"))
 			{
 				string frontMainID = string.Empty;
 				// On the chassis/tyres screen the choice still being edited in the menu is shown
@@ -1611,7 +1610,7 @@ public class PaintCar : Photon.MonoBehaviour
 			}
 			// A digit outside 0..9 matches no case and falls through to the later tag checks,
 			// which do not match a wheel tag.
-			if (((Component)renderer).CompareTag("WheelRearMain"))
+			if (renderer.CompareTag("WheelRearMain"))
 			{
 				string rearMainID = string.Empty;
 				if (Memory.GameScreen == "ChassisTires")
@@ -1676,7 +1675,7 @@ public class PaintCar : Photon.MonoBehaviour
 					continue;
 				}
 			}
-			if (((Component)renderer).CompareTag("WheelFrontHoop"))
+			if (renderer.CompareTag("WheelFrontHoop"))
 			{
 				string frontHoopID = string.Empty;
 				if (Memory.GameScreen == "ChassisTires")
@@ -1741,7 +1740,7 @@ public class PaintCar : Photon.MonoBehaviour
 					continue;
 				}
 			}
-			if (((Component)renderer).CompareTag("WheelRearHoop"))
+			if (renderer.CompareTag("WheelRearHoop"))
 			{
 				string rearHoopID = string.Empty;
 				if (Memory.GameScreen == "ChassisTires")
@@ -1806,7 +1805,7 @@ public class PaintCar : Photon.MonoBehaviour
 					continue;
 				}
 			}
-			if (((Component)renderer).CompareTag("WheelRearBeadlock"))
+			if (renderer.CompareTag("WheelRearBeadlock"))
 			{
 				string rearBeadlockID = string.Empty;
 				if (Memory.GameScreen == "ChassisTires")
@@ -1873,7 +1872,7 @@ public class PaintCar : Photon.MonoBehaviour
 			}
 			// The helmet gets the body shader, the colours and the offsets, but no lettering
 			// textures are assigned to it. It keeps whatever textures its material already has.
-			if (((Component)renderer).CompareTag("Helmet"))
+			if (renderer.CompareTag("Helmet"))
 			{
 				renderer.material.shader = shaderBody;
 				// Set body color
@@ -1897,7 +1896,7 @@ public class PaintCar : Photon.MonoBehaviour
 				continue;
 			}
 			// Trim parts follow the trim digit.
-			if (((Component)renderer).CompareTag("Murdered"))
+			if (renderer.CompareTag("Murdered"))
 			{
 				if (TrimOption == 0)
 				{
@@ -1928,7 +1927,7 @@ public class PaintCar : Photon.MonoBehaviour
 			}
 			else
 			{
-				if (((Component)renderer).CompareTag("Scoop"))
+				if (renderer.CompareTag("Scoop"))
 				{
 					// The scoop 99 override is applied again here, just before the scoop texture
 					// is set on the material.
@@ -1973,7 +1972,7 @@ public class PaintCar : Photon.MonoBehaviour
 					renderer.material.SetFloat("_Glossiness", glossiness);
 					continue;
 				}
-				if (((Component)renderer).CompareTag("Wing"))
+				if (renderer.CompareTag("Wing"))
 				{
 					// Set body color
 					renderer.material.SetColor("_BodyColor", new Color(ColorRed, ColorGreen, ColorBlue));
@@ -2006,14 +2005,13 @@ public class PaintCar : Photon.MonoBehaviour
 			}
 		}
 		// Stripes are found across the whole scene, so only those under this car are painted.
-		GameObject[] stripeObjects = GameObject.FindGameObjectsWithTag("Stripes");
-		GameObject[] stripes = stripeObjects;
+		GameObject[] stripes = GameObject.FindGameObjectsWithTag("Stripes");
 		foreach (GameObject stripeObject in stripes)
 		{
 			if (!stripeObject.transform.IsChildOf(transform)) continue;
 			Renderer stripeRenderer = stripeObject.GetComponent<Renderer>();
 			// The stripe colour is the scoop-1 colour group at digits 70..81.
-			stripeRenderer.material.color = new Color((float)int.Parse(PaintID.Substring(70, 4)) / 1000f, (float)int.Parse(PaintID.Substring(74, 4)) / 1000f, (float)int.Parse(PaintID.Substring(78, 4)) / 1000f);
+			stripeRenderer.material.color = new Color(int.Parse(PaintID.Substring(70, 4)) / 1000f, int.Parse(PaintID.Substring(74, 4)) / 1000f, int.Parse(PaintID.Substring(78, 4)) / 1000f);
 		}
 	}
 

@@ -492,16 +492,16 @@ public class RacingInGame : Photon.MonoBehaviour
 				}
 				if (Memory.Difficulty == 0)
 				{
-					Memory.CompetitorDial += (float)UnityEngine.Random.Range(-7, 3) / 100f;
-					Memory.ComputerLightAdjust += (float)UnityEngine.Random.Range(-2, 8) / 100f;
+					Memory.CompetitorDial += UnityEngine.Random.Range(-7, 3) / 100f;
+					Memory.ComputerLightAdjust += UnityEngine.Random.Range(-2, 8) / 100f;
 				}
 				else if (Memory.Difficulty == 1)
 				{
-					Memory.CompetitorDial += (float)UnityEngine.Random.Range(-3, 2) / 100f;
+					Memory.CompetitorDial += UnityEngine.Random.Range(-3, 2) / 100f;
 					// Difficulty 1 narrows it: dial moves by -0.03 to +0.01, light adjust by 0.00
 					// to +0.02 (1 to 3 hundredths, less 0.01). Any other Difficulty keeps the
 					// table values unchanged.
-					Memory.ComputerLightAdjust += (float)UnityEngine.Random.Range(1, 4) / 100f - 0.01f;
+					Memory.ComputerLightAdjust += UnityEngine.Random.Range(1, 4) / 100f - 0.01f;
 				}
 				object[] data3 = new object[]
 				{
@@ -732,15 +732,15 @@ public class RacingInGame : Photon.MonoBehaviour
 						// result into the opponent lane's dial (right when the player is left)
 						// instead of into CompetitorDial itself; CompetitorDial stays the table
 						// value and is what gets sent in data4.
-						Memory.DialRight = Memory.CompetitorDial + (float)UnityEngine.Random.Range(-7, 3) / 100f;
-						Memory.ComputerLightAdjust += (float)UnityEngine.Random.Range(-2, 8) / 100f;
+						Memory.DialRight = Memory.CompetitorDial + UnityEngine.Random.Range(-7, 3) / 100f;
+						Memory.ComputerLightAdjust += UnityEngine.Random.Range(-2, 8) / 100f;
 					}
 					else if (Memory.GameSubScreen == "ProTournament")
 					{
 						// ProTournament mirrors Difficulty 1: dial offset -0.03 to +0.01, light
 						// adjust 0.00 to +0.02.
-						Memory.DialRight = Memory.CompetitorDial + (float)UnityEngine.Random.Range(-3, 2) / 100f;
-						Memory.ComputerLightAdjust += (float)UnityEngine.Random.Range(1, 4) / 100f - 0.01f;
+						Memory.DialRight = Memory.CompetitorDial + UnityEngine.Random.Range(-3, 2) / 100f;
+						Memory.ComputerLightAdjust += UnityEngine.Random.Range(1, 4) / 100f - 0.01f;
 					}
 					else if (Memory.GameSubScreen == "SuperProTournament")
 					{
@@ -759,13 +759,13 @@ public class RacingInGame : Photon.MonoBehaviour
 				{
 					if (Memory.GameSubScreen == "StreetTournament")
 					{
-						Memory.DialLeft = Memory.CompetitorDial + (float)UnityEngine.Random.Range(-7, 3) / 100f;
-						Memory.ComputerLightAdjust += (float)UnityEngine.Random.Range(-2, 8) / 100f;
+						Memory.DialLeft = Memory.CompetitorDial + UnityEngine.Random.Range(-7, 3) / 100f;
+						Memory.ComputerLightAdjust += UnityEngine.Random.Range(-2, 8) / 100f;
 					}
 					else if (Memory.GameSubScreen == "ProTournament")
 					{
-						Memory.DialLeft = Memory.CompetitorDial + (float)UnityEngine.Random.Range(-3, 2) / 100f;
-						Memory.ComputerLightAdjust += (float)UnityEngine.Random.Range(1, 4) / 100f - 0.01f;
+						Memory.DialLeft = Memory.CompetitorDial + UnityEngine.Random.Range(-3, 2) / 100f;
+						Memory.ComputerLightAdjust += UnityEngine.Random.Range(1, 4) / 100f - 0.01f;
 					}
 					else if (Memory.GameSubScreen == "SuperProTournament")
 					{

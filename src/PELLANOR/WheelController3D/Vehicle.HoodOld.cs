@@ -200,7 +200,7 @@ namespace PELLANOR.WheelController3D
 
 				// UnityEngine.Object converts to false when it is null or already destroyed, so
 				// parenting is skipped when no hood was created for this combination.
-				if ((bool)Hood)
+				if (Hood)
 				{
 					// The hood and engine are renamed to fixed names and parented to the car. Both
 					// steps are repeated at the end of each prefix branch, so they move with the
@@ -209,7 +209,7 @@ namespace PELLANOR.WheelController3D
 					Hood.transform.parent = this.transform;
 				}
 
-				if ((bool)Engine)
+				if (Engine)
 				{
 					Engine.name = "Engine";
 					Engine.transform.parent = this.transform;
@@ -309,13 +309,13 @@ namespace PELLANOR.WheelController3D
 
 					}
 				}
-				if ((bool)Hood)
+				if (Hood)
 				{
 					Hood.name = "Hood";
 					Hood.transform.parent = this.transform;
 				}
 
-				if ((bool)Engine)
+				if (Engine)
 				{
 					Engine.name = "Engine";
 					Engine.transform.parent = this.transform;
@@ -357,7 +357,7 @@ namespace PELLANOR.WheelController3D
 				{
 					// For prefixes 71 to 76 and 77, only scoop values 2, 3, 4 and 7 load a hood
 					// here. Values 5, 6, 8 and 9 leave Hood unset for this call, and the
-					// (bool)Hood guard below then skips it.
+					// Hood guard below then skips it.
 					if (int.Parse(ScoopName) >= 2)
 					{
 						if (ScoopName == "2")
@@ -418,13 +418,13 @@ namespace PELLANOR.WheelController3D
 					}
 				}
 
-				if ((bool)Hood)
+				if (Hood)
 				{
 					Hood.name = "Hood";
 					Hood.transform.parent = this.transform;
 				}
 
-				if ((bool)Engine)
+				if (Engine)
 				{
 					Engine.name = "Engine";
 					Engine.transform.parent = this.transform;
@@ -515,13 +515,13 @@ namespace PELLANOR.WheelController3D
 					}
 				}
 
-				if ((bool)Hood)
+				if (Hood)
 				{
 					Hood.name = "Hood";
 					Hood.transform.parent = this.transform;
 				}
 
-				if ((bool)Engine)
+				if (Engine)
 				{
 					Engine.name = "Engine";
 					Engine.transform.parent = this.transform;
@@ -611,13 +611,13 @@ namespace PELLANOR.WheelController3D
 					}
 				}
 
-				if ((bool)Hood)
+				if (Hood)
 				{
 					Hood.name = "Hood";
 					Hood.transform.parent = this.transform;
 				}
 
-				if ((bool)Engine)
+				if (Engine)
 				{
 					Engine.name = "Engine";
 					Engine.transform.parent = this.transform;
@@ -706,13 +706,13 @@ namespace PELLANOR.WheelController3D
 					}
 				}
 
-				if ((bool)Hood)
+				if (Hood)
 				{
 					Hood.name = "Hood";
 					Hood.transform.parent = this.transform;
 				}
 
-				if ((bool)Engine)
+				if (Engine)
 				{
 					Engine.name = "Engine";
 					Engine.transform.parent = this.transform;
@@ -802,13 +802,13 @@ namespace PELLANOR.WheelController3D
 					}
 				}
 
-				if ((bool)Hood)
+				if (Hood)
 				{
 					Hood.name = "Hood";
 					Hood.transform.parent = this.transform;
 				}
 
-				if ((bool)Engine)
+				if (Engine)
 				{
 					Engine.name = "Engine";
 					Engine.transform.parent = this.transform;
@@ -1147,7 +1147,7 @@ namespace PELLANOR.WheelController3D
 				// that reaches here must have assigned Hood in this call.
 				Hood.name = "Hood";
 				Hood.transform.parent = this.transform;
-				if ((bool)Engine)
+				if (Engine)
 				{
 					Engine.name = "Engine";
 					Engine.transform.parent = this.transform;

@@ -2088,14 +2088,14 @@ namespace PELLANOR.WheelController3D
                     {
                         // Pitch rises with revs, so 6000 RPM gives 0.6 + 0.75 = 1.35. Boost volume
                         // eases toward Boost/30 over about three seconds.
-                        Engine_Sound.pitch = 1f * (0.6f + (float)EngineRPM / 8000);
+                        Engine_Sound.pitch = 1f * (0.6f + EngineRPM / 8000);
                         BoostVolume = Mathf.Lerp(BoostVolume, (Boost / 30f), (Time.deltaTime / 3f));
                     }
                     else
                     {
                         // 6000 RPM gives pitch 1, kept between 0.7 and 3. Boost volume follows
                         // road speed instead, so 50 m/s gives 0.05.
-                        Engine_Sound.pitch = 1f * Mathf.Clamp((float)EngineRPM / 6000f, 0.7f, 3f);
+                        Engine_Sound.pitch = 1f * Mathf.Clamp(EngineRPM / 6000f, 0.7f, 3f);
                         BoostVolume = RigidBodyVelocity.magnitude / 1000;
                     }
 				
@@ -2108,13 +2108,13 @@ namespace PELLANOR.WheelController3D
                     }
                     else if (VehicleID.Substring(95, 1) != "3" && VehicleID.Substring(95, 1) != "4" && VehicleID.Substring(95, 1) != "7" && VehicleID.Substring(95, 1) != "8")
                     {
-                        Engine_Sound.volume = (float)EngineRPM / 8000;
+                        Engine_Sound.volume = EngineRPM / 8000;
                     }
                     else
                     {
                         Idle_Sound.Stop();
 
-                        Engine_Sound.volume = (float)EngineRPM / 5000;
+                        Engine_Sound.volume = EngineRPM / 5000;
                     }
                 }
 
