@@ -105,16 +105,16 @@ public class BodyMenu : MonoBehaviour
 			// Hood styles normally run from 0 to 5. IDs starting with "69" allow up to 7. For any
 			// other vehicle, a larger leftover PartIndex is clamped back to 5 before the right
 			// arrow and the ID splice use it.
-			int num = 5;
+			int lastStyle = 5;
 			if (Memory.VehicleID.Substring(0, 2) == "69")
 			{
-				num = 7;
+				lastStyle = 7;
 			}
 			else if (Memory.PartIndex > 5)
 			{
 				Memory.PartIndex = 5;
 			}
-			if (Memory.PartIndex < num && GUI.Button(new Rect(0.96f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "RightArrow"))
+			if (Memory.PartIndex < lastStyle && GUI.Button(new Rect(0.96f * Screen.width, 0.365f * Screen.height, Screen.width / 21, Screen.height / 5), string.Empty, "RightArrow"))
 			{
 				Memory.PartIndex++;
 				Memory.InstallNewHood = true;
@@ -127,14 +127,14 @@ public class BodyMenu : MonoBehaviour
 			this.PartName = "Hood Style " + (Memory.PartIndex).ToString();
 			this.GoldPrice = Memory.PartIndex;
 			this.CashPrice = Memory.PartIndex * 200;
-			bool flag = false;
+			bool owned = false;
 			GUI.Label(new Rect(0.788f * Screen.width, 0.365f * Screen.height, 0.2f * Screen.width, 0.05f * Screen.height), this.PartName, "PartsText");
 			// The inventory digit at index 46 is the highest hood style owned, and owning style N
 			// counts as owning every lower style. For example, inventory '4' with PartIndex 2
 			// offers Install; with PartIndex 5 it falls through to the purchase branches.
 			if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(46, 1)) >= Memory.PartIndex && Memory.VehicleID.Substring(46, 1) != (Memory.PartIndex).ToString("0"))
 			{
-				flag = true;
+				owned = true;
 				GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Inventory", "PartsText");
 				if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
 				{
@@ -154,7 +154,7 @@ public class BodyMenu : MonoBehaviour
 			}
 			else if (Memory.VehicleID.Substring(46, 1) == (Memory.PartIndex).ToString("0"))
 			{
-				flag = true;
+				owned = true;
 				GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Owned", "PartsText");
 				GUI.Label(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Installed", "PartsButton");
 			}
@@ -168,7 +168,7 @@ public class BodyMenu : MonoBehaviour
 			}
 			// Owned or installed parts return here, so the cash row below is only drawn for styles
 			// that are not yet owned.
-			if (flag)
+			if (owned)
 			{
 				return;
 			}
@@ -250,14 +250,14 @@ public class BodyMenu : MonoBehaviour
 				this.GoldPrice = 1;
 				this.CashPrice = 1500;
 			}
-			bool flag2 = false;
+			bool owned = false;
 			GUI.Label(new Rect(0.788f * Screen.width, 0.365f * Screen.height, 0.2f * Screen.width, 0.05f * Screen.height), this.PartName, "PartsText");
 			// The inventory digit at index 38 is rounded up to the end of its band of three before
 			// comparison. For example, inventory '4' gives ceil(4/3)*3 = 6, which covers PartIndex
 			// 4 but not 7.
 			if (Mathf.Ceil(Convert.ToInt32(Memory.VehiclePartsInventory.Substring(38, 1)) / 3f) * 3f >= Memory.PartIndex && Memory.VehicleID.Substring(38, 1) != (Memory.PartIndex).ToString("0"))
 			{
-				flag2 = true;
+				owned = true;
 				GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Inventory", "PartsText");
 				if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
 				{
@@ -274,7 +274,7 @@ public class BodyMenu : MonoBehaviour
 			}
 			else if (Memory.VehicleID.Substring(38, 1) == (Memory.PartIndex).ToString("0"))
 			{
-				flag2 = true;
+				owned = true;
 				GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Installed", "PartsText");
 				if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Remove", "PartsButton"))
 				{
@@ -291,7 +291,7 @@ public class BodyMenu : MonoBehaviour
 					Memory.GameScreen = "Gold";
 				}
 			}
-			if (flag2)
+			if (owned)
 			{
 				return;
 			}
@@ -368,13 +368,13 @@ public class BodyMenu : MonoBehaviour
 				this.GoldPrice = 1;
 				this.CashPrice = 2500;
 			}
-			bool flag3 = false;
+			bool owned = false;
 			GUI.Label(new Rect(0.788f * Screen.width, 0.365f * Screen.height, 0.2f * Screen.width, 0.05f * Screen.height), this.PartName, "PartsText");
 			// As with the hood, a higher inventory digit counts as owning the lower option.
 			// Inventory '2' therefore lets Gasser be installed without buying it.
 			if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(36, 1)) >= Memory.PartIndex && Memory.VehicleID.Substring(36, 1) != (Memory.PartIndex).ToString("0"))
 			{
-				flag3 = true;
+				owned = true;
 				GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Inventory", "PartsText");
 				if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
 				{
@@ -394,7 +394,7 @@ public class BodyMenu : MonoBehaviour
 			}
 			else if (Memory.VehicleID.Substring(36, 1) == (Memory.PartIndex).ToString("0"))
 			{
-				flag3 = true;
+				owned = true;
 				GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Owned", "PartsText");
 				if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Remove", "PartsButton"))
 				{
@@ -409,7 +409,7 @@ public class BodyMenu : MonoBehaviour
 					Memory.GameScreen = "Gold";
 				}
 			}
-			if (flag3)
+			if (owned)
 			{
 				return;
 			}
@@ -621,14 +621,14 @@ public class BodyMenu : MonoBehaviour
 				this.GoldPrice = 5;
 				this.CashPrice = 8000;
 			}
-			bool flag4 = false;
+			bool owned = false;
 			GUI.Label(new Rect(0.788f * Screen.width, 0.365f * Screen.height, 0.2f * Screen.width, 0.05f * Screen.height), this.PartName, "PartsText");
 			// Weight parts are stacked. If the installed count already reaches past this step, the
 			// step is shown as Installed. Remove sets the count to PartIndex - 1, which also
 			// removes every later step.
 			if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(37, 1)) >= Memory.PartIndex && Convert.ToInt32(Memory.VehicleID.Substring(37, 1)) >= Memory.PartIndex && Memory.VehicleID.Substring(37, 1) != (Memory.PartIndex).ToString("0"))
 			{
-				flag4 = true;
+				owned = true;
 				GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Installed", "PartsText");
 				if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Remove", "PartsButton"))
 				{
@@ -639,7 +639,7 @@ public class BodyMenu : MonoBehaviour
 			}
 			else if (Convert.ToInt32(Memory.VehiclePartsInventory.Substring(37, 1)) >= Memory.PartIndex && Memory.VehicleID.Substring(37, 1) != (Memory.PartIndex).ToString("0"))
 			{
-				flag4 = true;
+				owned = true;
 				GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Owned", "PartsText");
 				if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Install", "PartsButton"))
 				{
@@ -656,7 +656,7 @@ public class BodyMenu : MonoBehaviour
 			}
 			else if (Memory.VehicleID.Substring(37, 1) == (Memory.PartIndex).ToString("0"))
 			{
-				flag4 = true;
+				owned = true;
 				GUI.Label(new Rect(0.807f * Screen.width, 0.48f * Screen.height, 0.16f * Screen.width, 0.075f * Screen.height), "Installed", "PartsText");
 				if (GUI.Button(new Rect(0.817f * Screen.width, 0.545f * Screen.height, 0.14f * Screen.width, 0.075f * Screen.height), "Remove", "PartsButton"))
 				{
@@ -671,7 +671,7 @@ public class BodyMenu : MonoBehaviour
 					Memory.GameScreen = "Gold";
 				}
 			}
-			if (flag4)
+			if (owned)
 			{
 				return;
 			}

@@ -1007,61 +1007,61 @@ public class Dashboard : MonoBehaviour
                 // A tournament round counts only while the global RaceStatus matches this
                 // subscreen's pair of series. RaceStatus values pair two series, such as Bracket
                 // with No Time.
-                var flag = false;
+                var statusMatches = false;
                 if (Memory.RaceStatus == "BracketNTQualifying" &&
                     (Memory.GameSubScreen == "Bracket Qualifying" || Memory.GameSubScreen == "No Time Qualifying"))
                 {
-                    flag = true;
+                    statusMatches = true;
                 }
                 else if (Memory.RaceStatus == "BracketNTRace" &&
                          (Memory.GameSubScreen == "Bracket Race" || Memory.GameSubScreen == "No Time Race"))
                 {
-                    flag = true;
+                    statusMatches = true;
                 }
                 else if (Memory.RaceStatus == "IndexODRQualifying" &&
                          (Memory.GameSubScreen == "Index Qualifying" || Memory.GameSubScreen == "ODR Qualifying"))
                 {
-                    flag = true;
+                    statusMatches = true;
                 }
                 else if (Memory.RaceStatus == "IndexODRRace" &&
                          (Memory.GameSubScreen == "Index Race" || Memory.GameSubScreen == "ODR Race"))
                 {
-                    flag = true;
+                    statusMatches = true;
                 }
                 else if (Memory.RaceStatus == "x275OPMQualifying" &&
                          (Memory.GameSubScreen == "x275 Qualifying" || Memory.GameSubScreen == "OPM Qualifying"))
                 {
-                    flag = true;
+                    statusMatches = true;
                 }
                 else if (Memory.RaceStatus == "x275OPMRace" &&
                          (Memory.GameSubScreen == "x275 Race" || Memory.GameSubScreen == "OPM Race"))
                 {
-                    flag = true;
+                    statusMatches = true;
                 }
                 else if (Memory.RaceStatus == "NXIPMQualifying" &&
                          (Memory.GameSubScreen == "Nitrous X Qualifying" || Memory.GameSubScreen == "IPM Qualifying"))
                 {
-                    flag = true;
+                    statusMatches = true;
                 }
                 else if (Memory.RaceStatus == "NXIPMRace" &&
                          (Memory.GameSubScreen == "Nitrous X Race" || Memory.GameSubScreen == "IPM Race"))
                 {
-                    flag = true;
+                    statusMatches = true;
                 }
                 else if (Memory.RaceStatus == "USRvWQualifying" && (Memory.GameSubScreen == "Ultra Street Qualifying" ||
                                                                     Memory.GameSubScreen == "RvW Qualifying"))
                 {
-                    flag = true;
+                    statusMatches = true;
                 }
                 else if (Memory.RaceStatus == "USRvWRace" &&
                          (Memory.GameSubScreen == "Ultra Street Race" || Memory.GameSubScreen == "RvW Race"))
                 {
-                    flag = true;
+                    statusMatches = true;
                 }
 
                 // RoundEntered must equal the live round number. A run started in an earlier round
                 // that finishes after the round changes is not seeded forward.
-                if (flag && Memory.RoundEntered == Memory.TournamentRoundNumber)
+                if (statusMatches && Memory.RoundEntered == Memory.TournamentRoundNumber)
                 {
                     // Left-side series are Bracket, Index, x275, Nitrous X and Ultra Street.
                     // Right-side series are No Time, ODR, OPM, IPM and RvW. Each side keeps its

@@ -59,19 +59,19 @@ public partial class EngineMenu : MonoBehaviour
         {
             GUI.Label(new Rect(Memory.OffsetLeft + 0.012f * Screen.width, 0.09f * Screen.height, 0.2f * Screen.width, 0.65f * Screen.height), string.Empty, "PartsFrameReversed");
             GUI.Label(new Rect(Memory.OffsetLeft + 0.02f * Screen.width, 0.12f * Screen.height, 0.18f * Screen.width, 0.18f * Screen.height * 1.78f), string.Empty, "DynoGraph");
-            Rect position = new Rect(Memory.OffsetLeft + 0.04f * Screen.width, 0.302f * Screen.height, 0.162f * Screen.width, 0.048f * Screen.height * 1.78f);
+            Rect oldCurve = new Rect(Memory.OffsetLeft + 0.04f * Screen.width, 0.302f * Screen.height, 0.162f * Screen.width, 0.048f * Screen.height * 1.78f);
             // The curve height scales with the square root of horsepower. At 400 HP, sqrt gives
             // 20, times 20 is 400, so yMin is 0.3 × screen height. At 900 HP the value is 600, so
             // yMin is (0.3 − 0.04) = 0.26 × screen height and the curve is taller.
             float oldGraph = Mathf.Sqrt(hpold) * 20f;
-            position.yMin = (0.3f - 0.02f * (oldGraph - 400f) / 100f) * Screen.height;
-            GUI.Label(position, string.Empty, "DynoGraphOld");
-            Rect position2 = new Rect(Memory.OffsetLeft + 0.04f * Screen.width, 0.302f * Screen.height, 0.162f * Screen.width, 0.048f * Screen.height * 1.78f);
+            oldCurve.yMin = (0.3f - 0.02f * (oldGraph - 400f) / 100f) * Screen.height;
+            GUI.Label(oldCurve, string.Empty, "DynoGraphOld");
+            Rect newCurve = new Rect(Memory.OffsetLeft + 0.04f * Screen.width, 0.302f * Screen.height, 0.162f * Screen.width, 0.048f * Screen.height * 1.78f);
             // Uses the same mapping as the old curve, so both curves share one scale and can be
             // compared directly.
             float newGraph = Mathf.Sqrt(hpnew) * 20f;
-            position2.yMin = (0.3f - 0.02f * (newGraph - 400f) / 100f) * Screen.height;
-            GUI.Label(position2, string.Empty, "DynoGraphNew");
+            newCurve.yMin = (0.3f - 0.02f * (newGraph - 400f) / 100f) * Screen.height;
+            GUI.Label(newCurve, string.Empty, "DynoGraphNew");
             GUI.Label(new Rect(Memory.OffsetLeft + 0.052f * Screen.width, 0.021f * Screen.height, 0.12f * Screen.width, 0.12f * Screen.height * 1.78f), string.Empty, "DynoTitle");
             GUI.Label(new Rect(Memory.OffsetLeft + 0.045f * Screen.width, 0.45f * Screen.height, 0.2f * Screen.width, 0.16f * Screen.height), hpnew.ToString("0") + " Horsepower", "DynoText");
             GUI.DrawTexture(new Rect(Memory.OffsetLeft + 0.041f * Screen.width, 0.495f * Screen.height, 0.15f * Screen.width, 0.25f * Screen.height), bgImage);
@@ -155,10 +155,10 @@ public partial class EngineMenu : MonoBehaviour
         {
             GUI.Label(new Rect(Memory.OffsetLeft + 0.012f * Screen.width, 0.09f * Screen.height, 0.2f * Screen.width, 0.65f * Screen.height), string.Empty, "PartsFrameReversed");
             GUI.Label(new Rect(Memory.OffsetLeft + 0.02f * Screen.width, 0.12f * Screen.height, 0.18f * Screen.width, 0.18f * Screen.height * 1.78f), string.Empty, "DynoGraph");
-            Rect position3 = new Rect(Memory.OffsetLeft + 0.04f * Screen.width, 0.302f * Screen.height, 0.162f * Screen.width, 0.048f * Screen.height * 1.78f);
+            Rect currentCurve = new Rect(Memory.OffsetLeft + 0.04f * Screen.width, 0.302f * Screen.height, 0.162f * Screen.width, 0.048f * Screen.height * 1.78f);
             float currentGraph = Mathf.Sqrt(hpnew) * 20f;
-            position3.yMin = (0.3f - 0.02f * (currentGraph - 400f) / 100f) * Screen.height;
-            GUI.Label(position3, string.Empty, "DynoGraphNew");
+            currentCurve.yMin = (0.3f - 0.02f * (currentGraph - 400f) / 100f) * Screen.height;
+            GUI.Label(currentCurve, string.Empty, "DynoGraphNew");
             GUI.Label(new Rect(Memory.OffsetLeft + 0.052f * Screen.width, 0.021f * Screen.height, 0.12f * Screen.width, 0.12f * Screen.height * 1.78f), string.Empty, "DynoTitle");
             GUI.Label(new Rect(Memory.OffsetLeft + 0.045f * Screen.width, 0.45f * Screen.height, 0.2f * Screen.width, 0.16f * Screen.height), hpnew.ToString("0") + " Horsepower", "DynoText");
             GUI.DrawTexture(new Rect(Memory.OffsetLeft + 0.041f * Screen.width, 0.495f * Screen.height, 0.15f * Screen.width, 0.25f * Screen.height), bgImage);

@@ -66,7 +66,7 @@ public partial class GoldMenu : MonoBehaviour
     public static int verifiedPlayer;
     public static float saveTimer;
     public static double LastVID;
-    public static string t = string.Empty;
+    public static string loadingText = string.Empty;
     public static object PurchaseProcessor;
     private static bool cashPending;
 
@@ -167,7 +167,7 @@ public partial class GoldMenu : MonoBehaviour
         loadingData = true;
         conversion_successful = false;
         LastVID = 0;
-        t = "Reading Account...";
+        loadingText = "Reading Account...";
         VGarage garage = ReadLocal();
         if (garage == null || garage.loginname != Memory.LoginName)
         {
@@ -188,7 +188,7 @@ public partial class GoldMenu : MonoBehaviour
             }
             loadingData = false;
             LastVID = 32;
-            t = "Saving Garage...";
+            loadingText = "Saving Garage...";
             UpdateUserDataRequest request = new UpdateUserDataRequest();
             request.Data = new Dictionary<string, string>();
             request.Data.Add("Garage", PlayFabSimpleJson.SerializeObject(Memory.Garage));
@@ -198,7 +198,7 @@ public partial class GoldMenu : MonoBehaviour
             PlayFabClientAPI.UpdateUserData(request, (UpdateUserDataResult res) =>
             {
                 LastVID = 64;
-                t = string.Empty;
+                loadingText = string.Empty;
                 hadNullError = false;
                 saveVersion = 1;
                 conversion_successful = true;

@@ -355,14 +355,14 @@ public partial class Header : MonoBehaviour
     {
         if(result.InfoResultPayload.TitleData != null)
         {
-            bool b = float.TryParse(result.InfoResultPayload.TitleData["OnlineVersion"].Substring(0, 3), out onlineVersion);
+            bool versionRead = float.TryParse(result.InfoResultPayload.TitleData["OnlineVersion"].Substring(0, 3), out onlineVersion);
 
             if (result.InfoResultPayload.TitleData["OnlineVersion"].Length == 13) // The 3 characters xx.x plus the 10 character date code = 13.
             {
                 Memory.DownloadAssetBundleVersions = result.InfoResultPayload.TitleData["OnlineVersion"].Substring(3, 10);
             }
 
-            if (b == true &&  Memory.GameVersion < OnlineVersion)
+            if (versionRead == true &&  Memory.GameVersion < OnlineVersion)
             {
                 invalidOnlineGameVersion = true;
                 updateDialog = Instantiate(UpdateDialogPrefab);

@@ -123,8 +123,7 @@ public partial class TimingSystem : MonoBehaviour {
 		// Only on the 426 track, and only when a Flashlight is assigned, it is moved to z 423,
 		// just short of the finish.
 		if (RaceDistance == 426 && Flashlight) {
-			Vector3 tmp = new Vector3 (0, 0, 423);
-			Flashlight.transform.position = tmp;
+			Flashlight.transform.position = new Vector3 (0, 0, 423);
 		}
 
 		TreeCountStart = 17.0f;

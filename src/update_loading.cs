@@ -57,7 +57,7 @@ public class update_loading : MonoBehaviour {
 			// The bar width grows with LastVID out of 64. For example, a LastVID of 32 gives a
 			// right offset of -50 + 50 = 0.
 			progress_bar.GetComponent<RectTransform> ().offsetMax = new Vector2 (-50 + (float)((GoldMenu.LastVID / 64.0) * 100), 90);
-			gameObject.GetComponent<Text> ().text = GoldMenu.t;
+			gameObject.GetComponent<Text> ().text = GoldMenu.loadingText;
 			if (Memory.isBanned) {
 				progress_bar.SetActive (false);
 				// A banned account hides the bar and keeps this message on a full-screen canvas.
