@@ -69,9 +69,9 @@ public class PreStageLeft : MonoBehaviour
             return;
         }
 
-        // Cached references are reused on exit, so they only need rebuilding if no enter was seen
-        // on this trigger.
-        if (Player == null || Stage == null)
+        // Cached references from enter are reused on exit. They are rebuilt if no enter was seen on
+        // this trigger, or if they belong to a different car than the one leaving.
+        if (Player == null || Stage == null || Stage != other.gameObject)
         {
             Player = other.transform.parent.gameObject.transform.parent.gameObject;
             Stage = other.transform.gameObject;
