@@ -16,6 +16,8 @@ public class DriverInput : MonoBehaviour
 	
 	float ShiftDelay = 0.5f;
 	
+	int PolledFrame = -1;
+	
 	// Use this for initialization
 	void Start ()
 	{
@@ -37,6 +39,16 @@ public class DriverInput : MonoBehaviour
 		}
 	}
 
+	// A key or touch edge lasts one frame, and above about 66 frames a second a frame can pass
+	// with no timed poll, so such a frame polls here, after its invokes.
+	void LateUpdate ()
+	{
+		if (PolledFrame != Time.frameCount)
+		{
+			DriverControlInput();
+		}
+	}
+
 	// Control the car with Keyboard, Gamepad or Touch inputs.
 	void DriverControlInput() {
 
@@ -46,6 +58,7 @@ public class DriverInput : MonoBehaviour
 			CancelInvoke("DriverControlInput");
 			return;
 		}
+		PolledFrame = Time.frameCount;
 
 		// A locked car is held braked in gear 0 and ignores every other input.
 		if(Memory.LockedCar){
